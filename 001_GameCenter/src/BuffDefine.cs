@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BuffDefine
+{
+    public const int Buff_Max_Script_Parameters = 8;
+}

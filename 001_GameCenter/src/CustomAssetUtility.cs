@@ -1,0 +1,9 @@
+using UnityEditor;
+using UnityEngine;
+
+public static class CustomAssetUtility
+{
+	public static void CreateAsset<T>() where T : ScriptableObject
+	{
+	}
+}

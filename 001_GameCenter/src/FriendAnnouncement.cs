@@ -1,0 +1,9 @@
+using Common;
+
+/// <summary>
+/// No members; only the singleton instance exists.
+/// </summary>
+public class FriendAnnouncement : Singleton<FriendAnnouncement>
+{
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+		
+public enum MoveDirection
+{
+	Left = 0,
+	Right,
+}

@@ -1,0 +1,224 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using Common;
+#region Protobuf
+using ProtoBuf;
+#endregion
+
+public class UIChooseSecondClass : UIBase {
+	public UiSecondClassContainer prefab;
+	public UIPagePoint points;
+	public UIPlayTween m_play; 
+	public UIPlayTween menuAnimFoward;
+	public UIPlayTween menuAnimReverse;
+	public UIScrollView m_scroll;
+	public List<UiSecondClassContainer> containers;
+	public UISprite text_title;
+	public UITweener[] tweens;
+	
+	public UITiLi m_Tili;//体力值计算脚本对象
+	
+	private bool isShow = false;
+	//试试grid
+	public UIGrid m_grid;
+	
+	
+	public override bool CheckComponent()
+	{		
+		return true;
+	}
+	
+	public override void InitUIComponent()
+	{
+		gameObject.SetActive(false);
+	}
+	IEnumerator wait()
+	{
+		yield return new WaitForSeconds(0.1f);
+		this.gameObject.SetActive(false);
+	}
+	
+	//注册监听事件
+	public override void SubscribeEvents()
+	{
+		//监听显示2级类别
+		Singleton<UIEventMgr>.Instance.EventPool.Subscribe<SecondClassArgs>(73, ShowSecondClassHandler);
+		//监听2级类别返回1级类别
+		Singleton<UIEventMgr>.Instance.EventPool.Subscribe<System.EventArgs>(74, ReturnSecondClassHandler);
+		Singleton<UIEventMgr>.Instance.EventPool.Subscribe<System.EventArgs>(76, ShowFavoriteClassHandler);
+
+		Singleton<UIEventMgr>.Instance.EventPool.Subscribe<System.EventArgs>(9, PlayMenuToolAnimHandler);
+	}
+	
+	/// <summary>
+	/// Must use the same event ids and argument types as SubscribeEvents, or the handlers stay
+	/// registered.
+	/// </summary>
+	public override void UnsubscribeEvents()
+	{
+		Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<SecondClassArgs>(73, ShowSecondClassHandler);
+		Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<System.EventArgs>(74, ReturnSecondClassHandler);
+		Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<System.EventArgs>(76, ShowFavoriteClassHandler);
+		Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<System.EventArgs>(9, PlayMenuToolAnimHandler);
+	}
+	
+	
+	public void Init(int id)
+	{
+		// Every page is first moved out of the grid and hidden, so pages left over from a longer
+		// earlier list don't stay visible.
+		foreach (UiSecondClassContainer container in containers)
+		{
+			container.gameObject.transform.parent = this.gameObject.transform;
+			container.gameObject.SetActive(false);
+		}
+		QuestionFirstClass first_class = Singleton<QuestionBank>.Instance.find_first_class(id);
+		
+		List<QuestionSecondClass> second_classes = first_class.get_subclass_list();
+		// Page count rounds up to whole pages of nine, e.g. 10 entries give (9)/9+1 = 2 pages and
+		// 9 give 1. An empty list still gives one page, since -1/9 truncates to 0.
+		points.Init((second_classes.Count -1)/9 + 1);
+		// containers needs at least as many entries as there are pages, or this indexing goes out
+		// of range.
+		for (int i = 0; i < (second_classes.Count -1)/9 + 1; ++i)
+		{
+			List<QuestionSecondClass> vec = new List<QuestionSecondClass>();
+			for (int j = 0; j < 9; ++j)
+			{
+				if (i * 9 + j < second_classes.Count)
+				{
+					vec.Add(second_classes[i * 9 + j]);				
+				}
+			}
+			
+			// Only pages under m_grid are laid out by the grid, so each filled page is moved back
+			// into it.
+			containers[i].gameObject.transform.parent  = m_grid.gameObject.transform;
+			
+			containers[i].gameObject.SetActive(true);
+			containers[i].Init(vec, false); 			
+		}
+	}
+	
+	/// <summary>
+	/// Same nine-per-page split as Init, but built from the player's favourites in list order.
+	/// </summary>
+	public void InitFavoriteClass()
+	{
+		foreach (UiSecondClassContainer container in containers)
+		{
+			container.gameObject.transform.parent = this.gameObject.transform;
+			container.gameObject.SetActive(false);
+		}
+		
+		List<QuestionSecondClass> second_classes = new List<QuestionSecondClass>();
+		for (int i = 0; i < LocalPlayer.Instance.FavoriteList.Count; ++i)
+		{
+			int first_id = LocalPlayer.Instance.FavoriteList[i].first_class_id;
+			QuestionFirstClass first_class = Singleton<QuestionBank>.Instance.find_first_class(first_id);
+			second_classes.Add(first_class.find_subclass(LocalPlayer.Instance.FavoriteList[i].second_class_id));
+		}
+		
+		
+		points.Init((second_classes.Count -1)/9 + 1);
+		for (int i = 0; i < (second_classes.Count -1)/9 + 1; ++i)
+		{
+			List<QuestionSecondClass> vec = new List<QuestionSecondClass>();
+			for (int j = 0; j < 9; ++j)
+			{
+				if (i * 9 + j < second_classes.Count)
+				{
+					vec.Add(second_classes[i * 9 + j]);				
+				}
+			}
+
+			containers[i].gameObject.transform.parent  = m_grid.gameObject.transform;
+			
+			containers[i].gameObject.SetActive(true);
+			// The second argument is the only difference from the page fill in Init.
+			containers[i].Init(vec, true); 			
+		}
+	}
+	
+	IEnumerator setpoint()
+	{
+		yield return new WaitForSeconds(0.1f);
+		points.change(0);
+	}
+	
+	public void ShowSecondClassHandler(object obj, SecondClassArgs args)
+	{
+
+			gameObject.SetActive(true);
+			Init(args.first_class_id);
+			text_title.spriteName = Singleton<QuestionBank>.Instance.find_first_class(args.first_class_id).ui_texture_name();
+			text_title.scaleSprite(0.8f);
+			m_play.OnClick();		
+			// Reset the scroll to the first page so it doesn't keep the previous list's position.
+			m_scroll.horizontalScrollBar.value = 0.0f;
+			isShow = true;
+	}
+	
+	IEnumerator waitframe()
+	{
+		//第一帧这些scrollview还没有被setup
+		yield return null;
+		m_play.Play(true);
+		m_scroll.horizontalScrollBar.value = 0.0f;
+	}
+	
+	public void ShowFavoriteClassHandler(object sender, System.EventArgs args)
+	{
+
+
+		gameObject.SetActive(true);
+		InitFavoriteClass();
+		text_title.spriteName = "IQS_GameUI_Class_wodecai";
+		text_title.scaleSprite(0.8f);
+		m_play.Play(true);
+		m_scroll.horizontalScrollBar.value = 0.0f;
+		isShow = true;
+	}
+	
+	public void OnFinished()
+	{
+	}
+	
+	public void ReturnSecondClassHandler(object obj, System.EventArgs args)
+	{
+		
+		gameObject.SetActive(true);
+		menuAnimReverse.OnClick();
+		isShow = true;
+	}
+	
+	public void ShowFirstClass()
+	{
+		Singleton<UIEventMgr>.Instance.EventPool.Fire(71);
+		isShow = false;
+	}
+	
+	//播放菜单栏动画的监听方法
+	public void PlayMenuToolAnimHandler(object obj, System.EventArgs args)
+	{
+		menuAnimFoward.OnClick();
+	}
+	
+	public void Hide()
+	{
+		gameObject.SetActive(false);
+	}
+	
+	
+	/// <summary>
+	/// Each page is repositioned before the grid itself.
+	/// </summary>
+	public void Reposition(){
+		foreach(UiSecondClassContainer container in containers){
+			container.gameObject.GetComponent<UIGridCenter>().Reposition();
+			
+		}
+		m_grid.Reposition();
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using GameCenter.Hfsm;
+
+/// <summary>
+/// Pushes e_LoadGameCenterDone once, on the first frame.
+/// </summary>
+public class WaitGameCenterLoaded : MonoBehaviour {
+    private bool m_bCheck = false;
+	
+	// Update is called once per frame
+	void Update () {
+        if (m_bCheck == false)
+        {
+            m_bCheck = true;
+            GameCenterAI.Instance.PushEvent( eHFSMEvents.e_LoadGameCenterDone );
+        }
+	}
+}

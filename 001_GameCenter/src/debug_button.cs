@@ -1,0 +1,11 @@
+using Net;
+using UnityEngine;
+
+/// <summary>
+/// Empty test component.
+/// </summary>
+public class debug_button : MonoBehaviour
+{
+	void Start()
+	{}
+}
