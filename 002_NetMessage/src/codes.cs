@@ -331,8 +331,8 @@ namespace NetMessage
         public enum messageID
         {
             
-            [ProtoEnum(Name=@"value", Value=12294)]
-            value = 12294
+            [ProtoEnum(Name=@"value", Value=12295)]
+            value = 12295
         }
         
         /// <summary>
@@ -388,9 +388,6 @@ namespace NetMessage
         public enum messageID
         {
             
-            /// <summary>
-            /// Uses the same numeric id as cs_challenge_summary.
-            /// </summary>
             [ProtoEnum(Name=@"value", Value=12294)]
             value = 12294
         }

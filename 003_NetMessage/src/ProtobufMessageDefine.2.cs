@@ -449,7 +449,7 @@ public sealed partial class ProtobufMessageDefine : TypeModel
     }
 
     /// <summary>
-    /// The answer type is written only when it differs from normal; an absent field 1 reads back as
+    /// The answer type is written only when it differs from test; an absent field 1 reads back as
     /// the enum default.
     /// </summary>
     private static void Write(NetMessage.cs_start_answer_request instance, ProtoBuf.ProtoWriter dest)
@@ -458,7 +458,7 @@ public sealed partial class ProtobufMessageDefine : TypeModel
             ThrowUnexpectedSubtype(typeof(NetMessage.cs_start_answer_request), instance.GetType());
         {
             NetMessage.cs_start_answer_request.answer_type val = instance.type;
-            if (val != NetMessage.cs_start_answer_request.answer_type.normal)
+            if (val != NetMessage.cs_start_answer_request.answer_type.test)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // Only the two listed values can be encoded; any other value cast into the enum
@@ -468,11 +468,11 @@ public sealed partial class ProtobufMessageDefine : TypeModel
                     default:
                         ProtoBuf.ProtoWriter.ThrowEnumException(dest, val);
                         break;
-                    case NetMessage.cs_start_answer_request.answer_type.normal:
-                        ProtoBuf.ProtoWriter.WriteInt32((int)NetMessage.cs_start_answer_request.answer_type.normal, dest);
+                    case NetMessage.cs_start_answer_request.answer_type.test:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)NetMessage.cs_start_answer_request.answer_type.test, dest);
                         break;
-                    case NetMessage.cs_start_answer_request.answer_type.free:
-                        ProtoBuf.ProtoWriter.WriteInt32((int)NetMessage.cs_start_answer_request.answer_type.free, dest);
+                    case NetMessage.cs_start_answer_request.answer_type.examimation:
+                        ProtoBuf.ProtoWriter.WriteInt32((int)NetMessage.cs_start_answer_request.answer_type.examimation, dest);
                         break;
                 }
 
@@ -517,11 +517,11 @@ public sealed partial class ProtobufMessageDefine : TypeModel
                     // being stored, so a peer adding a new answer type breaks older readers.
                     switch (tmp)
                     {
-                        case (int)NetMessage.cs_start_answer_request.answer_type.normal:
-                            typeVal = NetMessage.cs_start_answer_request.answer_type.normal;
+                        case (int)NetMessage.cs_start_answer_request.answer_type.test:
+                            typeVal = NetMessage.cs_start_answer_request.answer_type.test;
                             break;
-                        case (int)NetMessage.cs_start_answer_request.answer_type.free:
-                            typeVal = NetMessage.cs_start_answer_request.answer_type.free;
+                        case (int)NetMessage.cs_start_answer_request.answer_type.examimation:
+                            typeVal = NetMessage.cs_start_answer_request.answer_type.examimation;
                             break;
                         default:
                             source.ThrowEnumException(typeof(NetMessage.cs_start_answer_request.answer_type), tmp);

@@ -5,7 +5,7 @@ public sealed partial class ProtobufMessageDefine : TypeModel
 {
     /// <summary>
     /// Writes one server reply to a set-basic-info request. Field 1 is always written, even for
-    /// SUCCESS, so the receiver always gets an explicit result code.
+    /// success, so the receiver always gets an explicit result code.
     /// </summary>
     private static void Write(global::NetMessage.sc_set_basic_info_response value, global::ProtoBuf.ProtoWriter dest)
     {
@@ -25,16 +25,16 @@ public sealed partial class ProtobufMessageDefine : TypeModel
         // in the reader and the peer's schema, or codes will be misread.
         switch (writeArg0)
         {
-            case global::NetMessage.sc_set_basic_info_response.error_no.SUCCESS:
+            case global::NetMessage.sc_set_basic_info_response.error_no.success:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_TOO_LONG:
+            case global::NetMessage.sc_set_basic_info_response.error_no.nickname_repeated:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_CONTAIN_BAD_WORD:
+            case global::NetMessage.sc_set_basic_info_response.error_no.table_data_error:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_CONTAIN_NUM_LETTER_UNDERLINE:
+            case global::NetMessage.sc_set_basic_info_response.error_no.unknown:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -68,16 +68,16 @@ public sealed partial class ProtobufMessageDefine : TypeModel
                     switch (rawVal)
                     {
                         case 0:
-                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.SUCCESS;
+                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.success;
                             break;
                         case 1:
-                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_TOO_LONG;
+                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.nickname_repeated;
                             break;
                         case 2:
-                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_CONTAIN_BAD_WORD;
+                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.table_data_error;
                             break;
                         case 3:
-                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.NICKNAME_CONTAIN_NUM_LETTER_UNDERLINE;
+                            typedVal = global::NetMessage.sc_set_basic_info_response.error_no.unknown;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::NetMessage.sc_set_basic_info_response.error_no), rawVal);
@@ -105,8 +105,8 @@ public sealed partial class ProtobufMessageDefine : TypeModel
         return value;
     }
     /// <summary>
-    /// Every field here is optional on the wire. A false bool, a null byte array, a zero uint and a
-    /// SUCCESS error code are all left out, and the reader then keeps whatever the target instance
+    /// Every field here is optional on the wire. A false bool, a null byte array, a zero uint and an
+    /// account_is_in_login error code are all left out, and the reader then keeps whatever the target instance
     /// already holds.
     /// </summary>
     private static void Write(global::NetMessage.sc_login value, global::ProtoBuf.ProtoWriter dest)
@@ -175,35 +175,35 @@ public sealed partial class ProtobufMessageDefine : TypeModel
         {
         }
         var writeArg6 = value.error_info;
-        // SUCCESS is the value that gets left out. On the wire, SUCCESS is 1, not 0, so a message
-        // with no field 7 and one carrying 1 both mean SUCCESS only if the target's initial value
-        // is SUCCESS.
-        if (writeArg6 != global::NetMessage.sc_login.error_no.SUCCESS)
+        // account_is_in_login is the value that gets left out. On the wire, it is 1, not 0, so a message
+        // with no field 7 and one carrying 1 both mean account_is_in_login only if the target's initial value
+        // is account_is_in_login.
+        if (writeArg6 != global::NetMessage.sc_login.error_no.account_is_in_login)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
             // The numbers here start at 1, unlike the set-basic-info codes, which start at 0. Both
             // ends must use this same 1-to-7 table.
             switch (writeArg6)
             {
-                case global::NetMessage.sc_login.error_no.SUCCESS:
+                case global::NetMessage.sc_login.error_no.account_is_in_login:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.WRONG_GAME_VERSION:
+                case global::NetMessage.sc_login.error_no.account_waiting_kick_down:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.NOT_REGISTER:
+                case global::NetMessage.sc_login.error_no.IEMI_invalid:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.REPEAT_REGISTER:
+                case global::NetMessage.sc_login.error_no.can_not_alloc_gate_server:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.ACCOUNT_FULL:
+                case global::NetMessage.sc_login.error_no.account_is_unable:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.SERVER_FROZEN:
+                case global::NetMessage.sc_login.error_no.password_error:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case global::NetMessage.sc_login.error_no.ACCOUNT_UNDER_WARNING:
+                case global::NetMessage.sc_login.error_no.has_not_nickname:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
                 default:
@@ -282,25 +282,25 @@ public sealed partial class ProtobufMessageDefine : TypeModel
                     switch (rawVal)
                     {
                         case 1:
-                            typedVal = global::NetMessage.sc_login.error_no.SUCCESS;
+                            typedVal = global::NetMessage.sc_login.error_no.account_is_in_login;
                             break;
                         case 2:
-                            typedVal = global::NetMessage.sc_login.error_no.WRONG_GAME_VERSION;
+                            typedVal = global::NetMessage.sc_login.error_no.account_waiting_kick_down;
                             break;
                         case 3:
-                            typedVal = global::NetMessage.sc_login.error_no.NOT_REGISTER;
+                            typedVal = global::NetMessage.sc_login.error_no.IEMI_invalid;
                             break;
                         case 4:
-                            typedVal = global::NetMessage.sc_login.error_no.REPEAT_REGISTER;
+                            typedVal = global::NetMessage.sc_login.error_no.can_not_alloc_gate_server;
                             break;
                         case 5:
-                            typedVal = global::NetMessage.sc_login.error_no.ACCOUNT_FULL;
+                            typedVal = global::NetMessage.sc_login.error_no.account_is_unable;
                             break;
                         case 6:
-                            typedVal = global::NetMessage.sc_login.error_no.SERVER_FROZEN;
+                            typedVal = global::NetMessage.sc_login.error_no.password_error;
                             break;
                         case 7:
-                            typedVal = global::NetMessage.sc_login.error_no.ACCOUNT_UNDER_WARNING;
+                            typedVal = global::NetMessage.sc_login.error_no.has_not_nickname;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::NetMessage.sc_login.error_no), rawVal);

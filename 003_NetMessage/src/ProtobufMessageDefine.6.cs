@@ -131,7 +131,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int result = instance.result;
     // The header is (field << 3) | wire type, so field 1 as varint is the byte 0x08. A negative
     // int32 is sign-extended to a 10-byte varint, so result -1 costs 11 bytes with its header.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(result, dest);
     
     List<global::NetMessage.question_info> questions = instance.questions;
@@ -160,11 +160,11 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     }
     
     int vigour = instance.vigour;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(vigour, dest);
     
     int time = instance.time;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteInt32(time, dest);
     
     // bufs is the last field, so a null list can return at once. Any field added after it must not
@@ -269,7 +269,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     // Since this is the last field, the return works as a skip.
     if (noticeId == 0)
       return;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(noticeId, dest);
   }
 
@@ -304,7 +304,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     
     // exam_id is written even when zero, so this message never encodes to zero bytes.
     int examId = instance.exam_id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(examId, dest);
   }
 
@@ -362,7 +362,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     // after it.
     if (examId == 0)
       return;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(examId, dest);
   }
 
@@ -437,21 +437,21 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int mainClass = instance.main_class;
     if (mainClass != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(mainClass, dest);
     }
     
     int subclass = instance.subclass;
     if (subclass != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteInt32(subclass, dest);
     }
     
     int time = instance.time;
     if (time == 0)
       return;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteInt32(time, dest);
   }
 
@@ -517,7 +517,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int shareType = instance.share_type;
     if (shareType == 0)
       return;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(shareType, dest);
   }
 
@@ -553,7 +553,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int curMedal = instance.cur_medal;
     if (curMedal == 0)
       return;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteInt32(curMedal, dest);
   }
 
@@ -606,14 +606,14 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int mainClass = instance.main_class;
     if (mainClass != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(mainClass, dest);
     }
     
     int subclass = instance.subclass;
     if (subclass == 0)
       return;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(subclass, dest);
   }
 
@@ -776,14 +776,14 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int mainClassId = instance.main_class_id;
     if (mainClassId != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(mainClassId, dest);
     }
     
     int level = instance.level;
     if (level != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(level, dest);
     }
     
@@ -792,7 +792,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     // would need an if-block in its place.
     if (exp == 0)
       return;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(exp, dest);
   }
 
@@ -838,13 +838,13 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int mainClass = instance.main_class;
     if (mainClass != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(mainClass, dest);
     }
     int subclass = instance.subclass;
     if (subclass == 0)
       return;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteInt32(subclass, dest);
   }
 
@@ -885,19 +885,19 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     int mainClass = instance.main_class;
     if (mainClass != 0)
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(mainClass, dest);
     }
     int level = instance.level;
     if (level != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(level, dest);
     }
     int exp = instance.exp;
     if (exp == 0)
       return;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteInt32(exp, dest);
   }
 

@@ -130,7 +130,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     /// a is a key from GetKeyImpl. b must be an instance of the type at that position in
     /// knownTypes, or the cast in the matching case throws InvalidCastException.
     /// </summary>
-    protected internal override void Serialize(int a, object b, global::ProtoBuf.ProtoWriter c)
+    protected override void Serialize(int a, object b, global::ProtoBuf.ProtoWriter c)
     {
         switch (a)
         {
@@ -524,7 +524,7 @@ public sealed partial class ProtobufMessageDefine : global::ProtoBuf.Meta.TypeMo
     /// b is an existing instance to merge into, or null to have Read create one. The result is the
     /// instance that was filled.
     /// </summary>
-    protected internal override object Deserialize(int a, object b, global::ProtoBuf.ProtoReader c)
+    protected override object Deserialize(int a, object b, global::ProtoBuf.ProtoReader c)
     {
         switch (a)
         {

@@ -1,5 +1,4 @@
-namespace NetMessage
-{
+using NetMessage;
   using System;
   using ProtoBuf;
   using ProtoBuf.Meta;
@@ -1031,4 +1030,3 @@ namespace NetMessage
       return instance;
     }
   }
-}
