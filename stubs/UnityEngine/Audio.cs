@@ -1,0 +1,171 @@
+// Part of the Unity engine stand-in (stubs/UnityEngine): AudioClip, AudioSource, AudioListener and
+// AudioSettings. Nothing is heard: a source "plays" its clip for the clip's length on the real clock.
+using System;
+using System.Text;
+
+namespace UnityEngine
+{
+    public sealed class AudioClip : Object
+    {
+        [SerializeField] internal float m_Length;
+        [SerializeField] internal int m_Frequency = 44100;
+        [SerializeField] internal int m_Channels = 1;
+
+        internal AudioClip() { }
+
+        /// <summary>Length in seconds.</summary>
+        public float length { get { return m_Length; } }
+        public int frequency { get { return m_Frequency; } }
+        public int channels { get { return m_Channels; } }
+        public int samples { get { return (int)(m_Length * m_Frequency); } }
+
+        /// <summary>A clip with the length, rate and channels read from a .wav, .ogg (Vorbis) or
+        /// .mp3 file's headers.</summary>
+        internal static AudioClip FromFile(string name, byte[] data)
+        {
+            AudioClip clip = new AudioClip();
+            clip.name = name;
+            if (Tag(data, 0, "RIFF"))
+                clip.ReadWav(data);
+            else if (Tag(data, 0, "OggS"))
+                clip.ReadOgg(data);
+            else
+                clip.ReadMp3(data);
+            return clip;
+        }
+
+        static bool Tag(byte[] d, int at, string tag)
+        {
+            return at >= 0 && at + tag.Length <= d.Length && Encoding.ASCII.GetString(d, at, tag.Length) == tag;
+        }
+
+        void ReadWav(byte[] d)
+        {
+            int blockAlign = 0;
+            for (int at = 12; at + 8 <= d.Length; )
+            {
+                int size = BitConverter.ToInt32(d, at + 4);
+                if (Tag(d, at, "fmt "))
+                {
+                    m_Channels = BitConverter.ToInt16(d, at + 10);
+                    m_Frequency = BitConverter.ToInt32(d, at + 12);
+                    blockAlign = BitConverter.ToInt16(d, at + 20);
+                }
+                else if (Tag(d, at, "data") && blockAlign > 0 && m_Frequency > 0)
+                {
+                    m_Length = (float)Math.Min(size, d.Length - at - 8) / blockAlign / m_Frequency;
+                    return;
+                }
+                at += 8 + size + (size & 1);
+            }
+        }
+
+        void ReadOgg(byte[] d)
+        {
+            // Identification header: "\x01vorbis", version, channels, sample rate.
+            for (int at = 0; at + 16 <= d.Length && at < 512; at++)
+                if (d[at] == 1 && Tag(d, at + 1, "vorbis"))
+                {
+                    m_Channels = d[at + 11];
+                    m_Frequency = BitConverter.ToInt32(d, at + 12);
+                    break;
+                }
+            // The last page's granule position is the stream's sample count.
+            for (int at = d.Length - 14; at >= 0; at--)
+                if (Tag(d, at, "OggS"))
+                {
+                    long granule = BitConverter.ToInt64(d, at + 6);
+                    if (m_Frequency > 0 && granule > 0)
+                        m_Length = (float)granule / m_Frequency;
+                    return;
+                }
+        }
+
+        static readonly int[] s_mpeg1Rates = { 0, 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320 };
+        static readonly int[] s_mpeg2Rates = { 0, 8, 16, 24, 32, 40, 48, 56, 64, 80, 96, 112, 128, 144, 160 };
+
+        void ReadMp3(byte[] d)
+        {
+            int at = 0;
+            if (Tag(d, 0, "ID3") && d.Length > 10)
+                at = 10 + ((d[6] & 0x7f) << 21 | (d[7] & 0x7f) << 14 | (d[8] & 0x7f) << 7 | (d[9] & 0x7f));
+            for (; at + 4 <= d.Length; at++)
+            {
+                if (d[at] != 0xff || (d[at + 1] & 0xe0) != 0xe0)
+                    continue;
+                bool mpeg1 = (d[at + 1] & 0x18) == 0x18;
+                int rateIndex = d[at + 2] >> 4, freqIndex = (d[at + 2] >> 2) & 3;
+                if (rateIndex == 0 || rateIndex == 15 || freqIndex == 3)
+                    continue;
+                int kbps = (mpeg1 ? s_mpeg1Rates : s_mpeg2Rates)[rateIndex];
+                m_Frequency = new[] { 44100, 48000, 32000 }[freqIndex] / (mpeg1 ? 1 : 2);
+                m_Channels = (d[at + 3] >> 6) == 3 ? 1 : 2;
+                m_Length = (d.Length - at) * 8f / (kbps * 1000f);
+                return;
+            }
+        }
+    }
+
+    public sealed class AudioSource : Behaviour
+    {
+        [SerializeField] AudioClip m_clip;
+        [SerializeField] float m_Volume = 1f;
+        [SerializeField] float m_Pitch = 1f;
+        [SerializeField] bool m_Loop;
+        [SerializeField] bool m_PlayOnAwake = true;
+        [SerializeField] float m_PanLevel = 1f;
+        double m_playStart = -1;
+
+        public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
+        public float volume { get { return m_Volume; } set { m_Volume = Mathf.Clamp01(value); } }
+        public float pitch { get { return m_Pitch; } set { m_Pitch = value; } }
+        public bool loop { get { return m_Loop; } set { m_Loop = value; } }
+        public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
+        public float panLevel { get { return m_PanLevel; } set { m_PanLevel = value; } }
+
+        /// <summary>Playing from Play() until the clip's length has passed on the real clock (at
+        /// the source's pitch), or until Stop; a looping source plays on.</summary>
+        public bool isPlaying
+        {
+            get
+            {
+                if (m_playStart < 0 || m_clip == null || !enabled || gameObject == null || !gameObject.activeInHierarchy)
+                    return false;
+                return m_Loop || Played() < m_clip.length;
+            }
+        }
+
+        /// <summary>Seconds into the clip.</summary>
+        public float time
+        {
+            get
+            {
+                if (m_playStart < 0 || m_clip == null || m_clip.length <= 0f)
+                    return 0f;
+                float t = Played();
+                return m_Loop ? t % m_clip.length : Math.Min(t, m_clip.length);
+            }
+        }
+
+        float Played() { return (float)((AudioSettings.dspTime - m_playStart) * m_Pitch); }
+
+        public void Play() { m_playStart = AudioSettings.dspTime; }
+
+        /// <summary>Plays from the given AudioSettings.dspTime.</summary>
+        public void PlayScheduled(double time) { m_playStart = time; }
+
+        public void Stop() { m_playStart = -1; }
+    }
+
+    public sealed class AudioListener : Behaviour
+    {
+        /// <summary>The master volume of everything heard.</summary>
+        public static float volume { get; set; } = 1f;
+    }
+
+    public static class AudioSettings
+    {
+        /// <summary>The audio clock in seconds: the real clock.</summary>
+        public static double dspTime { get { return Time.realtimeSinceStartup; } }
+    }
+}
