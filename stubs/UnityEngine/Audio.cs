@@ -114,6 +114,8 @@ namespace UnityEngine
         [SerializeField] bool m_Loop;
         [SerializeField] bool m_PlayOnAwake = true;
         [SerializeField] float m_PanLevel = 1f;
+        [SerializeField] bool m_Mute;
+        [SerializeField] bool m_BypassListenerVolume;
         double m_playStart = -1;
 
         public AudioClip clip { get { return m_clip; } set { m_clip = value; } }
@@ -122,6 +124,10 @@ namespace UnityEngine
         public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         public bool playOnAwake { get { return m_PlayOnAwake; } set { m_PlayOnAwake = value; } }
         public float panLevel { get { return m_PanLevel; } set { m_PanLevel = value; } }
+        public bool mute { get { return m_Mute; } set { m_Mute = value; } }
+
+        /// <summary>Heard at its own volume whatever AudioListener.volume is.</summary>
+        public bool ignoreListenerVolume { get { return m_BypassListenerVolume; } set { m_BypassListenerVolume = value; } }
 
         /// <summary>Playing from Play() until the clip's length has passed on the real clock (at
         /// the source's pitch), or until Stop; a looping source plays on.</summary>
@@ -142,7 +148,7 @@ namespace UnityEngine
             {
                 if (m_playStart < 0 || m_clip == null || m_clip.length <= 0f)
                     return 0f;
-                float t = Played();
+                float t = Math.Max(0f, Played());
                 return m_Loop ? t % m_clip.length : Math.Min(t, m_clip.length);
             }
         }
@@ -150,6 +156,9 @@ namespace UnityEngine
         float Played() { return (float)((AudioSettings.dspTime - m_playStart) * m_Pitch); }
 
         public void Play() { m_playStart = AudioSettings.dspTime; }
+
+        /// <summary>Plays after the delay in seconds (counted as playing from now).</summary>
+        public void PlayDelayed(float delay) { m_playStart = AudioSettings.dspTime + delay; }
 
         /// <summary>Plays from the given AudioSettings.dspTime.</summary>
         public void PlayScheduled(double time) { m_playStart = time; }

@@ -287,7 +287,7 @@ namespace UnityEngine
 
         internal static bool IsInvoking(MonoBehaviour owner, string method)
         {
-            return s_invokes.Exists(i => i.owner == (object)owner && i.method == method);
+            return s_invokes.Exists(i => i.owner == (object)owner && (method == null || i.method == method));
         }
 
         static void RunInvokes()

@@ -44,6 +44,10 @@ namespace UnityEngine
 
         public bool activeSelf { get { return m_activeSelf; } }
 
+        // Unity 4's shortcut properties.
+        public Camera camera { get { return GetComponent<Camera>(); } }
+        public AudioSource audio { get { return GetComponent<AudioSource>(); } }
+
         public bool activeInHierarchy
         {
             get
@@ -285,6 +289,13 @@ namespace UnityEngine
             set { m_gameObject.tag = value; }
         }
 
+        /// <summary>Unity 3's flag on a component: its GameObject's active.</summary>
+        public bool active
+        {
+            get { return m_gameObject.active; }
+            set { m_gameObject.active = value; }
+        }
+
         // Unity 4's shortcut properties.
         public Camera camera { get { return GetComponent<Camera>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
@@ -382,6 +393,8 @@ namespace UnityEngine
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 
         public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
+
+        public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 
         public static void print(object message) { Debug.Log(message); }
     }

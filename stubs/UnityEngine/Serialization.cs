@@ -8,6 +8,9 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 
+// Unity's rule is the [Serializable] and [NonSerialized] flags, which .NET marks obsolete.
+#pragma warning disable SYSLIB0050
+
 namespace UnityEngine
 {
     internal static class Cloner
