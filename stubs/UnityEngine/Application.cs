@@ -10,22 +10,10 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0,
-        OSXPlayer = 1,
-        WindowsPlayer = 2,
-        WindowsEditor = 7,
-        IPhonePlayer = 8,
-        Android = 11,
-        LinuxPlayer = 13,
-    }
-
     public static class Application
     {
-        public static RuntimePlatform platform { get { return Engine.Platform; } }
+        /// <summary>The game is running (not edited).</summary>
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return Engine.Platform == RuntimePlatform.WindowsEditor || Engine.Platform == RuntimePlatform.OSXEditor; } }
 
         /// <summary>Engine.PersistentDataPath, created when first asked for.</summary>
         public static string persistentDataPath
@@ -37,24 +25,16 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The project's Assets folder.</summary>
-        public static string dataPath { get { return Path.Combine(Engine.ProjectPath, "Assets"); } }
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
-
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
 
         public static int loadedLevel { get; internal set; } = -1;
         public static string loadedLevelName { get; internal set; } = string.Empty;
-        public static bool isLoadingLevel { get { return Engine.IsLoadingLevel; } }
 
         /// <summary>Level loads happen at the end of the frame: a non-additive one destroys what
         /// DontDestroyOnLoad does not keep, then the level's hook (Engine.RegisterLevel) runs.</summary>
-        public static void LoadLevel(string name) { Engine.QueueLevel(name, -1, false); }
-        public static void LoadLevel(int index) { Engine.QueueLevel(null, index, false); }
         public static AsyncOperation LoadLevelAsync(string levelName) { return Engine.QueueLevel(levelName, -1, false); }
         public static AsyncOperation LoadLevelAsync(int index) { return Engine.QueueLevel(null, index, false); }
-        public static void LoadLevelAdditive(string name) { Engine.QueueLevel(name, -1, true); }
         public static AsyncOperation LoadLevelAdditiveAsync(string levelName) { return Engine.QueueLevel(levelName, -1, true); }
 
         /// <summary>At the end of the frame the scripts get OnApplicationQuit, every object is
@@ -99,11 +79,8 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Write(string.Empty, message); }
-        public static void Log(object message, Object context) { Write(string.Empty, message); }
         public static void LogWarning(object message) { Write("Warning: ", message); }
-        public static void LogWarning(object message, Object context) { Write("Warning: ", message); }
         public static void LogError(object message) { Write("Error: ", message); }
-        public static void LogError(object message, Object context) { Write("Error: ", message); }
         public static void LogException(Exception exception) { Write("Exception: ", exception); }
 
         static void Write(string level, object message)
@@ -161,13 +138,14 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Kept in PlayerPrefs.txt under persistentDataPath, written on every change.</summary>
+    /// <summary>Kept in PlayerPrefs.txt under persistentDataPath ("key=value" lines), written on
+    /// every change.</summary>
     public static class PlayerPrefs
     {
-        static readonly Dictionary<string, object> s_values = new Dictionary<string, object>();
+        static readonly Dictionary<string, int> s_values = new Dictionary<string, int>();
         static string s_file;
 
-        static Dictionary<string, object> Values()
+        static Dictionary<string, int> Values()
         {
             string file = Path.Combine(Engine.PersistentDataPath, "PlayerPrefs.txt");
             if (file == s_file)
@@ -177,81 +155,25 @@ namespace UnityEngine
             if (File.Exists(file))
                 foreach (string line in File.ReadAllLines(file, Encoding.UTF8))
                 {
-                    string[] parts = line.Split('\t');
-                    if (parts.Length != 3)
-                        continue;
-                    string key = Unescape(parts[1]), text = Unescape(parts[2]);
-                    if (parts[0] == "int")
-                        s_values[key] = int.Parse(text, CultureInfo.InvariantCulture);
-                    else if (parts[0] == "float")
-                        s_values[key] = float.Parse(text, CultureInfo.InvariantCulture);
-                    else
-                        s_values[key] = text;
+                    int eq = line.LastIndexOf('=');
+                    if (eq > 0 && int.TryParse(line.Substring(eq + 1), NumberStyles.Integer, CultureInfo.InvariantCulture, out int value))
+                        s_values[line.Substring(0, eq)] = value;
                 }
             return s_values;
         }
 
-        static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
-
-        static string Unescape(string s)
-        {
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < s.Length; i++)
-            {
-                if (s[i] == '\\' && i + 1 < s.Length)
-                {
-                    char c = s[++i];
-                    sb.Append(c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c);
-                }
-                else
-                    sb.Append(s[i]);
-            }
-            return sb.ToString();
-        }
-
-        static void Set(string key, object value)
+        public static void SetInt(string key, int value)
         {
             Values()[key] = value;
-            Save();
-        }
-
-        public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
-        public static void SetString(string key, string value) { Set(key, value); }
-
-        public static int GetInt(string key, int defaultValue) { return Values().TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static int GetInt(string key) { return GetInt(key, 0); }
-        public static float GetFloat(string key, float defaultValue) { return Values().TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static string GetString(string key, string defaultValue) { return Values().TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-        public static string GetString(string key) { return GetString(key, string.Empty); }
-
-        public static bool HasKey(string key) { return Values().ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values().Remove(key))
-                Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Values().Clear();
-            Save();
-        }
-
-        public static void Save()
-        {
             StringBuilder sb = new StringBuilder();
-            foreach (KeyValuePair<string, object> kv in Values())
-            {
-                string type = kv.Value is int ? "int" : kv.Value is float ? "float" : "string";
-                string text = kv.Value is float f ? f.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(kv.Value, CultureInfo.InvariantCulture);
-                sb.Append(type).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(text)).Append('\n');
-            }
+            foreach (KeyValuePair<string, int> kv in s_values)
+                sb.Append(kv.Key).Append('=').Append(kv.Value.ToString(CultureInfo.InvariantCulture)).Append('\n');
             Directory.CreateDirectory(Engine.PersistentDataPath);
             File.WriteAllText(s_file, sb.ToString(), Encoding.UTF8);
         }
+
+        public static int GetInt(string key, int defaultValue) { return Values().TryGetValue(key, out int value) ? value : defaultValue; }
+        public static int GetInt(string key) { return GetInt(key, 0); }
     }
 
     public static class Profiler

@@ -15,9 +15,6 @@ namespace UnityEngine
 
         /// <summary>Length in seconds.</summary>
         public float length { get { return m_Length; } }
-        public int frequency { get { return m_Frequency; } }
-        public int channels { get { return m_Channels; } }
-        public int samples { get { return (int)(m_Length * m_Frequency); } }
 
         /// <summary>A clip with the length, rate and channels read from a .wav, .ogg (Vorbis) or
         /// .mp3 file's headers.</summary>
@@ -138,18 +135,6 @@ namespace UnityEngine
                 if (m_playStart < 0 || m_clip == null || !enabled || gameObject == null || !gameObject.activeInHierarchy)
                     return false;
                 return m_Loop || Played() < m_clip.length;
-            }
-        }
-
-        /// <summary>Seconds into the clip.</summary>
-        public float time
-        {
-            get
-            {
-                if (m_playStart < 0 || m_clip == null || m_clip.length <= 0f)
-                    return 0f;
-                float t = Math.Max(0f, Played());
-                return m_Loop ? t % m_clip.length : Math.Min(t, m_clip.length);
             }
         }
 

@@ -23,7 +23,6 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public string method;
             public double at;
-            public float repeat;
         }
 
         class LevelLoad
@@ -35,7 +34,7 @@ namespace UnityEngine
         }
 
         static readonly List<GameObject> s_objects = new List<GameObject>();
-        static readonly List<KeyValuePair<Object, double>> s_destroyQueue = new List<KeyValuePair<Object, double>>();
+        static readonly List<Object> s_destroyQueue = new List<Object>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<string> s_levelNames = new List<string>();
         static readonly Dictionary<string, Action> s_levelHooks = new Dictionary<string, Action>();
@@ -51,9 +50,6 @@ namespace UnityEngine
         /// Default: &lt;local application data&gt;/unity3d/GameCenter.</summary>
         public static string PersistentDataPath { get; set; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "unity3d", "GameCenter");
-
-        /// <summary>Application.platform. Default: Android.</summary>
-        public static RuntimePlatform Platform { get; set; } = RuntimePlatform.Android;
 
         /// <summary>SystemInfo.deviceUniqueIdentifier. Default: a hash of the machine and user name.</summary>
         public static string DeviceUniqueIdentifier { get; set; } = Hash(Environment.MachineName + "/" + Environment.UserName);
@@ -263,21 +259,12 @@ namespace UnityEngine
             return true;
         }
 
-        internal static bool SendToGameObject(GameObject go, string message, object value)
-        {
-            bool received = false;
-            foreach (Component c in go.m_components.ToArray())
-                if (c is MonoBehaviour mb && !mb.m_destroyed)
-                    received |= SendToObject(mb, message, value == null ? new object[0] : new object[] { value });
-            return received;
-        }
-
         ////////////////////////////////////////////////////////////////////////////////
         // Invoke
 
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string method, float time)
         {
-            s_invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + time, repeat = repeat });
+            s_invokes.Add(new Invocation { owner = owner, method = method, at = Time.time + time });
         }
 
         internal static void CancelInvoke(MonoBehaviour owner, string method)
@@ -296,13 +283,8 @@ namespace UnityEngine
             {
                 if (!s_invokes.Contains(inv) || Time.time < inv.at)
                     continue;
-                if (inv.repeat > 0f)
-                    inv.at += inv.repeat;
-                else
-                    s_invokes.Remove(inv);
-                if (inv.owner.m_destroyed)
-                    s_invokes.Remove(inv);
-                else if (!SendToObject(inv.owner, inv.method))
+                s_invokes.Remove(inv);
+                if (!inv.owner.m_destroyed && !SendToObject(inv.owner, inv.method))
                     Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.method + " couldn't be called.");
             }
         }
@@ -310,23 +292,15 @@ namespace UnityEngine
         ////////////////////////////////////////////////////////////////////////////////
         // Destroy
 
-        internal static void QueueDestroy(Object obj, float t)
-        {
-            s_destroyQueue.Add(new KeyValuePair<Object, double>(obj, Time.time + t));
-        }
+        internal static void QueueDestroy(Object obj) { s_destroyQueue.Add(obj); }
 
         static void RunDestroys()
         {
-            for (int i = 0; i < s_destroyQueue.Count; )
+            while (s_destroyQueue.Count > 0)
             {
-                KeyValuePair<Object, double> entry = s_destroyQueue[i];
-                if (entry.Value <= Time.time)
-                {
-                    s_destroyQueue.RemoveAt(i);
-                    DestroyNow(entry.Key);
-                }
-                else
-                    i++;
+                Object obj = s_destroyQueue[0];
+                s_destroyQueue.RemoveAt(0);
+                DestroyNow(obj);
             }
         }
 
@@ -401,8 +375,6 @@ namespace UnityEngine
             s_loads.Add(new LevelLoad { name = name, index = s_levelNames.IndexOf(name), additive = additive, operation = op });
             return op;
         }
-
-        internal static bool IsLoadingLevel { get { return s_loads.Count > 0; } }
 
         /// <summary>A non-additive load destroys every object not kept by DontDestroyOnLoad; then
         /// the level's hook runs and the scripts get OnLevelWasLoaded(index).</summary>

@@ -7,12 +7,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public enum SendMessageOptions
-    {
-        RequireReceiver = 0,
-        DontRequireReceiver = 1,
-    }
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_components = new List<Component>();
@@ -31,16 +25,9 @@ namespace UnityEngine
             Engine.Register(this);
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type type in components)
-                AddComponent(type);
-        }
-
         public Transform transform { get { return (Transform)m_components[0]; } }
         public GameObject gameObject { get { return this; } }
         public string tag { get { return m_tag; } set { m_tag = value; } }
-        public int layer { get; set; }
 
         public bool activeSelf { get { return m_activeSelf; } }
 
@@ -109,15 +96,7 @@ namespace UnityEngine
             return (T)GetComponent(typeof(T));
         }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_components)
-                if (c.GetType().Name == type && !c.m_destroyed)
-                    return c;
-            return null;
-        }
-
-        public Component[] GetComponents(Type type)
+        internal Component[] GetComponents(Type type)
         {
             List<Component> list = new List<Component>();
             foreach (Component c in m_components)
@@ -133,7 +112,7 @@ namespace UnityEngine
 
         /// <summary>This object's first component of the type, else its children's, depth first
         /// (active objects only).</summary>
-        public Component GetComponentInChildren(Type type)
+        internal Component GetComponentInChildren(Type type)
         {
             if (!activeInHierarchy)
                 return null;
@@ -154,16 +133,11 @@ namespace UnityEngine
             return (T)GetComponentInChildren(typeof(T));
         }
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive)
+        internal Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             List<Component> list = new List<Component>();
             CollectInChildren(type, includeInactive, list);
             return list.ToArray();
-        }
-
-        public Component[] GetComponentsInChildren(Type type)
-        {
-            return GetComponentsInChildren(type, false);
         }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
@@ -184,90 +158,6 @@ namespace UnityEngine
             foreach (Transform child in transform.m_children.ToArray())
                 child.gameObject.CollectInChildren(type, includeInactive, list);
         }
-
-        public T GetComponentInParent<T>() where T : Component
-        {
-            for (Transform t = transform; (object)t != null; t = t.m_parent)
-            {
-                T c = t.gameObject.GetComponent<T>();
-                if (c != null)
-                    return c;
-            }
-            return null;
-        }
-
-        /// <summary>Calls the named method on every MonoBehaviour of this object.</summary>
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            bool received = Engine.SendToGameObject(this, methodName, value);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-
-        /// <summary>Calls the named method on every MonoBehaviour of this object and its active children.</summary>
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool received = Broadcast(methodName, parameter);
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-
-        bool Broadcast(string methodName, object parameter)
-        {
-            if (!activeInHierarchy)
-                return false;
-            bool received = Engine.SendToGameObject(this, methodName, parameter);
-            foreach (Transform child in transform.m_children.ToArray())
-                received |= child.gameObject.Broadcast(methodName, parameter);
-            return received;
-        }
-
-        /// <summary>An active GameObject by name, or by path ("a/b/c", "/root/child") from a root.</summary>
-        public static GameObject Find(string name)
-        {
-            string path = name.TrimStart('/');
-            int slash = path.IndexOf('/');
-            string first = slash < 0 ? path : path.Substring(0, slash);
-            foreach (GameObject go in Engine.LiveGameObjects())
-            {
-                if (!go.activeInHierarchy || go.name != first)
-                    continue;
-                if (slash < 0 && (name[0] != '/' || (object)go.transform.m_parent == null))
-                    return go;
-                if (slash >= 0 && (object)go.transform.m_parent == null)
-                {
-                    Transform t = go.transform.Find(path.Substring(slash + 1));
-                    if (t != null && t.gameObject.activeInHierarchy)
-                        return t.gameObject;
-                }
-            }
-            return null;
-        }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            GameObject[] all = FindGameObjectsWithTag(tag);
-            return all.Length > 0 ? all[0] : null;
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> list = new List<GameObject>();
-            foreach (GameObject go in Engine.LiveGameObjects())
-                if (go.activeInHierarchy && go.m_tag == tag)
-                    list.Add(go);
-            return list.ToArray();
-        }
     }
 
     public class Component : Object
@@ -281,12 +171,6 @@ namespace UnityEngine
         {
             get { return (object)m_gameObject != null ? m_gameObject.name : base.name; }
             set { if ((object)m_gameObject != null) m_gameObject.name = value; else base.name = value; }
-        }
-
-        public string tag
-        {
-            get { return m_gameObject.tag; }
-            set { m_gameObject.tag = value; }
         }
 
         /// <summary>Unity 3's flag on a component: its GameObject's active.</summary>
@@ -305,25 +189,10 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return m_gameObject.GetComponent<T>(); }
-        public Component GetComponent(string type) { return m_gameObject.GetComponent(type); }
-        public Component[] GetComponents(Type type) { return m_gameObject.GetComponents(type); }
         public T[] GetComponents<T>() where T : Component { return m_gameObject.GetComponents<T>(); }
-        public Component GetComponentInChildren(Type type) { return m_gameObject.GetComponentInChildren(type); }
         public T GetComponentInChildren<T>() where T : Component { return m_gameObject.GetComponentInChildren<T>(); }
-        public Component[] GetComponentsInChildren(Type type) { return m_gameObject.GetComponentsInChildren(type); }
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return m_gameObject.GetComponentsInChildren(type, includeInactive); }
         public T[] GetComponentsInChildren<T>() where T : Component { return m_gameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public T GetComponentInParent<T>() where T : Component { return m_gameObject.GetComponentInParent<T>(); }
-
-        public void SendMessage(string methodName) { m_gameObject.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { m_gameObject.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { m_gameObject.SendMessage(methodName, value, options); }
-        public void SendMessage(string methodName, SendMessageOptions options) { m_gameObject.SendMessage(methodName, options); }
-        public void BroadcastMessage(string methodName) { m_gameObject.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object parameter) { m_gameObject.BroadcastMessage(methodName, parameter); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, parameter, options); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { m_gameObject.BroadcastMessage(methodName, options); }
     }
 
     public class Behaviour : Component
@@ -364,19 +233,16 @@ namespace UnityEngine
         }
 
         /// <summary>Starts the named method (returning IEnumerator) of this script as a coroutine.</summary>
-        public Coroutine StartCoroutine(string methodName, object value)
+        public Coroutine StartCoroutine(string methodName)
         {
-            MethodInfo m = Engine.FindMethod(GetType(), methodName, value == null ? 0 : 1);
-            if (m == null)
+            MethodInfo m = Engine.FindMethod(GetType(), methodName, 0);
+            if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
             {
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            IEnumerator routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new object[] { value });
-            return Coroutine.Start(this, routine, methodName);
+            return Coroutine.Start(this, (IEnumerator)m.Invoke(this, null), methodName);
         }
-
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 
         /// <summary>Stops the coroutines of this script started by that method name.</summary>
         public void StopCoroutine(string methodName) { Coroutine.Stop(this, methodName); }
@@ -384,15 +250,11 @@ namespace UnityEngine
         public void StopAllCoroutines() { Coroutine.Stop(this, null); }
 
         /// <summary>Calls the named method of this script after time seconds.</summary>
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
 
         public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-
-        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 
         public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 

@@ -89,14 +89,11 @@ namespace UnityEngine
             return Cloner.CloneAsset(original);
         }
 
-        /// <summary>Destroyed at the end of the frame (or after t seconds); OnDisable/OnDestroy run then.</summary>
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-
-        public static void Destroy(Object obj, float t)
+        /// <summary>Destroyed at the end of the frame; OnDisable/OnDestroy run then.</summary>
+        public static void Destroy(Object obj)
         {
-            if ((object)obj == null)
-                return;
-            Engine.QueueDestroy(obj, t);
+            if ((object)obj != null)
+                Engine.QueueDestroy(obj);
         }
 
         public static void DestroyImmediate(Object obj)
@@ -155,9 +152,6 @@ namespace UnityEngine
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class HideInInspector : Attribute { }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ExecuteInEditMode : Attribute { }

@@ -8,13 +8,6 @@ using System.IO.Compression;
 
 namespace UnityEngine
 {
-    public enum TextureFormat
-    {
-        RGB24 = 3,
-        RGBA32 = 4,
-        ARGB32 = 5,
-    }
-
     public class Texture : Object
     {
         public virtual int width { get { return 0; } }
@@ -34,8 +27,6 @@ namespace UnityEngine
             m_Width = width;
             m_Height = height;
         }
-
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap) : this(width, height) { }
 
         public override int width { get { return m_Width; } }
         public override int height { get { return m_Height; } }
@@ -173,7 +164,6 @@ namespace UnityEngine
     {
         [SerializeField] Shader m_Shader;
         [SerializeField] Texture m_MainTexture;
-        [SerializeField] Color m_Color = Color.white;
         [SerializeField] int m_CustomRenderQueue = -1;
 
         public Material(Shader shader) { m_Shader = shader; }
@@ -183,13 +173,10 @@ namespace UnityEngine
             name = source.name;
             m_Shader = source.m_Shader;
             m_MainTexture = source.m_MainTexture;
-            m_Color = source.m_Color;
             m_CustomRenderQueue = source.m_CustomRenderQueue;
         }
 
-        public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
         public Texture mainTexture { get { return m_MainTexture; } set { m_MainTexture = value; } }
-        public Color color { get { return m_Color; } set { m_Color = value; } }
 
         /// <summary>The queue set on the material, else the geometry queue (2000).</summary>
         public int renderQueue { get { return m_CustomRenderQueue >= 0 ? m_CustomRenderQueue : 2000; } set { m_CustomRenderQueue = value; } }
@@ -197,11 +184,9 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        [SerializeField] bool m_Enabled = true;
         [SerializeField] Material m_Material;
         bool m_instanced;
 
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public Material sharedMaterial { get { return m_Material; } set { m_Material = value; m_instanced = false; } }
 
         /// <summary>This renderer's own copy of its material, made on first use, as in Unity.</summary>
@@ -232,7 +217,6 @@ namespace UnityEngine
         [SerializeField] float m_OrthographicSize = 5f;
         [SerializeField] float m_FieldOfView = 60f;
         [SerializeField] float m_NearClip = 0.3f;
-        [SerializeField] float m_FarClip = 1000f;
         [SerializeField] Rect m_Rect = new Rect(0f, 0f, 1f, 1f);
         [SerializeField] float m_Aspect = -1f;
 
@@ -242,7 +226,7 @@ namespace UnityEngine
             get
             {
                 foreach (Object o in FindObjectsOfType(typeof(Camera)))
-                    if (o is Camera cam && cam.enabled && cam.tag == "MainCamera")
+                    if (o is Camera cam && cam.enabled && cam.gameObject.tag == "MainCamera")
                         return cam;
                 return null;
             }
@@ -250,14 +234,11 @@ namespace UnityEngine
 
         public bool orthographic { get { return m_Orthographic; } set { m_Orthographic = value; } }
         public float orthographicSize { get { return m_OrthographicSize; } set { m_OrthographicSize = value; } }
-        public float fieldOfView { get { return m_FieldOfView; } set { m_FieldOfView = value; } }
-        public float nearClipPlane { get { return m_NearClip; } set { m_NearClip = value; } }
-        public float farClipPlane { get { return m_FarClip; } set { m_FarClip = value; } }
 
         /// <summary>The viewport on the screen, normalized (0..1).</summary>
         public Rect rect { get { return m_Rect; } set { m_Rect = value; } }
 
-        public Rect pixelRect
+        internal Rect pixelRect
         {
             get { return new Rect(m_Rect.x * Screen.width, m_Rect.y * Screen.height, m_Rect.width * Screen.width, m_Rect.height * Screen.height); }
         }
@@ -286,7 +267,7 @@ namespace UnityEngine
             return new Vector3(p.x + (c.x / (hh * aspect) * 0.5f + 0.5f) * p.width, p.y + (c.y / hh * 0.5f + 0.5f) * p.height, c.z);
         }
 
-        public Vector3 ScreenToWorldPoint(Vector3 position)
+        internal Vector3 ScreenToWorldPoint(Vector3 position)
         {
             Rect p = pixelRect;
             float hh = HalfHeight(position.z);
@@ -319,10 +300,9 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        [SerializeField] Vector3 m_Center;
         [SerializeField] Vector3 m_Size = Vector3.one;
 
-        public Vector3 center { get { return m_Center; } set { m_Center = value; } }
+        /// <summary>The box's size, centred on the object.</summary>
         public Vector3 size { get { return m_Size; } set { m_Size = value; } }
 
         /// <summary>Where the ray enters the box (in the object's own space, so rotation and scale count).</summary>
@@ -331,7 +311,7 @@ namespace UnityEngine
             distance = 0f;
             Vector3 o = transform.InverseTransformPoint(ray.origin);
             Vector3 d = transform.InverseTransformPoint(ray.origin + ray.direction) - o;
-            Vector3 min = m_Center - m_Size * 0.5f, max = m_Center + m_Size * 0.5f;
+            Vector3 min = m_Size * -0.5f, max = m_Size * 0.5f;
             float tmin = 0f, tmax = float.MaxValue;
             for (int i = 0; i < 3; i++)
             {
@@ -355,31 +335,26 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
-        public float distance { get; internal set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     public static class Physics
     {
         /// <summary>The nearest enabled collider on an active object that the ray hits.</summary>
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo)
         {
             hitInfo = new RaycastHit();
-            float best = distance;
+            float best = float.PositiveInfinity;
             foreach (Object o in Object.FindObjectsOfType(typeof(Collider)))
             {
                 Collider c = (Collider)o;
                 if (c.enabled && c.Hit(ray, out float d) && d <= best)
                 {
                     best = d;
-                    hitInfo = new RaycastHit { collider = c, distance = d, point = ray.GetPoint(d) };
+                    hitInfo = new RaycastHit { collider = c };
                 }
             }
             return hitInfo.collider != null;
         }
-
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity); }
     }
 
     public sealed class Font : Object { }
@@ -392,8 +367,6 @@ namespace UnityEngine
         [SerializeField] float m_InTangent;
         [SerializeField] float m_OutTangent;
 
-        public Keyframe(float time, float value) : this(time, value, 0f, 0f) { }
-
         public Keyframe(float time, float value, float inTangent, float outTangent)
         {
             m_Time = time;
@@ -401,11 +374,6 @@ namespace UnityEngine
             m_InTangent = inTangent;
             m_OutTangent = outTangent;
         }
-
-        public float time { get { return m_Time; } set { m_Time = value; } }
-        public float value { get { return m_Value; } set { m_Value = value; } }
-        public float inTangent { get { return m_InTangent; } set { m_InTangent = value; } }
-        public float outTangent { get { return m_OutTangent; } set { m_OutTangent = value; } }
     }
 
     [Serializable]
@@ -415,30 +383,7 @@ namespace UnityEngine
 
         public AnimationCurve(params Keyframe[] keys) { m_Curve = (Keyframe[])(keys ?? new Keyframe[0]).Clone(); }
 
-        public Keyframe[] keys { get { return (Keyframe[])m_Curve.Clone(); } set { m_Curve = (Keyframe[])value.Clone(); } }
-        public int length { get { return m_Curve.Length; } }
-
-        /// <summary>The curve's value at the time: Hermite between the keys, held flat outside them.</summary>
-        public float Evaluate(float time)
-        {
-            if (m_Curve.Length == 0)
-                return 0f;
-            if (time <= m_Curve[0].time)
-                return m_Curve[0].value;
-            for (int i = 1; i < m_Curve.Length; i++)
-            {
-                Keyframe a = m_Curve[i - 1], b = m_Curve[i];
-                if (time > b.time)
-                    continue;
-                float dt = b.time - a.time;
-                if (dt <= 0f)
-                    return b.value;
-                float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
-                return (2 * t3 - 3 * t2 + 1) * a.value + (t3 - 2 * t2 + t) * dt * a.outTangent
-                    + (-2 * t3 + 3 * t2) * b.value + (t3 - t2) * dt * b.inTangent;
-            }
-            return m_Curve[m_Curve.Length - 1].value;
-        }
+        public Keyframe[] keys { get { return (Keyframe[])m_Curve.Clone(); } }
     }
 
     public enum PlayMode
@@ -472,10 +417,6 @@ namespace UnityEngine
             m_playStart = Time.time;
             return true;
         }
-
-        public bool Play() { return Play(PlayMode.StopSameLayer); }
-
-        public void Stop() { m_playStart = -1f; }
     }
 
     /// <summary>Immediate-mode buttons: one is clicked when the left mouse button went down inside it
@@ -489,8 +430,6 @@ namespace UnityEngine
         }
     }
 
-    public sealed class GUILayoutOption { }
-
     /// <summary>Buttons laid out one under another from the top left, a row of 20 pixels each, the
     /// layout restarting every frame.</summary>
     public static class GUILayout
@@ -498,7 +437,7 @@ namespace UnityEngine
         static int s_frame = -1;
         static float s_y;
 
-        public static bool Button(string text, params GUILayoutOption[] options)
+        public static bool Button(string text)
         {
             if (s_frame != Time.frameCount)
             {

@@ -11,7 +11,7 @@ namespace UnityEngine
     {
         [SerializeField] internal byte[] m_Bytes = new byte[0];
 
-        public TextAsset() { }
+        TextAsset() { }
 
         internal TextAsset(string name, byte[] bytes)
         {
@@ -30,8 +30,6 @@ namespace UnityEngine
         }
 
         public byte[] bytes { get { return m_Bytes; } }
-
-        public override string ToString() { return text; }
     }
 
     /// <summary>

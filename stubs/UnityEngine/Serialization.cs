@@ -129,7 +129,6 @@ namespace UnityEngine
             GameObject c = new GameObject(go.name);
             c.m_activeSelf = go.m_activeSelf;
             c.tag = go.tag;
-            c.layer = go.layer;
             c.transform.m_LocalPosition = go.transform.m_LocalPosition;
             c.transform.m_LocalRotation = go.transform.m_LocalRotation;
             c.transform.m_LocalScale = go.transform.m_LocalScale;
@@ -297,14 +296,15 @@ namespace UnityEngine
             {
                 w.Write(tex.width);
                 w.Write(tex.height);
-                w.Write(tex.m_pixels.Length);
-                w.Write(tex.m_pixels);
+                byte[] pixels = tex.m_pixels ?? new byte[0];
+                w.Write(pixels.Length);
+                w.Write(pixels);
             }
             else if (o is AudioClip clip)
             {
                 w.Write(clip.length);
-                w.Write(clip.frequency);
-                w.Write(clip.channels);
+                w.Write(clip.m_Frequency);
+                w.Write(clip.m_Channels);
             }
             else
                 WriteFields(w, o, o.GetType(), index, 0);
@@ -438,7 +438,8 @@ namespace UnityEngine
             {
                 tex.m_Width = r.ReadInt32();
                 tex.m_Height = r.ReadInt32();
-                tex.m_pixels = r.ReadBytes(r.ReadInt32());
+                byte[] pixels = r.ReadBytes(r.ReadInt32());
+                tex.m_pixels = pixels.Length > 0 ? pixels : null;
             }
             else if (o is AudioClip clip)
             {

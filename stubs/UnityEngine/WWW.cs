@@ -93,7 +93,6 @@ namespace UnityEngine
         public bool isDone { get { return m_done; } }
         public float progress { get { return m_progress; } }
         public string error { get { return m_done ? m_error : null; } }
-        public byte[] bytes { get { return m_done ? m_bytes : new byte[0]; } }
 
         /// <summary>The body read as UTF-8 (empty until done).</summary>
         public string text
