@@ -71,6 +71,26 @@ namespace UnityEngine
             s_levelHooks[name] = hook;
         }
 
+        /// <summary>Makes the object (with its children) a prefab asset, as Unity's prefabs are: out of
+        /// the scene (no Awake, Update or the like, not found by FindObjectOfType, kept across level
+        /// loads); Object.Instantiate makes live copies of it. Call it before adding scripts.</summary>
+        public static void MakePrefab(GameObject go)
+        {
+            go.transform.parent = null;
+            bool was = go.activeInHierarchy;
+            go.m_isPrefab = true;
+            if (was)
+                HierarchyActiveChanged(go, false);
+            RemoveTree(go);
+        }
+
+        static void RemoveTree(GameObject go)
+        {
+            s_objects.Remove(go);
+            foreach (Transform child in go.transform.m_children)
+                RemoveTree(child.gameObject);
+        }
+
         /// <summary>One frame: Start (first time), Update, due Invokes, coroutines, LateUpdate, OnGUI,
         /// end-of-frame coroutines, then queued Destroys, level loads and quit.</summary>
         public static void RunFrame()

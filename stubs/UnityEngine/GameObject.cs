@@ -12,6 +12,7 @@ namespace UnityEngine
         internal readonly List<Component> m_components = new List<Component>();
         [SerializeField] internal bool m_activeSelf = true;
         internal bool m_keepOnLoad;
+        internal bool m_isPrefab;
         string m_tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -39,7 +40,7 @@ namespace UnityEngine
         {
             get
             {
-                if (!m_activeSelf || m_destroyed)
+                if (!m_activeSelf || m_destroyed || m_isPrefab)
                     return false;
                 Transform parent = transform.m_parent;
                 return (object)parent == null || parent.gameObject.activeInHierarchy;
