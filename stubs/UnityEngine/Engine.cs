@@ -39,7 +39,7 @@ namespace UnityEngine
         static readonly List<string> s_levelNames = new List<string>();
         static readonly Dictionary<string, Action> s_levelHooks = new Dictionary<string, Action>();
         static readonly List<LevelLoad> s_loads = new List<LevelLoad>();
-        static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, int), MethodInfo> s_methods = new Dictionary<(Type, string, int), MethodInfo>();
         static bool s_quitRequested;
 
         /// <summary>The Unity project folder, the one holding Assets/Resources
@@ -233,7 +233,7 @@ namespace UnityEngine
         /// parameters.</summary>
         internal static MethodInfo FindMethod(Type type, string name, int argCount)
         {
-            string key = type.AssemblyQualifiedName + ":" + name + ":" + argCount;
+            (Type, string, int) key = (type, name, argCount);
             lock (s_methods)
             {
                 if (s_methods.TryGetValue(key, out MethodInfo found))
