@@ -1,0 +1,40 @@
+// Stand-in for the Boomlagoon JSON library's JSONArray: the values of a parsed JSON array, in order.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Boomlagoon.JSON
+{
+	public class JSONArray : IEnumerable<JSONValue>
+	{
+		List<JSONValue> mValues = new List<JSONValue>();
+		string mText;
+
+		internal JSONArray(string text)
+		{
+			mText = text;
+		}
+
+		internal void Add(JSONValue value)
+		{
+			mValues.Add(value);
+		}
+
+		public IEnumerator<JSONValue> GetEnumerator()
+		{
+			return mValues.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+
+		/// <summary>
+		/// The array's JSON text as it was parsed.
+		/// </summary>
+		public override string ToString()
+		{
+			return mText;
+		}
+	}
+}
