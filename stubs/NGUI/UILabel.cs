@@ -1,8 +1,10 @@
-// Stand-in for NGUI 3's UILabel: a text widget that keeps its text.
+// Stand-in for NGUI 3's UILabel: a text widget that keeps its text and its font.
 using UnityEngine;
 
 public class UILabel : UIWidget
 {
+	public Font trueTypeFont;
+
 	string mText = "";
 
 	public string text
