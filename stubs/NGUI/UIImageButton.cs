@@ -10,7 +10,7 @@ public class UIImageButton : MonoBehaviour
 	public string pressedSprite = "";
 	public string disabledSprite = "";
 
-	bool mEnabled = true;
+	[SerializeField] bool mEnabled = true;
 
 	public bool isEnabled
 	{

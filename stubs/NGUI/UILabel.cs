@@ -5,7 +5,7 @@ public class UILabel : UIWidget
 {
 	public Font trueTypeFont;
 
-	string mText = "";
+	[SerializeField] string mText = "";
 
 	public string text
 	{

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class UIProgressBar : MonoBehaviour
 {
-	float mValue = 1f;
+	[SerializeField] float mValue = 1f;
 
 	public float value
 	{

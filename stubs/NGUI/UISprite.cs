@@ -7,7 +7,7 @@ public class UISprite : UIWidget
 	public UIAtlas atlas;
 	public string spriteName = "";
 
-	float mFillAmount = 1f;
+	[SerializeField] float mFillAmount = 1f;
 
 	/// <summary>
 	/// The filled part of the sprite, kept within 0 to 1.

@@ -9,7 +9,7 @@ public class UIToggle : MonoBehaviour
 
 	public int group = 0;
 
-	bool mValue = false;
+	[SerializeField] bool mValue = false;
 
 	public bool value
 	{
