@@ -8,15 +8,15 @@ public static class EtceteraAndroidManager
 {
 	public static event Action<string> alertButtonClickedEvent;
 
-	public static void alertButtonClicked(string positiveButton)
+	public static void alertButtonClicked(string buttonText)
 	{
 		if (!EtceteraAndroid.alertShowing)
 			return;
-		if (positiveButton != EtceteraAndroid.alertPositiveButton && positiveButton != EtceteraAndroid.alertNegativeButton)
+		if (buttonText != EtceteraAndroid.alertPositiveButton && buttonText != EtceteraAndroid.alertNegativeButton)
 			return;
 
 		EtceteraAndroid.alertShowing = false;
 		if (alertButtonClickedEvent != null)
-			alertButtonClickedEvent(positiveButton);
+			alertButtonClickedEvent(buttonText);
 	}
 }
