@@ -1,11 +1,9 @@
 using UnityEngine;
 
-using Common.Base;
-using Common.Event;
-
 /// <summary>
 /// Events reach the pool as (uint) casts of these members, which are numbered by position.
 /// Inserting a member shifts every later id.
+/// The other id sets (EventID, eUIEvents, UIEventType, ...) name these same members.
 /// </summary>
 public enum UIEvents
 {
@@ -151,4 +149,15 @@ public enum UIEvents
 	/// UITest subscribes to this event.
 	/// </summary>
 	test,
+
+	/// <summary>
+	/// Its payload is openCountDownArgs, which says whether the loading bar comes with it.
+	/// </summary>
+	playCountDown,
+	closePopAcceptInfo,
+	ShowMainMenuExamItem,
+	LoadingIndicationBegin,
+	LocalPlayerIconChanged,
+	LocalPlayerSexChanged,
+	LocalPlayerLocationChanged,
 }

@@ -82,6 +82,30 @@ namespace SylaRel
         }
 
 
+        /// <summary>
+        /// The uint forms take the (uint) casts some screens give their ids; they reach the same
+        /// handlers as the int forms.
+        /// </summary>
+        public void Subscribe<T>(uint eventId, EventHandler<T> eventHandler) where T : EventArgs
+        {
+            this.Subscribe<T>((int)eventId, eventHandler);
+        }
+
+        public void Unsubscribe<T>(uint eventId, EventHandler<T> eventHandler) where T : EventArgs
+        {
+            this.Unsubscribe<T>((int)eventId, eventHandler);
+        }
+
+        public void Fire(uint eventId)
+        {
+            this.Fire((int)eventId);
+        }
+
+        public void Fire<T>(uint eventId, T args) where T : EventArgs
+        {
+            this.Fire<T>((int)eventId, args);
+        }
+
         public virtual void Fire(int eventId)
         {
             // Plain Fire uses EventArgs, so it reaches only handlers subscribed with T =
