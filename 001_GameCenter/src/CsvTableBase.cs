@@ -8,17 +8,6 @@ using UnityEngine;
 //数组命名xxx_list
 //类中数组写在结尾
 //枚举写在类之前
-/// <summary>
-/// csv文件表头中的数据类型，在CSVFileLoader.OpenCSVFile函数中通过类型解析数据
-/// </summary>
-public enum FIELD_TYPE
-{
-    TYPE_INT,
-    TYPE_FLOAT,
-    TYPE_STRING,
-    TYPE_DESC,
-    TYPE_UNKNOW
-}
 #endregion
 
 /// <summary>

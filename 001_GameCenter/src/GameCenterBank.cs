@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Common;
-using StateMachineControl;
 
 /// <summary>
 /// The first instance persists across scenes. Later copies destroy themselves in Awake.

@@ -4,9 +4,7 @@ using HFSM;
 using System.Collections;
 using Common;
 using UnityEngine;
-using GOEvent;
 using NetMessage;
-using Fenlaria.Common;
 using Net;
 
 /// <summary>

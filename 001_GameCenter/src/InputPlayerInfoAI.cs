@@ -64,7 +64,7 @@ public class InputPlayerInfoAI : Singleton<InputPlayerInfoAI>
         Debug.Log("----------- InputPlayerInfoAI - OnSendPlayerInfoCallback: result = " + bSuccess + ", error = " + error);
         if (bSuccess)
         {
-            if (error == NetError.Succeed)
+            if (error == NetError.success)
             {
                 sc_set_basic_info_response msg = (sc_set_basic_info_response)msg_obj;
                 if (msg.error_id == sc_set_basic_info_response.error_no.Success)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Hfsm;
 
 
 public class ItemAnimation : MonoBehaviour {

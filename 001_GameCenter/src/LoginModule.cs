@@ -7,6 +7,7 @@ using HFSM;
 /// bSuccess gives the outcome; error carries the reason on failure and NetError.success on success.
 /// </summary>
 public delegate void LoginModuleCallback(bool bSuccess, NetError error);
+public delegate void LoginCallback(bool bSuccess, NetError error);
 
 /// <summary>
 /// Runs the sign-in as a hierarchical state machine: update download, then web login, login server,

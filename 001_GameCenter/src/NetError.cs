@@ -1,5 +1,3 @@
-using com.proto;
-
 using Net;
 
 /// <summary>

@@ -94,7 +94,7 @@ public class QAAnimator : MonoBehaviour
 		}
 	}
 
-	public float StartPlay( bool forward , OnActionOver over_call_back )
+	public float StartPlay( bool forward = true, OnActionOver over_call_back = null )
 	{
 		float time = 0;
 		foreach( ActionDefine def in actions )

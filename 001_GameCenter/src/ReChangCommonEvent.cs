@@ -1,7 +1,5 @@
 using UnityEngine;
-using PlayerInfo;
 using System;
-using GameDefine;
 /// <summary>
 /// Carries no data; the event type alone is the request.
 /// </summary>

@@ -84,7 +84,7 @@ public class ResetPlayerInfo : Singleton<ResetPlayerInfo>
 
         // The response protocol id is passed here, which the callback is keyed on.
         SendModule.Instance.start(
-            (uint)ePROTOCAL.PROTOBUF_SC_RESET_BASIC_INFO_RESPONSE,
+            (int)ePROTOCAL.PROTOBUF_SC_RESET_BASIC_INFO_RESPONSE,
             msg,
             OnSendPlayerInfoCallback);
     }

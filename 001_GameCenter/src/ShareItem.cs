@@ -1,11 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public enum MoveDirection{
-	Left = 0,
-	Right = 1
-}
-
 public class ShareItem : MonoBehaviour {
 	// current panel position index
 	private Vector3				m_panel_current_position;

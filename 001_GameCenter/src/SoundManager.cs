@@ -240,7 +240,7 @@ public class SoundManager : MonoBehaviour
         return PlaySEMusic(ACMgr.GetClipName(id), null, ACMgr.GetDelay(id), ACMgr.IsLoop(id), m_SE_Vol, pitch, place);
     }
 
-    public int PlaySEMusic(eAudioClip clip, AudioCallback callBack)
+    public int PlaySEMusic(eAudioClip clip, AudioCallback callBack = null)
     {
         if (!AudioClipMgr.Instance.inited)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.telvatec.tdrpg.protos;
 using Common;
 
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Common;
-using NetMessage.UIEvent;
 
 //////// 答题界面 /////////
 public class UIQA2 : UIBase
@@ -264,7 +263,7 @@ public class UIQA2 : UIBase
  
 
         // If the action type is neither PvE nor Exam, mode keeps its previous value.
-        if (GameActionType.PvE == GameCenterAI.Instance.ActionType)
+        if (GameActionType.Normal == GameCenterAI.Instance.ActionType)
         {
             mode = QAMode.PvE;
         }

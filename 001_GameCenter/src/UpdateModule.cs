@@ -2,6 +2,11 @@ using UnityEngine;
 using Common;
 using HFSM;
 
+public delegate void UpdateModuleCallback(bool bSuccess, NetError error);
+
+public delegate void UpdateModule_GetServerInfo();
+public delegate void UpdateModule_UIUpdate(float progress, string disp_text);
+
 /// <summary>
 /// Singleton that asks for server info, downloads updates when told to, and handles the maintenance
 /// and version prompts before reporting the result.

@@ -4,8 +4,6 @@ using Boomlagoon.JSON;
 using UnityEngine;
 using GameCenter.Hfsm;
 
-public delegate void WebLoginCallback(bool bSucceed, NetError error);
-
 public class UserLogin : MonoBehaviour
 {
     private string url;

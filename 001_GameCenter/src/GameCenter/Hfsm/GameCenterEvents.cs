@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using Common;
 
-using StateMachineControl;
 
 using HFSM;
 

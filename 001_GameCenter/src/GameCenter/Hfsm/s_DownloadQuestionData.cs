@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GameCenter.Hfsm.Net;
 using HFSM;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using GameCenter.Hfsm.Net;
 using HFSM;
 using UnityEngine;
 using Common;
