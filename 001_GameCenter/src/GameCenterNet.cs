@@ -245,13 +245,13 @@ public class GameCenterNet : MonoBehaviour
         GameCenter.Hfsm.eNetDisconnectReason reason = GameCenter.Hfsm.eNetDisconnectReason.account_is_in_use;
         switch (data.error_info)
         {
-            case sc_login.error_no.account_is_in_use :
+            case sc_login.error_no.account_is_in_login :
                 reason = GameCenter.Hfsm.eNetDisconnectReason.account_is_in_use;
                 break;
-            case sc_login.error_no.nick_name_is_not_exist :
+            case sc_login.error_no.has_not_nickname :
                 reason = GameCenter.Hfsm.eNetDisconnectReason.has_no_nick_name;
                 break;
-            case sc_login.error_no.check_IMEI_no_recentlly :
+            case sc_login.error_no.IEMI_invalid :
                 reason = GameCenter.Hfsm.eNetDisconnectReason.IMEI_No_Use;//IMEI号不能使用
                 break;
 

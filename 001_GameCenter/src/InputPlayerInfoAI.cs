@@ -67,7 +67,7 @@ public class InputPlayerInfoAI : Singleton<InputPlayerInfoAI>
             if (error == NetError.success)
             {
                 sc_set_basic_info_response msg = (sc_set_basic_info_response)msg_obj;
-                if (msg.error_id == sc_set_basic_info_response.error_no.Success)
+                if (msg.error_id == sc_set_basic_info_response.error_no.success)
                 {
                     // The local profile is updated only after the server accepts it. Each
                     // rejection code shows its own message and leaves the state unchanged.
@@ -75,19 +75,19 @@ public class InputPlayerInfoAI : Singleton<InputPlayerInfoAI>
                     LocalPlayer.Instance.update_character_info_by_input(this.data);
                     GameCenterAI.Instance.PushEvent(GameCenter.Hfsm.eHFSMEvents.e_InputPlayerInfoDone);
                 }
-                else if (msg.error_id == sc_set_basic_info_response.error_no.NickExist)
+                else if (msg.error_id == sc_set_basic_info_response.error_no.nickname_repeated)
                 {
                     UIEventMgr.Instance.EventPool.Fire(EventID.PopText, new PopTextInfoArgs(eTextInformation.InputNicknameRepeatedError));
                     // A duplicate nickname also fires InputPlayerInfoStop, which the other
                     // rejection codes do not.
                     UIEventMgr.Instance.EventPool.Fire(EventID.InputPlayerInfoStop);   // 用于停止暂停游戏
                 }
-                else if (msg.error_id == sc_set_basic_info_response.error_no.DataError)
+                else if (msg.error_id == sc_set_basic_info_response.error_no.table_data_error)
                 {
                     Debug.LogError("Input Player Info Error From Server: " + msg.error_id.ToString());
                     UIEventMgr.Instance.EventPool.Fire(EventID.PopText, new PopTextInfoArgs(eTextInformation.WrongData));
                 }
-                else if (msg.error_id == sc_set_basic_info_response.error_no.BadWord)
+                else if (msg.error_id == sc_set_basic_info_response.error_no.unknown)
                 {
                     Debug.LogError("Input Player Info Error From Server: " + msg.error_id.ToString());
                     UIEventMgr.Instance.EventPool.Fire(EventID.PopText, new PopTextInfoArgs(eTextInformation.UnKnownError));

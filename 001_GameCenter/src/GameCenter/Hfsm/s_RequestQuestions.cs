@@ -118,7 +118,7 @@ namespace GameCenter.Hfsm
 						// set before this state is entered.
 						request.main_class = Common.Singleton<Questions>.Instance.FirstClassId;
 						request.subclass = Common.Singleton<Questions>.Instance.SecondClassId;
-						request.type = NetMessage.cs_start_answer_request.answer_type.question;
+						request.type = NetMessage.cs_start_answer_request.answer_type.test;
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_start_answer_request), request, OnRequestQuestionCallback );
 					}
 					break;
