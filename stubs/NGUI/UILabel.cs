@@ -1,9 +1,11 @@
-// Stand-in for NGUI 3's UILabel: a text widget that keeps its text.
+// Stand-in for NGUI 3's UILabel: a text widget that keeps its text and its font.
 using UnityEngine;
 
 public class UILabel : UIWidget
 {
-	string mText = "";
+	public Font trueTypeFont;
+
+	[SerializeField] string mText = "";
 
 	public string text
 	{
