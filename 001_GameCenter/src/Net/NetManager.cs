@@ -80,7 +80,7 @@ namespace Net
                     {
                         // Can leave null in the map when the last handler goes. Register and
                         // TriggerEvent both accept a null entry.
-                        eventMap -= d;
+                        eventMap -= (MulticastDelegate)d;
                         m_EventMap[eventId] = eventMap;
                         break;
                     }
