@@ -4,9 +4,9 @@ using NetMessage;
 using UnityEngine;
 
 /// <summary>
-/// Where the purchase results land: the billing SDK's answer to an order (OnBillingFinish), and
-/// the server's sc_buy_item_response, which GameCenterNet passes to OnCheckMessageCallback (the
-/// receipt it answers for) and OnBuyResultCallback (what it grants).
+/// Where the purchase results land: the billing SDK's answer to an order (OnOrderFinished, hooked
+/// to MMarket by init), and the server's sc_buy_item_response, which GameCenterNet passes to
+/// OnCheckMessageCallback (the receipt it answers for) and OnBuyResultCallback (what it grants).
 /// </summary>
 public class MMarketCallback : Singleton<MMarketCallback>
 {
@@ -16,13 +16,22 @@ public class MMarketCallback : Singleton<MMarketCallback>
     }
 
     /// <summary>
-    /// The billing SDK's answer to MMarket.mm_order(pay_code). The order, trade and type strings
-    /// are the SDK's receipt and are empty when nothing was paid.
+    /// Hooks OnOrderFinished to the billing SDK; calling it again does not hook it twice.
     /// </summary>
-    public void OnBillingFinish(bool paid, string pay_code, string order_id, string trade_id, string order_type)
+    public void init()
     {
-        Debug.Log("MMarketCallback - OnBillingFinish: paid = " + paid + ", pay code = " + pay_code + ", order = " + order_id);
-        Singleton<ShopMgr>.Instance.on_billing_result(paid, pay_code, order_id, trade_id, order_type);
+        MMarket.orderFinishedEvent -= OnOrderFinished;
+        MMarket.orderFinishedEvent += OnOrderFinished;
+    }
+
+    /// <summary>
+    /// The billing SDK's answer to MMarket.mm_order. The order, trade and type strings are the
+    /// SDK's receipt and are empty when nothing was paid.
+    /// </summary>
+    public void OnOrderFinished(MMarket.Order order)
+    {
+        Debug.Log("MMarketCallback - OnOrderFinished: paid = " + order.paid + ", pay code = " + order.payCode + ", order = " + order.orderID);
+        Singleton<ShopMgr>.Instance.on_billing_result(order.paid, order.payCode, order.orderID, order.tradeID, order.orderType);
     }
 
     /// <summary>

@@ -55,7 +55,7 @@ public class ScreenShot : Singleton<ScreenShot>
             return;
         }
 
-        WeChat.share_image(m_screen_data_list[index].texture, timeline);
+        WeChatShare.shareImage(m_screen_data_list[index].texture, timeline);
     }
 
     public void reset()

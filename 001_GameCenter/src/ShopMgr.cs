@@ -97,6 +97,9 @@ public class ShopMgr : Singleton<ShopMgr>
     {
         m_shop_table = (shop_table)RuntimeTables.Instance.getTable("Shop");
 
+        // The billing SDK's answers go to MMarketCallback from now on.
+        MMarketCallback.Instance.init();
+
         m_item_list.Clear();
         foreach (KeyValuePair<int, CSVTableData> kv in m_shop_table.getDataAll())
         {
@@ -139,7 +142,7 @@ public class ShopMgr : Singleton<ShopMgr>
 
     /// <summary>
     /// Asks the billing SDK to take the item's price; its answer lands in
-    /// MMarketCallback.OnBillingFinish, which hands it to on_billing_result.
+    /// MMarketCallback.OnOrderFinished, which hands it to on_billing_result.
     /// </summary>
     public void buy(int item_id)
     {
@@ -151,7 +154,7 @@ public class ShopMgr : Singleton<ShopMgr>
         }
 
         Debug.Log("ShopMgr - buy: item = " + item_id + ", pay code = " + data.payCode);
-        MMarket.mm_order(data.payCode);
+        MMarket.mm_order(data.payCode, 1);
     }
 
     /// <summary>
