@@ -7,24 +7,21 @@ using Common;
 namespace Net
 {
     /// <summary>
-    /// Keeps the game server link alive. While running it sends a cs_heartbeat every send interval
-    /// with a rising unique_id; the server echoes it and GameCenterNet hands the id to on_receive.
-    /// When no reply has come for the timeout interval the link is closed through NetManager, which
-    /// queues a NetDisconnect for the handlers.
+    /// Keeps the game server link alive. While running it sends a cs_heartbeat every SendInterval
+    /// seconds with a rising unique_id; the server echoes it and GameCenterNet hands the id to
+    /// on_receive. When no reply has come for Timeout seconds the link is closed through
+    /// NetManager, which queues a NetDisconnect for the handlers.
     /// init runs on the socket's connect thread, the other calls on the main thread, so the state is
     /// guarded by a lock, and time comes from Stopwatch rather than Unity's Time.
     /// </summary>
     public class HeartBeat
     {
         // 发送心跳的间隔（秒）
-        public const float SEND_INTERVAL = 10.0f;
+        public static float SendInterval = 10.0f;
         // 超过这个时间（秒）收不到回复则认为断线
-        public const float TIMEOUT = 30.0f;
+        public static float Timeout = 30.0f;
 
         private readonly object m_lock = new object();
-
-        private float m_send_interval;
-        private float m_timeout;
 
         private Socket m_socket;
         private bool m_running;
@@ -35,14 +32,7 @@ namespace Net
         private double m_last_receive_time;
 
         public HeartBeat()
-            : this(SEND_INTERVAL, TIMEOUT)
         {
-        }
-
-        public HeartBeat(float send_interval, float timeout)
-        {
-            m_send_interval = send_interval;
-            m_timeout = timeout;
         }
 
         /// <summary>
@@ -56,7 +46,7 @@ namespace Net
                 double now = current_time();
                 m_socket = socket;
                 m_unique_id = 0;
-                m_last_send_time = now - m_send_interval;
+                m_last_send_time = now - SendInterval;
                 m_last_receive_time = now;
                 m_running = true;
             }
@@ -85,16 +75,16 @@ namespace Net
                 }
 
                 double now = current_time();
-                if (now - m_last_receive_time >= m_timeout)
+                if (now - m_last_receive_time >= Timeout)
                 {
-                    UnityEngine.Debug.Log("HeartBeat: no reply for " + m_timeout + " seconds, close the link.");
+                    UnityEngine.Debug.Log("HeartBeat: no reply for " + Timeout + " seconds, close the link.");
                     stop();
                     // true: a NetDisconnect is queued, so the login and send modules see the link go.
                     Singleton<NetManager>.Instance.Close(true);
                     return;
                 }
 
-                if (now - m_last_send_time >= m_send_interval)
+                if (now - m_last_send_time >= SendInterval)
                 {
                     send();
                 }
@@ -105,7 +95,7 @@ namespace Net
         {
             lock (m_lock)
             {
-                if (!m_running || m_socket == null)
+                if (!m_running || m_socket == null || !m_socket.Connected)
                 {
                     return;
                 }
