@@ -255,7 +255,7 @@ namespace Net
             // Non-blocking mode: Receive calls are only made after Available shows enough bytes,
             // so the frame loop never waits on the socket.
             tcpSocket.Blocking = false;//设置非阻塞 【使用比如EnumEvent机制，那么Receive就可以不必监听】
-            tcpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontLinger, true);
+            tcpSocket.LingerState = new LingerOption(false, 0);
             tcpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, false);
             // Turns off Nagle so that small game messages go out at once.
             tcpSocket.NoDelay = true;
