@@ -11,11 +11,14 @@ namespace StandIn
 {
     public class GameServer
     {
+        // Built once per process: the game's table manager is one per process, and the bundles
+        // only depend on the project's tables and the question file's media names.
         static readonly Dictionary<string, byte[]> s_table_bundles = new Dictionary<string, byte[]>();
+        static readonly Dictionary<string, byte[]> s_media = new Dictionary<string, byte[]>();
 
         readonly int m_web_port;
         readonly int m_tcp_port;
-        readonly Dictionary<string, byte[]> m_media = new Dictionary<string, byte[]>();
+        readonly HashSet<string> m_media_names = new HashSet<string>();
         Game m_game;
         TcpServer m_tcp;
         WebServer m_web;
@@ -106,14 +109,11 @@ namespace StandIn
         public byte[] MediaBundle(string file)
         {
             byte[] bytes;
-            lock (m_media)
-                return m_media.TryGetValue(file, out bytes) ? bytes : null;
+            lock (s_table_bundles)
+                return s_media.TryGetValue(file, out bytes) && m_media_names.Contains(file) ? bytes : null;
         }
 
-        /// <summary>
-        /// The table bundle (built once per project in this process: the game's table manager is
-        /// one per process) and the placeholder media of every question that names a file.
-        /// </summary>
+        /// <summary>The table bundle and the placeholder media of every question that names a file.</summary>
         void BuildBundles()
         {
             lock (s_table_bundles)
@@ -129,10 +129,10 @@ namespace StandIn
 
                 foreach (Question q in m_game.Questions)
                 {
-                    if (q.Picture.Length > 0 && !m_media.ContainsKey(q.Picture + ".vis"))
-                        m_media[q.Picture + ".vis"] = TableBundle.BuildPicture(q.Picture);
-                    if (q.Sound.Length > 0 && !m_media.ContainsKey(q.Sound + ".snd"))
-                        m_media[q.Sound + ".snd"] = TableBundle.BuildSound(q.Sound);
+                    if (q.Picture.Length > 0 && m_media_names.Add(q.Picture + ".vis") && !s_media.ContainsKey(q.Picture + ".vis"))
+                        s_media[q.Picture + ".vis"] = TableBundle.BuildPicture(q.Picture);
+                    if (q.Sound.Length > 0 && m_media_names.Add(q.Sound + ".snd") && !s_media.ContainsKey(q.Sound + ".snd"))
+                        s_media[q.Sound + ".snd"] = TableBundle.BuildSound(q.Sound);
                 }
             }
         }
