@@ -50,10 +50,22 @@ public static class Program
         new GameObject("UserLogin").AddComponent<UserLogin>();
         new GameObject("LoginModule").AddComponent<LoginModule>();
         new GameObject("SendModule").AddComponent<SendModule>();
-        new GameObject("SoundManager").AddComponent<SoundManager>();
+        CreateSoundManager();
         new GameObject("QuestionDataDownloader").AddComponent<QuestionDataDownloader>();
         new GameObject("goTiLiRefresh").AddComponent<goTiLiRefresh>();
         new GameObject("goRankRefresh").AddComponent<goRankRefresh>();
         new GameObject("WaitFirstSceneLoaded").AddComponent<WaitFirstSceneLoaded>();
+    }
+
+    /// <summary>The sound manager as the scene holds it: with the prefab each played sound is
+    /// made from.</summary>
+    public static SoundManager CreateSoundManager()
+    {
+        GameObject request = new GameObject("AudioRequest");
+        Engine.MakePrefab(request);
+        request.AddComponent<AudioSource>();
+        SoundManager sound = new GameObject("SoundManager").AddComponent<SoundManager>();
+        sound.prefab = request.AddComponent<AudioRequest>();
+        return sound;
     }
 }

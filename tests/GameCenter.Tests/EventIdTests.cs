@@ -9,7 +9,7 @@ public class EventIdTests
     public void StatesReachTheMessageAndAcceptBoxes()
     {
         GameWorld.Reset();
-        new GameObject("SoundManager").AddComponent<SoundManager>();
+        Program.CreateSoundManager();
         UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
         UIPopAcceptInfo accept = GameWorld.BuildScreen<UIPopAcceptInfo>();
         GameWorld.Frames(1);
