@@ -102,8 +102,7 @@ public class goRankRefresh : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Switches to the given board only if it is due for refresh; an unexpired board leaves the
-	/// current type and polling state as they were.
+	/// Makes the given board the polled one; it is requested now only if it is due for refresh.
 	/// </summary>
 	public void enter(RankType rank_type, int first_class_id)
 	{
@@ -113,6 +112,9 @@ public class goRankRefresh : MonoBehaviour
 			RankListClass rank_list_class = (RankListClass)Singleton<RankMgr>.Instance.get_rank_list(RankType.Class);
 			rank_list = rank_list_class.RankDict[first_class_id];
 		}
+		m_current_rank_type = rank_type;
+		m_current_first_class_id = first_class_id;
+		m_is_running = true;
 		check_timeout(rank_list, first_class_id);
 	}
 	
