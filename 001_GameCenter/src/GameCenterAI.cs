@@ -133,6 +133,24 @@ public class GameCenterAI : MonoBehaviour
         }
     }
 
+    private int m_challenge_player_id;      // the player a challenge is sent to
+    public int ChallengePlayerId
+    {
+        get
+        {
+            return m_challenge_player_id;
+        }
+    }
+
+    private ChallengeNotice m_challenge_notice;     // the challenge received that is answered
+    public ChallengeNotice ChallengeNotice
+    {
+        get
+        {
+            return m_challenge_notice;
+        }
+    }
+
     private void Awake()
     {
         LocalPref.init();
@@ -194,16 +212,34 @@ public class GameCenterAI : MonoBehaviour
         m_action_type = action_type;
         GameCenterAI.Instance.PushEvent (eHFSMEvents.e_BattleBegin);
     }
+	/// <summary>
+	/// Challenges the player at player_index of the board in the board's first class.
+	/// </summary>
 	public void challenge_to_player (RankType rank_type, int first_class_id, int player_index)
 	{	
+        RankList rank_list = Common.Singleton<RankMgr>.Instance.get_rank_list(rank_type);
+        if (rank_type == RankType.Class)
+        {
+            rank_list = ((RankListClass)rank_list).RankDict[first_class_id];
+        }
+        m_challenge_player_id = rank_list.RankPlayers[player_index].CharId;
+        Common.Singleton<Questions>.Instance.FirstClassId = first_class_id;
+        Common.Singleton<Questions>.Instance.SecondClassId = 0;
         GameCenterAI.Instance.start_action(GameActionType.Challenge);
     }
+	/// <summary>
+	/// notice_index is the notice's place in BattleAnnouncement.NoticeList.
+	/// </summary>
 	public void accept_challenge_from_player(int notice_index)
 	{
+        m_challenge_notice = (ChallengeNotice)Common.Singleton<BattleAnnouncement>.Instance.NoticeList[notice_index];
+        Common.Singleton<Questions>.Instance.FirstClassId = m_challenge_notice.FirstClassId;
+        Common.Singleton<Questions>.Instance.SecondClassId = 0;
         GameCenterAI.Instance.start_action(GameActionType.AcceptChallenge);
 	}
 	public void abandon_challenge(int notice_index)
     {
+        m_challenge_notice = (ChallengeNotice)Common.Singleton<BattleAnnouncement>.Instance.NoticeList[notice_index];
         GameCenterAI.Instance.start_action(GameActionType.Abandon);
     }
 
@@ -259,7 +295,8 @@ public class GameCenterAI : MonoBehaviour
 
 		    SubState_InGame.AddState<s_RequestQuestions>()
 		    .Transition<t_RequestQuestionSuccess, s_DownloadQuestionData>()
-		    .Transition<t_RequestQuestionFail, s_RequestQuestionFail>();
+		    .Transition<t_RequestQuestionFail, s_RequestQuestionFail>()
+		    .Transition<t_ReturnToGameCenter, s_InGameCenter>();
 
 			SubState_InGame.AddState<s_RequestQuestionFail>()
 			.Transition<t_BattleBegin, s_BattleBegin>()

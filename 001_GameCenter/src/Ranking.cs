@@ -303,10 +303,9 @@ public class RankPlayerChallenge : RankPlayerBase
         m_sex = msg.sex;
         m_area = msg.area;
 
-        // Only the win count comes from the server; loss and tie counts are fixed at 30 and 10.
         m_win_number = msg.victory_num;
-        m_lose_number = 30;
-        m_tie_number = 10;
+        m_lose_number = msg.lose_num;
+        m_tie_number = msg.draw_num;
     }
 }
 

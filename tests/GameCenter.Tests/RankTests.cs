@@ -1,9 +1,85 @@
 using System;
 using System.Collections.Generic;
+using System.Net.Sockets;
+using System.Text;
 using Common;
 using GameCenter.Hfsm;
+using NetMessage;
 using UnityEngine;
 using Xunit;
+
+/// <summary>A second player's device: a raw connection to the stand-in gate, logged in the way the
+/// game logs in (cs_login, then cs_login_gate), that sends requests and reads what comes back.</summary>
+sealed class Peer : IDisposable
+{
+    readonly StandIn.Session m_session;
+    readonly List<object> m_received = new List<object>();
+
+    public Peer(string device)
+    {
+        TcpClient client = new TcpClient("127.0.0.1", GameSession.Server.TcpPort);
+        client.ReceiveTimeout = 20000;
+        m_session = new StandIn.Session(client);
+        cs_login login = new cs_login();
+        login.IMEI = Encoding.UTF8.GetBytes(device);
+        login.client_version = GameSession.Server.ServerVersion;
+        sc_login reply = Ask<sc_login>(login);
+        cs_login_gate gate = new cs_login_gate();
+        gate.account_id = reply.account_id;
+        gate.character_id = reply.character_id;
+        gate.login_code = reply.login_code;
+        Ask<sc_character_info_ready>(gate);
+    }
+
+    public T Ask<T>(object request)
+    {
+        m_session.Send(request);
+        return Wait<T>();
+    }
+
+    /// <summary>The next message of the type, kept or read now; the others read meanwhile are kept.</summary>
+    public T Wait<T>()
+    {
+        object found = m_received.Find(x => x is T);
+        while (found == null)
+        {
+            ushort id;
+            byte[] body;
+            Assert.True(m_session.Receive(out id, out body), "the gate closed the connection");
+            object msg = StandIn.Wire.Read(StandIn.Wire.TypeOf(id), body);
+            if (msg is T)
+                return (T)msg;
+            m_received.Add(msg);
+        }
+        m_received.Remove(found);
+        return (T)found;
+    }
+
+    /// <summary>Challenges the character in the first class and plays the round: every question
+    /// answered wrong, so the challenge scores nothing.</summary>
+    public void Challenge(uint character_id, int first_class)
+    {
+        cs_challenge_request request = new cs_challenge_request();
+        request.main_class = first_class;
+        request.battle_chac_id = (int)character_id;
+        sc_challenge_response questions = Ask<sc_challenge_response>(request);
+        Assert.Equal(0, questions.result);
+        cs_challenge_challenger_summary summary = new cs_challenge_challenger_summary();
+        summary.main_class = first_class;
+        foreach (question_info q in questions.questions)
+        {
+            question_info answer = new question_info();
+            answer.question_id = q.question_id;
+            summary.answers.Add(answer);
+        }
+        Assert.True(Ask<sc_challenge_challenger_summary>(summary).result);
+    }
+
+    public void Dispose()
+    {
+        m_session.Close();
+    }
+}
 
 [Collection("GameSingletons")]
 public class RankTests
@@ -148,5 +224,44 @@ public class RankTests
         Assert.True(info.gameObject.activeSelf);
         Assert.Equal("丑", info.text_name.text);
         Assert.Equal(LocalPlayer.Instance.TitleName, info.text_title1.text);
+    }
+
+    [Fact]
+    public void ReceivedChallengesAreAbandonedAndAccepted()
+    {
+        GameSession.StartServer();
+        StandIn.Account me = Player("rank-recv-me", "寅", 0);
+        Player("rank-recv-peer", "卯", 0);
+        Lobby("rank-recv-me");
+        UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>(("m_items", 3));
+        GameWorld.Frames(1);
+
+        using (Peer peer = new Peer("rank-recv-peer"))
+        {
+            peer.Challenge(me.CharacterId, 1);
+            peer.Challenge(me.CharacterId, 2);
+            List<NoticeBase> list = Singleton<BattleAnnouncement>.Instance.NoticeList;
+            GameWorld.RunUntil(() => list.Count == 2, "the two challenges pushed");
+            notices.Refresh();
+            Assert.Equal("卯", notices.m_items[0].text_name.text);
+            Assert.Equal("历史", notices.m_items[0].text_class.text);
+            Assert.Equal("地理", notices.m_items[1].text_class.text);
+            Assert.False(notices.m_items[2].gameObject.activeSelf);
+
+            // The second is abandoned: the challenger hears of it and the notice can no longer be answered.
+            notices.m_items[1].Abandon();
+            GameWorld.RunUntil(() => ((ChallengeNotice)list[1]).State == BattleNoticeState.Abandon, "the challenge abandoned");
+            GameSession.RunUntilState<s_InGameCenter>();
+            Assert.Contains("放弃", peer.Wait<sc_challenge_result_notice>().notice.context);
+            notices.Refresh();
+            Assert.False(notices.m_items[1].button_accept.isEnabled);
+            Assert.True(notices.m_items[0].button_accept.isEnabled);
+
+            // The first is accepted: its questions come for the round.
+            notices.m_items[0].Accept();
+            GameSession.RunUntilState<s_DownloadQuestionData>();
+            Assert.True(Questions.Instance.size() > 0);
+            Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace GameCenter.Hfsm
 			// relies on what the summary handlers set.
 			switch ( GameCenterAI.Instance.ActionType )
 			{
-				case GameActionType.Normal:
+				case GameActionType.Normal: case GameActionType.Challenge: case GameActionType.AcceptChallenge:
 					{
 						// 胜利或失败界面
                         if (Common.Singleton<BattleSummary>.Instance.Win)
@@ -46,16 +46,6 @@ namespace GameCenter.Hfsm
 					}
 					break;
 
-				case GameActionType.Challenge:
-					{
-					}
-					break;
-
-				case GameActionType.AcceptChallenge:
-					{
-					}
-					break;
-					
 				case GameActionType.Abandon:
 					{
 					}

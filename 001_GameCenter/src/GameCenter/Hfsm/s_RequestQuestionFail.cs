@@ -20,28 +20,20 @@ namespace GameCenter.Hfsm
         public override void OnEnter( GameCenterAI main )
         {
             Debug.LogError("download question data failed!");
-			// Only Normal and Exam show the retry prompt; the other types show nothing and push no
-			// event here.
+			// The rounds show the retry prompt; an abandon refused goes back to the lobby. Replay
+			// shows nothing and pushes no event here.
 			switch ( GameCenterAI.Instance.ActionType )
 			{
 				case GameActionType.Normal: case GameActionType.Exam:
+				case GameActionType.Challenge: case GameActionType.AcceptChallenge:
 					{
 						Singleton<UIEventMgr>.Instance.EventPool.Fire((int)eEventPool.e_PopAcceptInfo,new PopAcceptInfoArgs(OnOKButtonDelegate,OnCancelButtonDelegate,"服务器出题失败，是否重新出题？"));
-					}
-					break;
-
-				case GameActionType.Challenge:
-					{
-					}
-					break;
-
-				case GameActionType.AcceptChallenge:
-					{
 					}
 					break;
 					
 				case GameActionType.Abandon:
 					{
+						GameCenterAI.Instance.PushEvent( eHFSMEvents.e_ReturnToGameCenter );
 					}
 					break;
 					

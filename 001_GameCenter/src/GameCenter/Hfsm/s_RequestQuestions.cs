@@ -60,15 +60,15 @@ namespace GameCenter.Hfsm
         }
 
         /// <summary>
-        /// The challenge response is cast but not read, so a success only moves the machine
-        /// forward.
+        /// A result of 0 brings the challenge's questions; any other result refuses the challenge.
         /// </summary>
         private void OnChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnChallengeCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess )
+            NetMessage.sc_challenge_response response = (NetMessage.sc_challenge_response)msg_obj;
+            if ( bSuccess && response.result == 0 )
             {
-                NetMessage.sc_challenge_response response = (NetMessage.sc_challenge_response)msg_obj;
+				Common.Singleton<Questions>.Instance.init_from_server( response.questions );
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_RequestQuestionSuccess );
             }
             else
@@ -80,8 +80,10 @@ namespace GameCenter.Hfsm
         private void OnAcceptChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnAcceptChallengeCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess )
+            NetMessage.sc_accept_challenge_response response = (NetMessage.sc_accept_challenge_response)msg_obj;
+            if ( bSuccess && response.result )
             {
+				Common.Singleton<Questions>.Instance.init_from_server( response.questions );
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_RequestQuestionSuccess );
             }
             else
@@ -90,12 +92,17 @@ namespace GameCenter.Hfsm
             }                    
         }
 
+        /// <summary>
+        /// An abandoned challenge has no round: the notice is closed and the lobby comes back.
+        /// </summary>
         private void OnAbandonChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnAbandonChallengeCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess )
+            NetMessage.sc_abandon_challenge_response response = (NetMessage.sc_abandon_challenge_response)msg_obj;
+            if ( bSuccess && response.result )
             {
-                GameCenterAI.Instance.PushEvent( eHFSMEvents.e_RequestQuestionSuccess );
+                GameCenterAI.Instance.ChallengeNotice.State = BattleNoticeState.Abandon;
+                GameCenterAI.Instance.PushEvent( eHFSMEvents.e_ReturnToGameCenter );
             }
             else
             {
@@ -135,6 +142,9 @@ namespace GameCenter.Hfsm
 				case GameActionType.Challenge:
 					{
 						NetMessage.cs_challenge_request request = new NetMessage.cs_challenge_request();
+						request.main_class = Common.Singleton<Questions>.Instance.FirstClassId;
+						request.subcalss = Common.Singleton<Questions>.Instance.SecondClassId;
+						request.battle_chac_id = GameCenterAI.Instance.ChallengePlayerId;
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_challenge_request), request, OnChallengeCallback );
 					}
 					break;
@@ -142,6 +152,7 @@ namespace GameCenter.Hfsm
 				case GameActionType.AcceptChallenge:
 					{
 						NetMessage.cs_accept_challenge_request request = new NetMessage.cs_accept_challenge_request();
+						request.notice_id = GameCenterAI.Instance.ChallengeNotice.NoticeId;
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_accept_challenge_request), request, OnAcceptChallengeCallback );
 					}
 					break;
@@ -149,6 +160,7 @@ namespace GameCenter.Hfsm
 				case GameActionType.Abandon:
 					{
 						NetMessage.cs_abandon_challenge_request request = new NetMessage.cs_abandon_challenge_request();
+						request.notice_id = GameCenterAI.Instance.ChallengeNotice.NoticeId;
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_abandon_challenge_request), request, OnAbandonChallengeCallback );
 					}
 					break;

@@ -77,12 +77,23 @@ namespace GameCenter.Hfsm
             }                                
         }
 
+        /// <summary>
+        /// The challenge is settled: result tells whether the player beat the challenger.
+        /// </summary>
         private void OnAcceptChallengeSummaryCallback( bool bSuccess, object msg_obj, NetError error )
         {
             Debug.Log("----------- s_SendBattleResult - OnAcceptChallengeSummaryCallback: result = " + bSuccess + ", error = " + error);
             if ( bSuccess )
             {
                 NetMessage.sc_challenge_respondent_summary response = (NetMessage.sc_challenge_respondent_summary)msg_obj;
+				int old_level = 0;
+				int old_exp = 0;
+				Common.Singleton<QuestionBank>.Instance.update_subclass_level_and_score(response.main_class, response.level, response.exp, ref old_level, ref old_exp);
+				Common.Singleton<BattleSummary>.Instance.Win = response.result;
+				Common.Singleton<BattleSummary>.Instance.Score = response.score;
+				LocalPlayer.Instance.GoldCoin = response.coin;
+				LocalPlayer.Instance.Level = response.total_level;
+				GameCenterAI.Instance.ChallengeNotice.State = BattleNoticeState.Done;
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_SendBattleResultSuccess );
             }
             else
@@ -117,15 +128,24 @@ namespace GameCenter.Hfsm
 
 				case GameActionType.Challenge:
 					{
-						// The two challenge summaries are sent with a null request body.
-						NetMessage.cs_challenge_challenger_summary request = null;
+						// The challenge summaries carry the answers cs_summary does.
+						NetMessage.cs_summary summary = Common.Singleton<Questions>.Instance.prepare_summary_message();
+						NetMessage.cs_challenge_challenger_summary request = new NetMessage.cs_challenge_challenger_summary();
+						request.main_class = summary.main_class;
+						request.subclass = summary.subclass;
+						request.answers.AddRange( summary.answers );
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_challenge_challenger_summary), request, OnChallengeSummaryCallback );
 					}
 					break;
 
 				case GameActionType.AcceptChallenge:
 					{
-						NetMessage.cs_challenge_respondent_summary request = null;
+						NetMessage.cs_summary summary = Common.Singleton<Questions>.Instance.prepare_summary_message();
+						NetMessage.cs_challenge_respondent_summary request = new NetMessage.cs_challenge_respondent_summary();
+						request.notice_id = GameCenterAI.Instance.ChallengeNotice.NoticeId;
+						request.main_class = summary.main_class;
+						request.subclass = summary.subclass;
+						request.answers.AddRange( summary.answers );
 						SendModule.Instance.start( (int)(MSG_ID.ID_cs_challenge_respondent_summary), request, OnAcceptChallengeSummaryCallback );
 					}
 					break;
