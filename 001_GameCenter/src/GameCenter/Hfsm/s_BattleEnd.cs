@@ -4,7 +4,8 @@ using UnityEngine;
 namespace GameCenter.Hfsm
 {
     /// <summary>
-    /// Frees the question resources, then shows a result screen for the normal and exam modes.
+    /// Frees the question resources, then shows a result screen for the normal, challenge and exam
+    /// modes.
     /// </summary>
     public class s_BattleEnd : State<GameCenterAI>
     {
