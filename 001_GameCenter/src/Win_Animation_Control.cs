@@ -41,7 +41,7 @@ public class Win_Animation_Control : MonoBehaviour
     }
 
 	/// <summary>
-	/// Plain win: after 2.5 s it fires the star reward event and hides.
+	/// Plain win: after 2.5 s it fires the star reward event, returns to the lobby and hides.
 	/// </summary>
 	public void open_win_animation_handler(object sender, System.EventArgs args)
     {
@@ -123,6 +123,7 @@ public class Win_Animation_Control : MonoBehaviour
 
         Common.Singleton<UIEventMgr>.Instance.EventPool.Fire(eUIEvents.e_OpenBountyStarsManagerEvent);
         m_professor_anim.gameObject.transform.GetComponent<TweenPosition>().ResetToBeginning();
+        GameCenterAI.Instance.PushEvent(GameCenter.Hfsm.eHFSMEvents.e_ReturnToGameCenter);
         // Deactivating also stops any other coroutine still running on this object.
         gameObject.SetActive(false);
     
@@ -135,6 +136,7 @@ public class Win_Animation_Control : MonoBehaviour
 
         m_professor_anim.gameObject.transform.GetComponent<TweenPosition>().ResetToBeginning();
         Common.Singleton<UIEventMgr>.Instance.EventPool.Fire(eUIEvents.e_OpenExamBountyStarManagerEvent);
+        GameCenterAI.Instance.PushEvent(GameCenter.Hfsm.eHFSMEvents.e_ReturnToGameCenter);
         gameObject.SetActive(false);
 
     }
