@@ -231,6 +231,7 @@ public class ChallengeResultNotice : ChallengeNotice
 public class BattleAnnouncement : Singleton<BattleAnnouncement>
 {
     private List<NoticeBase> notice_list = new List<NoticeBase>();
+    private bool m_registered = false;
 
     public List<NoticeBase> NoticeList
     {
@@ -267,11 +268,17 @@ public class BattleAnnouncement : Singleton<BattleAnnouncement>
     // 初始化
     public bool init()
     {
-        // Calling init more than once registers the handler again.
+        // The handlers are registered once: a later init (a new GameCenterNet) would add each
+        // pushed notice twice.
+        if (m_registered)
+        {
+            return true;
+        }
         Singleton<NetManager>.Instance.Register(
             (ushort)ePROTOCAL.PROTOBUF_SC_CHALLENGE_NOTICE, ChallengeNoticeHandler);
         Singleton<NetManager>.Instance.Register(
             (ushort)ePROTOCAL.PROTOBUF_SC_CHALLENGE_RESULT_NOTICE, ChallengeResultNoticeHandler);
+        m_registered = true;
 
         return true;
     }

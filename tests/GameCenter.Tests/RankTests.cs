@@ -1,12 +1,54 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using Common;
 using GameCenter.Hfsm;
 using NetMessage;
 using UnityEngine;
 using Xunit;
+
+/// <summary>A round played through the battle tests' screens and answers.</summary>
+static class Round
+{
+    static object Call(string name, params object[] args)
+    {
+        MethodInfo m = typeof(BattleTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static);
+        try
+        {
+            return m.Invoke(null, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
+    }
+
+    /// <summary>The question screen and what a round shows besides it.</summary>
+    public static UIQA2 Screens()
+    {
+        UIQA2 qa = (UIQA2)Call("BuildQA");
+        Call("BuildRoundScreens");
+        return qa;
+    }
+
+    /// <summary>Answers every question, right or wrong as asked, until the round is over.</summary>
+    public static void Play(UIQA2 qa, Func<int, bool> right)
+    {
+        Time.timeScale = 10f;
+        try
+        {
+            Call("Play", qa, right);
+            GameSession.RunUntilState<s_InGameCenter>(30);
+        }
+        finally
+        {
+            Time.timeScale = 1f;
+        }
+    }
+}
 
 /// <summary>A second player's device: a raw connection to the stand-in gate, logged in the way the
 /// game logs in (cs_login, then cs_login_gate), that sends requests and reads what comes back.</summary>
@@ -131,17 +173,9 @@ public class RankTests
         return chooser;
     }
 
-    static UIRankClassItem BoardButton(UIChooseRank chooser, RankType type)
-    {
-        foreach (UIRankClassItem item in chooser.m_grid.GetComponentsInChildren<UIRankClassItem>())
-            if (item.m_type.m_type == type)
-                return item;
-        throw new InvalidOperationException("no button for " + type);
-    }
-
-    /// <summary>The lobby's rank button, then the chooser's total board button: the board asks the
+    /// <summary>The lobby's rank button, then the chooser's button of the board: the board asks the
     /// server and shows its rows.</summary>
-    static UIPlayerRank OpenTotalBoard()
+    static UIPlayerRank OpenBoard(RankType type, int first_class_id)
     {
         UIChooseRank chooser = ChooserScreen();
         UIPlayerRank board = BoardScreen();
@@ -149,9 +183,11 @@ public class RankTests
         // As the lobby's rank button (UIMainMenu.ShowRank) fires it.
         Singleton<UIEventMgr>.Instance.EventPool.Fire((int)EventId.ShowRankSelect);
         Assert.True(chooser.gameObject.activeSelf);
-        BoardButton(chooser, RankType.Total).OnClick();
+        foreach (UIRankClassItem item in chooser.m_grid.GetComponentsInChildren<UIRankClassItem>())
+            if (item.m_type.m_type == type && item.m_type.m_id == first_class_id)
+                item.OnClick();
         Assert.True(board.gameObject.activeSelf);
-        GameWorld.RunUntil(() => board.m_items[0].gameObject.activeSelf, "the total board's rows");
+        GameWorld.RunUntil(() => board.m_items[0].gameObject.activeSelf, "the board's rows");
         return board;
     }
 
@@ -169,7 +205,7 @@ public class RankTests
         Player("rank-board-c", "丙", 900100);
         Player("rank-board-me", "我", 900050);
         Lobby("rank-board-me");
-        UIPlayerRank board = OpenTotalBoard();
+        UIPlayerRank board = OpenBoard(RankType.Total, 0);
 
         string[] names = { "甲", "乙", "丙", "我" };
         for (int i = 0; i < names.Length; i++)
@@ -205,7 +241,7 @@ public class RankTests
         Lobby("rank-detail-me");
         UIPlayerInfo info = GameWorld.BuildScreen<UIPlayerInfo>();
         Engine.MakePrefab(info.prefab.gameObject);
-        UIPlayerRank board = OpenTotalBoard();
+        UIPlayerRank board = OpenBoard(RankType.Total, 0);
         Assert.False(info.gameObject.activeSelf);
 
         Row(board, "子").OnClick();
@@ -234,6 +270,7 @@ public class RankTests
         Player("rank-recv-peer", "卯", 0);
         Lobby("rank-recv-me");
         UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>(("m_items", 3));
+        UIQA2 qa = Round.Screens();
         GameWorld.Frames(1);
 
         using (Peer peer = new Peer("rank-recv-peer"))
@@ -257,11 +294,77 @@ public class RankTests
             Assert.False(notices.m_items[1].button_accept.isEnabled);
             Assert.True(notices.m_items[0].button_accept.isEnabled);
 
-            // The first is accepted: its questions come for the round.
+            // The first is accepted and played: the player beats the challenger's empty answers.
+            int medals = LocalPlayer.Instance.GoldCoin;
             notices.m_items[0].Accept();
             GameSession.RunUntilState<s_DownloadQuestionData>();
-            Assert.True(Questions.Instance.size() > 0);
             Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
+            Round.Play(qa, i => true);
+            Assert.True(BattleSummary.Instance.Win);
+            Assert.True(BattleSummary.Instance.Score > 0);
+            Assert.Equal(medals + Singleton<GlobalTable>.Instance.variables().medal_reward, LocalPlayer.Instance.GoldCoin);
+            Assert.Contains("你输了", peer.Wait<sc_challenge_result_notice>().notice.context);
+            notices.Refresh();
+            Assert.False(notices.m_items[0].button_accept.isEnabled);
         }
+    }
+
+    [Fact]
+    public void AChallengeSentToAPlayerIsPlayedAndSettled()
+    {
+        GameSession.StartServer();
+        StandIn.Account target = Player("rank-send-target", "辰", 0);
+        lock (GameSession.Server.Game)
+            target.ClassExp[1] = 700000;
+        Player("rank-send-me", "巳", 0);
+        Lobby("rank-send-me");
+        UIQA2 qa = Round.Screens();
+        UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>();
+        UIChallengeResult result = GameWorld.BuildScreen<UIChallengeResult>();
+        UIPlayerRank board = OpenBoard(RankType.Class, 1);
+        int medals = LocalPlayer.Instance.GoldCoin;
+
+        using (Peer peer = new Peer("rank-send-target"))
+        {
+            // The row's pk button asks first; the box's OK is the row's ensure.
+            ChallengeAcceptArgs asked = null;
+            EventHandler<ChallengeAcceptArgs> box = delegate(object sender, ChallengeAcceptArgs args) { asked = args; };
+            Singleton<UIEventMgr>.Instance.EventPool.Subscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
+            Row(board, "辰").Pk();
+            Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
+            asked.Ensure();
+            GameSession.RunUntilState<s_DownloadQuestionData>();
+            Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
+            Round.Play(qa, i => true);
+
+            // The challenged player is told, answers every question wrong, and the challenge is settled.
+            sc_challenge_notice notice = peer.Wait<sc_challenge_notice>();
+            Assert.Equal("巳", notice.another_nickname);
+            cs_accept_challenge_request accept = new cs_accept_challenge_request();
+            accept.notice_id = notice.notice.notice_id;
+            Assert.True(peer.Ask<sc_accept_challenge_response>(accept).result);
+            cs_challenge_respondent_summary answers = new cs_challenge_respondent_summary();
+            answers.notice_id = notice.notice.notice_id;
+            answers.main_class = 1;
+            Assert.False(peer.Ask<sc_challenge_respondent_summary>(answers).result);
+        }
+
+        // The outcome reaches the challenger, who takes the medals of the win.
+        List<NoticeBase> list = Singleton<BattleAnnouncement>.Instance.NoticeList;
+        GameWorld.RunUntil(() => list.Count == 1, "the challenge's result");
+        notices.Refresh();
+        Assert.Contains("你赢了", notices.m_items[0].text_content.text);
+        Assert.True(notices.m_items[0].button_result.gameObject.activeSelf);
+        notices.m_items[0].ShowResult();
+        Assert.True(result.gameObject.activeSelf);
+        GameWorld.RunUntil(() => !((ChallengeResultNotice)list[0]).HasGetReward, "the reward");
+        Assert.Equal(medals + Singleton<GlobalTable>.Instance.variables().medal_reward, LocalPlayer.Instance.GoldCoin);
+
+        // The challenge board counts the win.
+        board.Return();
+        Singleton<UIEventMgr>.Instance.EventPool.Fire((int)UIEvent.ShowPlayerRank, new ShowPlayerRankArgs(new UIRankType(RankType.Challenge, 0)));
+        GameWorld.RunUntil(() => Row(board, "巳") != null, "the challenge board");
+        Assert.Equal("1", Row(board, "巳").panel_challenge_rank.text_win.text);
+        Assert.Equal("1", Row(board, "辰").panel_challenge_rank.text_lose.text);
     }
 }
