@@ -124,6 +124,7 @@ public class UIChooseExam : UIBase
         text_lv.text = "Lv" + LocalPlayer.Instance.Level.ToString();
         Refresh();
         Common.Singleton<UIEventMgr>.Instance.EventPool.Fire((uint)UIEventType.Type_ShowMainMenuExamItem);
+        GameCenterUI.Instance.SetState(eGamecenterState.ChooseExam);
     }
 
     /// <summary>

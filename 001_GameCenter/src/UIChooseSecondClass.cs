@@ -158,6 +158,7 @@ public class UIChooseSecondClass : UIBase {
 			// Reset the scroll to the first page so it doesn't keep the previous list's position.
 			m_scroll.horizontalScrollBar.value = 0.0f;
 			isShow = true;
+			GameCenterUI.Instance.SetState(eGamecenterState.ChooseSecondClass);
 	}
 	
 	IEnumerator waitframe()
@@ -179,6 +180,7 @@ public class UIChooseSecondClass : UIBase {
 		m_play.Play(true);
 		m_scroll.horizontalScrollBar.value = 0.0f;
 		isShow = true;
+		GameCenterUI.Instance.SetState(eGamecenterState.ChooseSecondClass);
 	}
 	
 	public void OnFinished()

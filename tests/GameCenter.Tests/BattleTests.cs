@@ -114,52 +114,94 @@ public class BattleTests
         GameSession.RunUntilState<s_InGameCenter>();
     }
 
+    static void Server(string device, Action<StandIn.Account> change)
+    {
+        lock (GameSession.Server.Game)
+            change(GameSession.Server.Game.FindOrCreate(device));
+    }
+
     static bool Answering(UIQA2 qa)
     {
         return qa.isVisible() && !qa.optionPanelCover.collider.enabled;
     }
 
-    /// <summary>Answers the round's questions as a player would, right or wrong as asked, until it
-    /// is over; returns how many were answered.</summary>
-    static int Play(UIQA2 qa, Func<int, bool> right)
+    /// <summary>Answers the round's questions as a player would, right or wrong as asked, until the
+    /// round is over; gives each answered question with the points it added to the screen's score.</summary>
+    static List<(QuestionBase q, int points)> Play(UIQA2 qa, Func<int, bool> right)
     {
-        int answered = 0;
+        List<(QuestionBase, int)> answered = new List<(QuestionBase, int)>();
+        int score = 0;
         while (true)
         {
             GameWorld.RunUntil(() => Answering(qa) || GameSession.InState<s_SendBattleResult>() || GameSession.InState<s_BattleEnd>(), "a question or the end", 30);
             if (!Answering(qa))
                 return answered;
-            int index = int.Parse(qa.currentIdxLabel.text.Split('/')[0]) - 1;
-            QuestionBase q = Questions.Instance.data()[index];
-            Answer(qa, q, right(index));
-            answered++;
+            QuestionBase q = Questions.Instance.data()[answered.Count];
+            Assert.Equal((answered.Count + 1) + "/" + Questions.Instance.size(), qa.currentIdxLabel.text);
+            // the picture and sound downloaded for it are shown
+            if (!string.IsNullOrEmpty(q.picture_name()))
+                Assert.Same(q.Texture, qa.questionImage.m_texture.mainTexture);
+            if (!string.IsNullOrEmpty(q.sound_name()))
+                Assert.Same(q.Audio, qa.questionSound.clip);
+            Answer(qa, q, right(answered.Count));
+            int now = int.Parse(qa.playerInfo.point.text.TrimEnd('分'));
+            answered.Add((q, now - score));
+            score = now;
         }
     }
 
-    static void Click(Component button)
+    static void Click(GameObject button)
     {
-        UIEventListener.Get(button.gameObject).onClick(button.gameObject);
+        UIEventListener.Get(button).onClick(button);
     }
 
     static void Answer(UIQA2 qa, QuestionBase q, bool right)
     {
         List<string> answers = new List<string>(q.answers());
-        if (!right)
-            answers = q.selections().FindAll(s => !q.answers().Contains(s)).GetRange(0, 1);
-        switch (q.type())
+        if (!right && q.type() == QuestionType.Seqencing)
+            answers.Reverse();
+        else if (!right)
+            answers[0] = q.selections().Find(s => !q.answers().Contains(s));
+        UIQA_OptionPanel2 panel = qa.uiOptionPanel[Array.IndexOf(qa.optionPanelType, q.type())];
+        switch (panel)
         {
-            case QuestionType.Single_Choice:
-            case QuestionType.Multiple_Choice:
-                {
-                    UIQA_ChoiceQuestion2 p = (UIQA_ChoiceQuestion2)qa.uiOptionPanel[0];
-                    if (!right)
-                        answers = new List<string>(q.selections().FindAll(s => !q.answers().Contains(s)).GetRange(0, q.answers().Count));
-                    foreach (string a in answers)
-                        Click(p.choiceBTs[q.selections().IndexOf(a)]);
-                }
+            case UIQA_ChoiceQuestion2 p:
+                foreach (string a in answers)
+                    Click(p.choiceBTs[q.selections().IndexOf(a)].gameObject);
                 break;
-            default:
-                throw new NotSupportedException(q.type().ToString());
+            case UIQA_SortingQuestion2 p:
+                foreach (string a in answers)
+                    Click(p.choiceBTs[q.selections().IndexOf(a)].gameObject);
+                break;
+            case UIQA_FillBlankQuestion2 p:
+                foreach (string a in answers)
+                    Click(p.characterTable.children[q.selections().IndexOf(a)].gameObject);
+                break;
+            case UIQA_TrueFalseQuestion2 p:
+                Click(answers[0] == UIQA2.QACfgConstant.true_str ? p.trueBT.gameObject : p.falseBT.gameObject);
+                break;
+        }
+    }
+
+    /// <summary>The points a right answer earns, by the rules of QuestionType.cs: a weight per
+    /// type, times the seconds left in whole steps of two, doubled for the round's last question.</summary>
+    static int Points(QuestionBase q, bool last)
+    {
+        int weight = q.type() == QuestionType.Seqencing ? 30
+            : q.type() == QuestionType.Fill_In_The_Blanks || q.type() == QuestionType.Multiple_Choice ? 20 : 10;
+        return weight * ((int)(q.TimeLeft * 100) / 200) * (last ? 2 : 1);
+    }
+
+    static T Fast<T>(Func<T> round)
+    {
+        Time.timeScale = 10f;
+        try
+        {
+            return round();
+        }
+        finally
+        {
+            Time.timeScale = 1f;
         }
     }
 
@@ -171,27 +213,77 @@ public class BattleTests
         Lobby("battle-normal");
         UIQA2 qa = BuildQA();
         BuildRoundScreens();
+        UIMainMenuTool tool = GameWorld.BuildScreen<UIMainMenuTool>();
+        UIFirstClassItem first = GameWorld.BuildScreen<UIFirstClassItem>();
+        UISecondClassItem second = GameWorld.BuildScreen<UISecondClassItem>();
         GameWorld.Frames(1);
         int tili = LocalPlayer.Instance.TiLi;
 
-        Questions.Instance.FirstClassId = 6;
-        Questions.Instance.SecondClassId = 601;
-        Time.timeScale = 10f;
-        try
+        // the movies: a picture and a sound question among them
+        QuestionFirstClass movies = QuestionBank.Instance.find_first_class(6);
+        first.Init(movies);
+        first.OnClick();
+        second.Init(movies.find_subclass(601), false, 0);
+        second.OnClick();
+        var answered = Fast(() =>
         {
-            GameCenterAI.Instance.start_action(GameActionType.Normal);
-            int answered = Play(qa, i => true);
+            // the menu's tween has played: its end starts the round
+            tool.FinishAnimation();
+            var played = Play(qa, i => true);
             GameSession.RunUntilState<s_InGameCenter>(30);
-            Assert.Equal(5, answered);
-        }
-        finally
-        {
-            Time.timeScale = 1f;
-        }
+            return played;
+        });
+
+        Assert.Equal(5, answered.Count);
         Assert.True(BattleSummary.Instance.Win);
         Assert.Equal(tili - 1, LocalPlayer.Instance.TiLi);
-        Assert.True(BattleSummary.Instance.Score > 0);
+        Assert.True(Questions.Instance.CurrentScore > 0);
         Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
         Assert.Equal(BattleSummary.Instance.Score, LocalPlayer.Instance.WeeklyScore);
+    }
+
+    [Fact]
+    public void AnExamPassedOpensTheNextLevel()
+    {
+        // level 2, which the second exam asks for
+        Lobby("battle-exam", a => a.TotalExp = 100);
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        UIMainMenuTool tool = GameWorld.BuildScreen<UIMainMenuTool>();
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        UIExamItem item = GameWorld.BuildScreen<UIExamItem>();
+        Engine.MakePrefab(item.gameObject);
+        UIChooseExam exams = Build<UIChooseExam>(e =>
+        {
+            e.prefab = item;
+            // a page point for each level
+            while (e.m_points.toggles.Count < Examiner.Instance.GetExamLevelList().Count)
+                e.m_points.toggles.Add(Child(e.m_points.gameObject, "toggle").AddComponent<UIToggle>());
+        }, ("m_examItems", 0));
+        GameWorld.Frames(1);
+        int medals = LocalPlayer.Instance.GoldCoin;
+
+        UIEventMgr.Instance.EventPool.Fire(EventId.ShowChooseExam);
+        Assert.True(exams.m_examItems[0].lbl_lock.isEnabled);
+        Assert.False(exams.m_examItems[1].lbl_lock.isEnabled);
+        exams.m_examItems[0].Exam();
+        var answered = Fast(() =>
+        {
+            tool.FinishExamAnimation();
+            var played = Play(qa, i => true);
+            GameSession.RunUntilState<s_InGameCenter>(30);
+            return played;
+        });
+
+        Assert.Equal(5, answered.Count);
+        Assert.True(BattleSummary.Instance.Win);
+        Assert.Equal(medals + 1, LocalPlayer.Instance.GoldCoin);
+        Assert.True(Examiner.Instance.GetExamLevelList()[0].is_passed());
+        Assert.True(Examiner.Instance.GetExamLevelList()[1].is_unlocked());
+        // the lobby is back on the exam list, with the second level open and what the pass unlocked
+        Assert.True(exams.gameObject.activeSelf);
+        Assert.True(exams.m_examItems[1].lbl_lock.isEnabled);
+        Assert.True(box.gameObject.activeSelf);
+        Assert.Equal("已解锁是非题", box.m_text.text);
     }
 }

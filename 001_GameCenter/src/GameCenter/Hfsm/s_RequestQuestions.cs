@@ -12,7 +12,8 @@ namespace GameCenter.Hfsm
         private void OnRequestQuestionCallback(  bool bSuccess, object msg_obj, NetError error )
         {
             Debug.Log("----------- s_RequestQuestions - OnRequestQuestionCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess )
+            // A reply with a result other than 0 is the server refusing the round.
+            if ( bSuccess && ((NetMessage.sc_start_answer_response)msg_obj).result == 0 )
             {
                 // The cast assumes SendModule hands back the response type paired with
                 // ID_cs_start_answer_request; any other message type would throw here.
@@ -43,7 +44,7 @@ namespace GameCenter.Hfsm
         private void OnExamCallback(  bool bSuccess, object msg_obj, NetError error )
         {
             Debug.Log("----------- s_RequestQuestions - OnExamCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess )
+            if ( bSuccess && ((NetMessage.sc_exam_response)msg_obj).result )
             {
                 NetMessage.sc_exam_response response = (NetMessage.sc_exam_response)msg_obj;
 
