@@ -196,6 +196,17 @@ public class RankTests
         return board.m_items.Find(x => x.gameObject.activeSelf && x.text_name.text == name);
     }
 
+    /// <summary>A class board row's pk button: it asks first, and the box's OK is the row's ensure.</summary>
+    static void Challenge(UIRankItem row)
+    {
+        ChallengeAcceptArgs asked = null;
+        EventHandler<ChallengeAcceptArgs> box = delegate(object sender, ChallengeAcceptArgs args) { asked = args; };
+        Singleton<UIEventMgr>.Instance.EventPool.Subscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
+        row.Pk();
+        Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
+        asked.Ensure();
+    }
+
     [Fact]
     public void BoardShowsTheServersOrderAndIsRefreshedAfterTheInterval()
     {
@@ -326,13 +337,7 @@ public class RankTests
 
         using (Peer peer = new Peer("rank-send-target"))
         {
-            // The row's pk button asks first; the box's OK is the row's ensure.
-            ChallengeAcceptArgs asked = null;
-            EventHandler<ChallengeAcceptArgs> box = delegate(object sender, ChallengeAcceptArgs args) { asked = args; };
-            Singleton<UIEventMgr>.Instance.EventPool.Subscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
-            Row(board, "辰").Pk();
-            Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<ChallengeAcceptArgs>(UIEvent.ChallengeToClassPlayer, box);
-            asked.Ensure();
+            Challenge(Row(board, "辰"));
             GameSession.RunUntilState<s_DownloadQuestionData>();
             Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
             Round.Play(qa, i => true);
@@ -366,5 +371,25 @@ public class RankTests
         GameWorld.RunUntil(() => Row(board, "巳") != null, "the challenge board");
         Assert.Equal("1", Row(board, "巳").panel_challenge_rank.text_win.text);
         Assert.Equal("1", Row(board, "辰").panel_challenge_rank.text_lose.text);
+    }
+
+    [Fact]
+    public void ARefusedChallengeOffersARetryOrTheLobby()
+    {
+        GameSession.StartServer();
+        StandIn.Account me = Player("rank-refused-me", "午", 0);
+        lock (GameSession.Server.Game)
+            me.ClassExp[3] = 600000;
+        Lobby("rank-refused-me");
+        UIPopAcceptInfo box = GameWorld.BuildScreen<UIPopAcceptInfo>();
+        UIPlayerRank board = OpenBoard(RankType.Class, 3);
+
+        // The server refuses a challenge of oneself.
+        Challenge(Row(board, "午"));
+        GameWorld.RunUntil(() => box.gameObject.activeSelf, "the retry box");
+        Assert.True(GameSession.InState<s_RequestQuestionFail>());
+        Assert.Equal("服务器出题失败，是否重新出题？", box.m_text.text);
+        box.Cancel();
+        GameSession.RunUntilState<s_InGameCenter>();
     }
 }
