@@ -24,11 +24,13 @@ public class UIPopAcceptInfo : UIBase
     public override void SubscribeEvents()
     {
         Singleton<UIEventMgr>.Instance.EventPool.Subscribe<PopAcceptInfoArgs>((int)EventID.ShowPopAcceptInfo, ShowPopAcceptInfoHandler);
+        Singleton<UIEventMgr>.Instance.EventPool.Subscribe<EventArgs>(eEventPool.e_ClosePopAcceptInfo, ClosePopAcceptInfoHandler);
     }
 
     public override void UnsubscribeEvents()
     {
         Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<PopAcceptInfoArgs>((int)EventID.ShowPopAcceptInfo, ShowPopAcceptInfoHandler);
+        Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<EventArgs>(eEventPool.e_ClosePopAcceptInfo, ClosePopAcceptInfoHandler);
     }
 
     public void ShowPopAcceptInfoHandler(System.Object sender, PopAcceptInfoArgs args)
@@ -43,8 +45,14 @@ public class UIPopAcceptInfo : UIBase
         
     }    
 
+    public void ClosePopAcceptInfoHandler(System.Object sender, EventArgs args)
+    {
+        this.transform.gameObject.SetActive(false);
+    }
+
     /// <summary>
-    /// The pop-up is not hidden here; the delegate or the scene has to close it.
+    /// The pop-up is not hidden here; it closes when the state that opened it is left
+    /// (e_ClosePopAcceptInfo).
     /// </summary>
     public void Ok()
     {

@@ -84,8 +84,8 @@ public class BattleTests
         });
     }
 
-    /// <summary>What a round shows besides the questions.</summary>
-    static void BuildRoundScreens()
+    /// <summary>What a round shows besides the questions; gives the defeat screen.</summary>
+    static Lose_Animation_Control BuildRoundScreens()
     {
         Build<UILoading>(l =>
         {
@@ -94,7 +94,7 @@ public class BattleTests
         });
         GameWorld.BuildScreen<CountDownItemManager>();
         GameWorld.BuildScreen<Win_Animation_Control>();
-        GameWorld.BuildScreen<Lose_Animation_Control>();
+        return GameWorld.BuildScreen<Lose_Animation_Control>();
     }
 
     //////////////////////////////////////////////////////////////////////////
@@ -285,5 +285,169 @@ public class BattleTests
         Assert.True(exams.m_examItems[1].lbl_lock.isEnabled);
         Assert.True(box.gameObject.activeSelf);
         Assert.Equal("已解锁是非题", box.m_text.text);
+    }
+
+    [Fact]
+    public void EachQuestionTypeScoresByItsRuleAndTheServerCountsTheSame()
+    {
+        // every exam passed: every question type comes in a normal round
+        Lobby("battle-types", a => { foreach (int exam in new[] { 1, 2, 3, 4 }) a.Exams[exam] = 2; });
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        GameWorld.Frames(1);
+
+        Questions.Instance.FirstClassId = 1;
+        Questions.Instance.SecondClassId = 101;
+        var answered = Fast(() =>
+        {
+            GameCenterAI.Instance.start_action(GameActionType.Normal);
+            var played = Play(qa, i => true);
+            GameSession.RunUntilState<s_InGameCenter>(30);
+            return played;
+        });
+
+        Assert.Equal(5, new HashSet<QuestionType>(answered.ConvertAll(x => x.q.type())).Count);
+        int total = 0;
+        for (int i = 0; i < answered.Count; i++)
+        {
+            Assert.Equal(eAnswerState.Win, answered[i].q.state());
+            Assert.Equal(Points(answered[i].q, i == answered.Count - 1), answered[i].points);
+            total += answered[i].points;
+        }
+        Assert.Equal(total, Questions.Instance.CurrentScore);
+        Assert.Equal(total, BattleSummary.Instance.Score);
+        Assert.True(BattleSummary.Instance.Win);
+    }
+
+    [Fact]
+    public void LosingTheLivesEndsTheRoundInDefeat()
+    {
+        Lobby("battle-lives");
+        UIQA2 qa = BuildQA();
+        Lose_Animation_Control lose = BuildRoundScreens();
+        GameWorld.Frames(1);
+        int lives = GlobalTable.Instance.variables().error_num;
+        Questions.Instance.FirstClassId = 1;
+        Questions.Instance.SecondClassId = 101;
+
+        // wrong from the start: the round ends when the lives are gone, before its last question
+        var answered = Fast(() =>
+        {
+            GameCenterAI.Instance.start_action(GameActionType.Normal);
+            var played = Play(qa, i => false);
+            GameWorld.RunUntil(() => lose.gameObject.activeSelf, "the defeat screen");
+            GameSession.RunUntilState<s_InGameCenter>(30);
+            return played;
+        });
+        Assert.Equal(lives, answered.Count);
+        Assert.True(Questions.Instance.size() > lives);
+        Assert.All(answered, x => Assert.Equal(0, x.points));
+        Assert.False(BattleSummary.Instance.Win);
+
+        // some right, then the last lives lost on the last question: still a defeat, for the server too
+        answered = Fast(() =>
+        {
+            GameCenterAI.Instance.start_action(GameActionType.Normal);
+            var played = Play(qa, i => i < Questions.Instance.size() - lives);
+            GameWorld.RunUntil(() => lose.gameObject.activeSelf, "the defeat screen");
+            GameSession.RunUntilState<s_InGameCenter>(30);
+            return played;
+        });
+        Assert.Equal(Questions.Instance.size(), answered.Count);
+        Assert.False(BattleSummary.Instance.Win);
+        Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
+    }
+
+    [Fact]
+    public void TooLittleStaminaRefusesTheStartUntilItCountsBackUp()
+    {
+        int interval = StandIn.CsvTable.Int(StandIn.CsvTable.Load(GameWorld.RepoRoot, "GlobalTable").Rows[0], "tili_restore_interval");
+        // no stamina, the next point two seconds away
+        Lobby("battle-tili", a =>
+        {
+            a.Vigour = 0;
+            a.VigourStamp = DateTime.UtcNow.AddSeconds(2 - interval);
+        });
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        UITiLi tili = GameWorld.BuildScreen<UITiLi>();
+        UISecondClassItem second = GameWorld.BuildScreen<UISecondClassItem>();
+        UIExamItem exam = GameWorld.BuildScreen<UIExamItem>();
+        GameWorld.Frames(1);
+        second.Init(QuestionBank.Instance.find_first_class(1).find_subclass(101), false, 0);
+        exam.Init(Examiner.Instance.GetExamLevelList()[0], 0);
+        int starts = 0;
+        EventHandler<EventArgs> started = delegate { starts++; };
+        SylaRel.EventPool pool = UIEventMgr.Instance.EventPool;
+        pool.Subscribe(eUIEvents.e_StartGame, started);
+        pool.Subscribe((uint)UIEventType.Type_ShowQuestion, started);
+        try
+        {
+            Assert.Equal(0, LocalPlayer.Instance.TiLi);
+            second.OnClick();
+            Assert.Equal("你体力不足", box.m_text.text);
+            box.OnClick();
+            exam.Exam();
+            Assert.True(box.gameObject.activeSelf);
+            box.OnClick();
+            Assert.Equal(0, starts);
+
+            GameWorld.RunUntil(() => LocalPlayer.Instance.TiLi == 1, "a point of stamina back", 10);
+            Assert.Equal("1/" + LocalPlayer.Instance.TiLi_Limit, tili.tili_num.text);
+            // the next point is the GlobalTable's interval away
+            TimeSpan next = TimeSpan.FromSeconds(GlobalTable.Instance.get_tili_restore_interval());
+            Assert.Contains(tili.tile_cutDown.text, new[] { next.ToString(@"mm\:ss"), (next - TimeSpan.FromSeconds(1)).ToString(@"mm\:ss") });
+            second.OnClick();
+            Assert.Equal(1, starts);
+        }
+        finally
+        {
+            pool.Unsubscribe(eUIEvents.e_StartGame, started);
+            pool.Unsubscribe((uint)UIEventType.Type_ShowQuestion, started);
+        }
+    }
+
+    [Fact]
+    public void ARefusedRequestOffersRetryOrTheLobbyAndAResultNotSentIsSentAgain()
+    {
+        const string device = "battle-errors";
+        Lobby(device);
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        UIPopAcceptInfo accept = GameWorld.BuildScreen<UIPopAcceptInfo>();
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        GameWorld.Frames(1);
+        Questions.Instance.FirstClassId = 1;
+        Questions.Instance.SecondClassId = 101;
+
+        // the server has no stamina for the player: it refuses the questions
+        Server(device, a => a.Vigour = 0);
+        GameCenterAI.Instance.start_action(GameActionType.Normal);
+        GameSession.RunUntilState<s_RequestQuestionFail>();
+        Assert.True(accept.gameObject.activeSelf);
+        Assert.Equal("服务器出题失败，是否重新出题？", accept.m_text.text);
+        accept.Cancel();
+        GameSession.RunUntilState<s_InGameCenter>();
+        Assert.False(accept.gameObject.activeSelf);
+
+        GameCenterAI.Instance.start_action(GameActionType.Normal);
+        GameSession.RunUntilState<s_RequestQuestionFail>();
+        Server(device, a => a.Vigour = 1);
+        accept.Ok();
+        GameSession.RunUntilState<s_InBattle>();
+        Assert.False(accept.gameObject.activeSelf);
+
+        // the link drops during the round, and the account is barred from logging in again a while
+        Server(device, a => a.Disabled = true);
+        Net.NetManager.Instance.Close(true);
+        Fast(() => Play(qa, i => true));
+        GameSession.RunUntilState<s_SendBattleResultFail>();
+        Assert.True(box.gameObject.activeSelf);
+        Assert.Equal("无法上传答题结果，请点击重试", box.m_text.text);
+
+        Server(device, a => a.Disabled = false);
+        box.OnClick();
+        Fast(() => { GameSession.RunUntilState<s_InGameCenter>(30); return 0; });
+        Assert.True(BattleSummary.Instance.Win);
+        Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
     }
 }
