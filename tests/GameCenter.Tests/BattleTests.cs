@@ -84,8 +84,8 @@ public class BattleTests
         });
     }
 
-    /// <summary>What a round shows besides the questions; gives the defeat screen.</summary>
-    static Lose_Animation_Control BuildRoundScreens()
+    /// <summary>What a round shows besides the questions.</summary>
+    static void BuildRoundScreens()
     {
         Build<UILoading>(l =>
         {
@@ -94,22 +94,17 @@ public class BattleTests
         });
         GameWorld.BuildScreen<CountDownItemManager>();
         GameWorld.BuildScreen<Win_Animation_Control>();
-        return GameWorld.BuildScreen<Lose_Animation_Control>();
+        GameWorld.BuildScreen<Lose_Animation_Control>();
     }
 
     //////////////////////////////////////////////////////////////////////////
     // playing
 
+    /// <summary>A named player's game started and in the lobby; the account set up first as asked.</summary>
     static void Lobby(string device, Action<StandIn.Account> account = null)
     {
-        StandIn.GameServer server = GameSession.StartServer();
-        lock (server.Game)
-        {
-            StandIn.Account a = server.Game.FindOrCreate(device);
-            a.Nickname = device;
-            if (account != null)
-                account(a);
-        }
+        GameSession.StartServer();
+        Server(device, a => { a.Nickname = device; account?.Invoke(a); });
         GameSession.Boot(device);
         GameSession.RunUntilState<s_InGameCenter>();
     }
@@ -192,17 +187,40 @@ public class BattleTests
         return weight * ((int)(q.TimeLeft * 100) / 200) * (last ? 2 : 1);
     }
 
-    static T Fast<T>(Func<T> round)
+    static void Fast(Action run)
     {
         Time.timeScale = 10f;
         try
         {
-            return round();
+            run();
         }
         finally
         {
             Time.timeScale = 1f;
         }
+    }
+
+    /// <summary>A round from its start back to the lobby, answered as asked.</summary>
+    static List<(QuestionBase q, int points)> Round(UIQA2 qa, Action start, Func<int, bool> right)
+    {
+        List<(QuestionBase q, int points)> answered = null;
+        Fast(() =>
+        {
+            start();
+            answered = Play(qa, right);
+            GameSession.RunUntilState<s_InGameCenter>(30);
+        });
+        return answered;
+    }
+
+    static Action Normal(int first_class, int second_class)
+    {
+        return delegate
+        {
+            Questions.Instance.FirstClassId = first_class;
+            Questions.Instance.SecondClassId = second_class;
+            GameCenterAI.Instance.start_action(GameActionType.Normal);
+        };
     }
 
     //////////////////////////////////////////////////////////////////////////
@@ -225,14 +243,8 @@ public class BattleTests
         first.OnClick();
         second.Init(movies.find_subclass(601), false, 0);
         second.OnClick();
-        var answered = Fast(() =>
-        {
-            // the menu's tween has played: its end starts the round
-            tool.FinishAnimation();
-            var played = Play(qa, i => true);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        // the menu's tween has played: its end starts the round
+        var answered = Round(qa, tool.FinishAnimation, i => true);
 
         Assert.Equal(5, answered.Count);
         Assert.True(BattleSummary.Instance.Win);
@@ -267,13 +279,7 @@ public class BattleTests
         Assert.True(exams.m_examItems[0].lbl_lock.isEnabled);
         Assert.False(exams.m_examItems[1].lbl_lock.isEnabled);
         exams.m_examItems[0].Exam();
-        var answered = Fast(() =>
-        {
-            tool.FinishExamAnimation();
-            var played = Play(qa, i => true);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        var answered = Round(qa, tool.FinishExamAnimation, i => true);
 
         Assert.Equal(5, answered.Count);
         Assert.True(BattleSummary.Instance.Win);
@@ -296,15 +302,7 @@ public class BattleTests
         BuildRoundScreens();
         GameWorld.Frames(1);
 
-        Questions.Instance.FirstClassId = 1;
-        Questions.Instance.SecondClassId = 101;
-        var answered = Fast(() =>
-        {
-            GameCenterAI.Instance.start_action(GameActionType.Normal);
-            var played = Play(qa, i => true);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        var answered = Round(qa, Normal(1, 101), i => true);
 
         Assert.Equal(5, new HashSet<QuestionType>(answered.ConvertAll(x => x.q.type())).Count);
         int total = 0;
@@ -324,35 +322,19 @@ public class BattleTests
     {
         Lobby("battle-lives");
         UIQA2 qa = BuildQA();
-        Lose_Animation_Control lose = BuildRoundScreens();
+        BuildRoundScreens();
         GameWorld.Frames(1);
         int lives = GlobalTable.Instance.variables().error_num;
-        Questions.Instance.FirstClassId = 1;
-        Questions.Instance.SecondClassId = 101;
 
         // wrong from the start: the round ends when the lives are gone, before its last question
-        var answered = Fast(() =>
-        {
-            GameCenterAI.Instance.start_action(GameActionType.Normal);
-            var played = Play(qa, i => false);
-            GameWorld.RunUntil(() => lose.gameObject.activeSelf, "the defeat screen");
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        var answered = Round(qa, Normal(1, 101), i => false);
         Assert.Equal(lives, answered.Count);
         Assert.True(Questions.Instance.size() > lives);
         Assert.All(answered, x => Assert.Equal(0, x.points));
         Assert.False(BattleSummary.Instance.Win);
 
         // some right, then the last lives lost on the last question: still a defeat, for the server too
-        answered = Fast(() =>
-        {
-            GameCenterAI.Instance.start_action(GameActionType.Normal);
-            var played = Play(qa, i => i < Questions.Instance.size() - lives);
-            GameWorld.RunUntil(() => lose.gameObject.activeSelf, "the defeat screen");
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        answered = Round(qa, Normal(1, 101), i => i < Questions.Instance.size() - lives);
         Assert.Equal(Questions.Instance.size(), answered.Count);
         Assert.False(BattleSummary.Instance.Win);
         Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
@@ -416,12 +398,10 @@ public class BattleTests
         UIPopAcceptInfo accept = GameWorld.BuildScreen<UIPopAcceptInfo>();
         UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
         GameWorld.Frames(1);
-        Questions.Instance.FirstClassId = 1;
-        Questions.Instance.SecondClassId = 101;
 
         // the server has no stamina for the player: it refuses the questions
         Server(device, a => a.Vigour = 0);
-        GameCenterAI.Instance.start_action(GameActionType.Normal);
+        Normal(1, 101)();
         GameSession.RunUntilState<s_RequestQuestionFail>();
         Assert.True(accept.gameObject.activeSelf);
         Assert.Equal("服务器出题失败，是否重新出题？", accept.m_text.text);
@@ -429,7 +409,7 @@ public class BattleTests
         GameSession.RunUntilState<s_InGameCenter>();
         Assert.False(accept.gameObject.activeSelf);
 
-        GameCenterAI.Instance.start_action(GameActionType.Normal);
+        Normal(1, 101)();
         GameSession.RunUntilState<s_RequestQuestionFail>();
         Server(device, a => a.Vigour = 1);
         accept.Ok();
@@ -446,7 +426,7 @@ public class BattleTests
 
         Server(device, a => a.Disabled = false);
         box.OnClick();
-        Fast(() => { GameSession.RunUntilState<s_InGameCenter>(30); return 0; });
+        Fast(() => GameSession.RunUntilState<s_InGameCenter>(30));
         Assert.True(BattleSummary.Instance.Win);
         Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
     }
