@@ -100,16 +100,11 @@ public class BattleTests
     //////////////////////////////////////////////////////////////////////////
     // playing
 
+    /// <summary>A named player's game started and in the lobby; the account set up first as asked.</summary>
     static void Lobby(string device, Action<StandIn.Account> account = null)
     {
-        StandIn.GameServer server = GameSession.StartServer();
-        lock (server.Game)
-        {
-            StandIn.Account a = server.Game.FindOrCreate(device);
-            a.Nickname = device;
-            if (account != null)
-                account(a);
-        }
+        GameSession.StartServer();
+        Server(device, a => { a.Nickname = device; account?.Invoke(a); });
         GameSession.Boot(device);
         GameSession.RunUntilState<s_InGameCenter>();
     }
@@ -192,17 +187,40 @@ public class BattleTests
         return weight * ((int)(q.TimeLeft * 100) / 200) * (last ? 2 : 1);
     }
 
-    static T Fast<T>(Func<T> round)
+    static void Fast(Action run)
     {
         Time.timeScale = 10f;
         try
         {
-            return round();
+            run();
         }
         finally
         {
             Time.timeScale = 1f;
         }
+    }
+
+    /// <summary>A round from its start back to the lobby, answered as asked.</summary>
+    static List<(QuestionBase q, int points)> Round(UIQA2 qa, Action start, Func<int, bool> right)
+    {
+        List<(QuestionBase q, int points)> answered = null;
+        Fast(() =>
+        {
+            start();
+            answered = Play(qa, right);
+            GameSession.RunUntilState<s_InGameCenter>(30);
+        });
+        return answered;
+    }
+
+    static Action Normal(int first_class, int second_class)
+    {
+        return delegate
+        {
+            Questions.Instance.FirstClassId = first_class;
+            Questions.Instance.SecondClassId = second_class;
+            GameCenterAI.Instance.start_action(GameActionType.Normal);
+        };
     }
 
     //////////////////////////////////////////////////////////////////////////
@@ -225,14 +243,8 @@ public class BattleTests
         first.OnClick();
         second.Init(movies.find_subclass(601), false, 0);
         second.OnClick();
-        var answered = Fast(() =>
-        {
-            // the menu's tween has played: its end starts the round
-            tool.FinishAnimation();
-            var played = Play(qa, i => true);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        // the menu's tween has played: its end starts the round
+        var answered = Round(qa, tool.FinishAnimation, i => true);
 
         Assert.Equal(5, answered.Count);
         Assert.True(BattleSummary.Instance.Win);
@@ -267,13 +279,7 @@ public class BattleTests
         Assert.True(exams.m_examItems[0].lbl_lock.isEnabled);
         Assert.False(exams.m_examItems[1].lbl_lock.isEnabled);
         exams.m_examItems[0].Exam();
-        var answered = Fast(() =>
-        {
-            tool.FinishExamAnimation();
-            var played = Play(qa, i => true);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-            return played;
-        });
+        var answered = Round(qa, tool.FinishExamAnimation, i => true);
 
         Assert.Equal(5, answered.Count);
         Assert.True(BattleSummary.Instance.Win);
@@ -285,5 +291,143 @@ public class BattleTests
         Assert.True(exams.m_examItems[1].lbl_lock.isEnabled);
         Assert.True(box.gameObject.activeSelf);
         Assert.Equal("已解锁是非题", box.m_text.text);
+    }
+
+    [Fact]
+    public void EachQuestionTypeScoresByItsRuleAndTheServerCountsTheSame()
+    {
+        // every exam passed: every question type comes in a normal round
+        Lobby("battle-types", a => { foreach (int exam in new[] { 1, 2, 3, 4 }) a.Exams[exam] = 2; });
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        GameWorld.Frames(1);
+
+        var answered = Round(qa, Normal(1, 101), i => true);
+
+        Assert.Equal(5, new HashSet<QuestionType>(answered.ConvertAll(x => x.q.type())).Count);
+        int total = 0;
+        for (int i = 0; i < answered.Count; i++)
+        {
+            Assert.Equal(eAnswerState.Win, answered[i].q.state());
+            Assert.Equal(Points(answered[i].q, i == answered.Count - 1), answered[i].points);
+            total += answered[i].points;
+        }
+        Assert.Equal(total, Questions.Instance.CurrentScore);
+        Assert.Equal(total, BattleSummary.Instance.Score);
+        Assert.True(BattleSummary.Instance.Win);
+    }
+
+    [Fact]
+    public void LosingTheLivesEndsTheRoundInDefeat()
+    {
+        Lobby("battle-lives");
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        GameWorld.Frames(1);
+        int lives = GlobalTable.Instance.variables().error_num;
+
+        // wrong from the start: the round ends when the lives are gone, before its last question
+        var answered = Round(qa, Normal(1, 101), i => false);
+        Assert.Equal(lives, answered.Count);
+        Assert.True(Questions.Instance.size() > lives);
+        Assert.All(answered, x => Assert.Equal(0, x.points));
+        Assert.False(BattleSummary.Instance.Win);
+
+        // some right, then the last lives lost on the last question: still a defeat, for the server too
+        answered = Round(qa, Normal(1, 101), i => i < Questions.Instance.size() - lives);
+        Assert.Equal(Questions.Instance.size(), answered.Count);
+        Assert.False(BattleSummary.Instance.Win);
+        Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
+    }
+
+    [Fact]
+    public void TooLittleStaminaRefusesTheStartUntilItCountsBackUp()
+    {
+        int interval = StandIn.CsvTable.Int(StandIn.CsvTable.Load(GameWorld.RepoRoot, "GlobalTable").Rows[0], "tili_restore_interval");
+        // no stamina, the next point two seconds away
+        Lobby("battle-tili", a =>
+        {
+            a.Vigour = 0;
+            a.VigourStamp = DateTime.UtcNow.AddSeconds(2 - interval);
+        });
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        UITiLi tili = GameWorld.BuildScreen<UITiLi>();
+        UISecondClassItem second = GameWorld.BuildScreen<UISecondClassItem>();
+        UIExamItem exam = GameWorld.BuildScreen<UIExamItem>();
+        GameWorld.Frames(1);
+        second.Init(QuestionBank.Instance.find_first_class(1).find_subclass(101), false, 0);
+        exam.Init(Examiner.Instance.GetExamLevelList()[0], 0);
+        int starts = 0;
+        EventHandler<EventArgs> started = delegate { starts++; };
+        SylaRel.EventPool pool = UIEventMgr.Instance.EventPool;
+        pool.Subscribe(eUIEvents.e_StartGame, started);
+        pool.Subscribe((uint)UIEventType.Type_ShowQuestion, started);
+        try
+        {
+            Assert.Equal(0, LocalPlayer.Instance.TiLi);
+            second.OnClick();
+            Assert.Equal("你体力不足", box.m_text.text);
+            box.OnClick();
+            exam.Exam();
+            Assert.True(box.gameObject.activeSelf);
+            box.OnClick();
+            Assert.Equal(0, starts);
+
+            GameWorld.RunUntil(() => LocalPlayer.Instance.TiLi == 1, "a point of stamina back", 10);
+            Assert.Equal("1/" + LocalPlayer.Instance.TiLi_Limit, tili.tili_num.text);
+            // the next point is the GlobalTable's interval away
+            TimeSpan next = TimeSpan.FromSeconds(GlobalTable.Instance.get_tili_restore_interval());
+            Assert.Contains(tili.tile_cutDown.text, new[] { next.ToString(@"mm\:ss"), (next - TimeSpan.FromSeconds(1)).ToString(@"mm\:ss") });
+            second.OnClick();
+            Assert.Equal(1, starts);
+        }
+        finally
+        {
+            pool.Unsubscribe(eUIEvents.e_StartGame, started);
+            pool.Unsubscribe((uint)UIEventType.Type_ShowQuestion, started);
+        }
+    }
+
+    [Fact]
+    public void ARefusedRequestOffersRetryOrTheLobbyAndAResultNotSentIsSentAgain()
+    {
+        const string device = "battle-errors";
+        Lobby(device);
+        UIQA2 qa = BuildQA();
+        BuildRoundScreens();
+        UIPopAcceptInfo accept = GameWorld.BuildScreen<UIPopAcceptInfo>();
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        GameWorld.Frames(1);
+
+        // the server has no stamina for the player: it refuses the questions
+        Server(device, a => a.Vigour = 0);
+        Normal(1, 101)();
+        GameSession.RunUntilState<s_RequestQuestionFail>();
+        Assert.True(accept.gameObject.activeSelf);
+        Assert.Equal("服务器出题失败，是否重新出题？", accept.m_text.text);
+        accept.Cancel();
+        GameSession.RunUntilState<s_InGameCenter>();
+        Assert.False(accept.gameObject.activeSelf);
+
+        Normal(1, 101)();
+        GameSession.RunUntilState<s_RequestQuestionFail>();
+        Server(device, a => a.Vigour = 1);
+        accept.Ok();
+        GameSession.RunUntilState<s_InBattle>();
+        Assert.False(accept.gameObject.activeSelf);
+
+        // the link drops during the round, and the account is barred from logging in again a while
+        Server(device, a => a.Disabled = true);
+        Net.NetManager.Instance.Close(true);
+        Fast(() => Play(qa, i => true));
+        GameSession.RunUntilState<s_SendBattleResultFail>();
+        Assert.True(box.gameObject.activeSelf);
+        Assert.Equal("无法上传答题结果，请点击重试", box.m_text.text);
+
+        Server(device, a => a.Disabled = false);
+        box.OnClick();
+        Fast(() => GameSession.RunUntilState<s_InGameCenter>(30));
+        Assert.True(BattleSummary.Instance.Win);
+        Assert.Equal(Questions.Instance.CurrentScore, BattleSummary.Instance.Score);
     }
 }
