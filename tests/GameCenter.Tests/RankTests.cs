@@ -34,19 +34,11 @@ static class Round
         return qa;
     }
 
-    /// <summary>Answers every question, right or wrong as asked, until the round is over.</summary>
-    public static void Play(UIQA2 qa, Func<int, bool> right)
+    /// <summary>From its start back to the lobby, every question answered right.</summary>
+    public static void Play(UIQA2 qa, Action start)
     {
-        Time.timeScale = 10f;
-        try
-        {
-            Call("Play", qa, right);
-            GameSession.RunUntilState<s_InGameCenter>(30);
-        }
-        finally
-        {
-            Time.timeScale = 1f;
-        }
+        Func<int, bool> right = i => true;
+        Call("Round", qa, start, right);
     }
 }
 
@@ -307,10 +299,8 @@ public class RankTests
 
             // The first is accepted and played: the player beats the challenger's empty answers.
             int medals = LocalPlayer.Instance.GoldCoin;
-            notices.m_items[0].Accept();
-            GameSession.RunUntilState<s_DownloadQuestionData>();
+            Round.Play(qa, notices.m_items[0].Accept);
             Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
-            Round.Play(qa, i => true);
             Assert.True(BattleSummary.Instance.Win);
             Assert.True(BattleSummary.Instance.Score > 0);
             Assert.Equal(medals + Singleton<GlobalTable>.Instance.variables().medal_reward, LocalPlayer.Instance.GoldCoin);
@@ -337,10 +327,8 @@ public class RankTests
 
         using (Peer peer = new Peer("rank-send-target"))
         {
-            Challenge(Row(board, "辰"));
-            GameSession.RunUntilState<s_DownloadQuestionData>();
+            Round.Play(qa, () => Challenge(Row(board, "辰")));
             Assert.True(Questions.Instance.data().TrueForAll(q => q.main_class() == 1));
-            Round.Play(qa, i => true);
 
             // The challenged player is told, answers every question wrong, and the challenge is settled.
             sc_challenge_notice notice = peer.Wait<sc_challenge_notice>();
