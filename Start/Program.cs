@@ -48,6 +48,8 @@ public static class Program
         new GameObject("UpdateModule").AddComponent<UpdateModule>();
         new GameObject("GameCenterNet").AddComponent<GameCenterNet>();
         new GameObject("UserLogin").AddComponent<UserLogin>();
+        new GameObject("UserRegister").AddComponent<UserRegister>();
+        new GameObject("UserChangePassword").AddComponent<UserChangePassword>();
         new GameObject("LoginModule").AddComponent<LoginModule>();
         new GameObject("SendModule").AddComponent<SendModule>();
         CreateSoundManager();
