@@ -124,15 +124,18 @@ public class GameCenterNet : MonoBehaviour
         Singleton<BattleAnnouncement>.Instance.init();
         //buy
         Singleton<Net.NetManager>.Instance.Register((int)(MSG_ID.ID_sc_buy_item_response), ShopBuyHandler);
+        //announcement
+        Singleton<Net.NetManager>.Instance.Register((int)(MSG_ID.ID_sc_announcement), AnnouncementHandle);
     }
 
     /// <summary>
-    /// Only the error and heartbeat handlers are removed; the buy handler stays registered.
+    /// Only the error, heartbeat and announcement handlers are removed; the buy handler stays registered.
     /// </summary>
     private void UnRegister()
     {
         Singleton<Net.NetManager>.Instance.UnRegister((int)(MSG_ID.ID_sc_error), GameErrorHandler);
         Singleton<Net.NetManager>.Instance.UnRegister((int)(MSG_ID.ID_cs_heartbeat), HeartBeatHandler);
+        Singleton<Net.NetManager>.Instance.UnRegister((int)(MSG_ID.ID_sc_announcement), AnnouncementHandle);
     }
 
     void Start()
@@ -357,7 +360,7 @@ public class GameCenterNet : MonoBehaviour
 
     void AnnouncementHandle(object obj)
     {
-
+        Singleton<SystemAnnouncement>.Instance.read_from_server((NetMessage.sc_announcement)obj);
     }
 
     public void Login()

@@ -20,4 +20,5 @@ public enum MSG_ID
     /// </summary>
     ID_cs_heartbeat = (int)NetMessage.cs_heartbeat.messageID.value,
     ID_sc_buy_item_response = (int)NetMessage.sc_buy_item_response.messageID.value,
+    ID_sc_announcement = (int)NetMessage.sc_announcement.messageID.value,
 }
