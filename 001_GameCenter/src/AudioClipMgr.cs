@@ -12,6 +12,7 @@ public class AudioClipMgr : Singleton<AudioClipMgr>
     public void init()
     {
         inited = true;
+        BGNames.Clear();
         audioClipTable = (AudioClipTable)RuntimeTables.Instance.getTable("AudioClipTable");
         foreach(KeyValuePair<int, CSVTableData> kv in audioClipTable.getDataAll())
         {

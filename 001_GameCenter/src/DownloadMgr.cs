@@ -176,6 +176,7 @@ public class DownloadMgr : MonoBehaviour
                 }
 
                 m_current_server_info = null;
+                m_server_list.Clear();
                 JSONArray js_servers = js_root.GetArray("servers");
                 if (null != js_servers)
                 {

@@ -82,20 +82,21 @@ public class UIPopSystemInfo : UIBase
         }
         SoundManager.Instance.PlaySEMusic(eAudioClip.hint);
 
-        // The delegate replaces any earlier one that was not called; OnClick runs it once and then
-        // hides the pop-up.
+        // The delegate replaces any earlier one that was not called; OnClick hides the pop-up and
+        // then runs it once, so the delegate may show the pop-up again.
         m_del = args.m_del;
     }
 
     public void OnClick()
     {
-        if (m_del != null)
-        {
-            m_del();
-            m_del = null;
-        }
-
+        Click del = m_del;
+        m_del = null;
         base.gameObject.SetActive(false);
+
+        if (del != null)
+        {
+            del();
+        }
     }
 
 }

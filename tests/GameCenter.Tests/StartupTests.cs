@@ -1,5 +1,8 @@
+using System;
 using Common;
 using GameCenter.Hfsm;
+using Net;
+using NetMessage;
 using UnityEngine;
 using Xunit;
 
@@ -20,5 +23,165 @@ public class StartupTests
         GameSession.Boot("startup-named");
         GameSession.RunUntilState<s_InGameCenter>();
         Assert.Equal("老王", LocalPlayer.Instance.Name);
+    }
+
+    [Fact]
+    public void HeartbeatsAreEchoedAndTheLinkStaysUp()
+    {
+        GameSession.StartServer();
+        GameSession.Boot("startup-heartbeat");
+        GameSession.RunUntilState<s_InputPlayerInfo>();
+
+        NetManager net = Singleton<NetManager>.Instance;
+        float send_interval = HeartBeat.SendInterval;
+        float timeout = HeartBeat.Timeout;
+        int echoes = 0;
+        NetEventHandler count = delegate { echoes++; };
+        net.Register((int)cs_heartbeat.messageID.value, count);
+        try
+        {
+            HeartBeat.SendInterval = 0.05f;
+            HeartBeat.Timeout = 0.5f;
+            net.reset_heartbeat_timeout();
+            DateTime end = DateTime.UtcNow.AddSeconds(1.5);
+            GameWorld.RunUntil(() => DateTime.UtcNow > end, "1.5 s of session");
+            Assert.True(echoes >= 5, "echoes: " + echoes);
+            Assert.True(net.isConnect());
+        }
+        finally
+        {
+            net.UnRegister((int)cs_heartbeat.messageID.value, count);
+            HeartBeat.SendInterval = send_interval;
+            HeartBeat.Timeout = timeout;
+        }
+    }
+
+    // The message box, as the scene holds it across level loads.
+    static UIPopSystemInfo MessageBox()
+    {
+        UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
+        UnityEngine.Object.DontDestroyOnLoad(box.gameObject);
+        GameWorld.Frames(1);
+        return box;
+    }
+
+    static void RunUntilShown(UIPopSystemInfo box, string text)
+    {
+        GameWorld.RunUntil(() => box.gameObject.activeSelf && box.m_text.text == text, "box: " + text);
+    }
+
+    [Fact]
+    public void UnreachableWebServerShowsTheUpdateBoxWhoseRetryRunsTheUpdateAgain()
+    {
+        GameSession.StartServer();
+        GameSession.StopServer();
+        try
+        {
+            GameSession.Boot("startup-unreachable");
+            UIPopSystemInfo box = MessageBox();
+            RunUntilShown(box, "无法下载更新，请点击重试");
+            Assert.True(GameSession.InState<s_DownloadBegin>());
+
+            GameSession.StartServer();
+            box.OnClick();
+            GameSession.RunUntilState<s_InputPlayerInfo>();
+        }
+        finally
+        {
+            GameSession.StartServer();
+        }
+    }
+
+    [Fact]
+    public void MaintenanceBoxRetriesAndARefusedClientVersionKeepsItsBoxUp()
+    {
+        StandIn.GameServer server = GameSession.StartServer();
+        string client_version = server.ClientVersion;
+        try
+        {
+            server.Maintain = true;
+            GameSession.Boot("startup-maintain");
+            UIPopSystemInfo box = MessageBox();
+            RunUntilShown(box, "系统正在维护中，请稍后再试");
+            server.Maintain = false;
+            box.OnClick();
+            GameSession.RunUntilState<s_InputPlayerInfo>();
+
+            server.ClientVersion = "9.9.9";
+            GameSession.Boot("startup-old-client");
+            box = MessageBox();
+            RunUntilShown(box, "客户端版本已更新，请从AppStore下载新版本");
+            box.OnClick();
+            GameWorld.Frames(10);
+            Assert.True(box.gameObject.activeSelf);
+            Assert.True(GameSession.InState<s_DownloadBegin>());
+        }
+        finally
+        {
+            server.Maintain = false;
+            server.ClientVersion = client_version;
+        }
+    }
+
+    [Fact]
+    public void RefusedWebLoginShowsTheLoginBoxWhoseRetryLogsIn()
+    {
+        StandIn.GameServer server = GameSession.StartServer();
+        StandIn.Account account;
+        lock (server.Game)
+        {
+            account = server.Game.FindOrCreate("startup-disabled");
+            account.Disabled = true;
+        }
+        try
+        {
+            GameSession.Boot("startup-disabled");
+            UIPopSystemInfo box = MessageBox();
+            RunUntilShown(box, "登录失败，请点击重试");
+            Assert.True(GameSession.InState<s_LoginBegin>());
+
+            lock (server.Game)
+                account.Disabled = false;
+            box.OnClick();
+            GameSession.RunUntilState<s_InputPlayerInfo>();
+        }
+        finally
+        {
+            lock (server.Game)
+                account.Disabled = false;
+        }
+    }
+
+    [Fact]
+    public void GameErrorFromTheGateShowsTheNetBoxWhoseRetryLogsInAgain()
+    {
+        StandIn.GameServer server = GameSession.StartServer();
+        StandIn.Account account;
+        lock (server.Game)
+            account = server.Game.FindOrCreate("startup-gate-error");
+        // Disabled once the login server has let it in: the gate refuses with sc_game_error.
+        NetEventHandler disable = delegate { lock (server.Game) account.Disabled = true; };
+        NetManager net = Singleton<NetManager>.Instance;
+        net.Register((int)sc_login.messageID.value, disable);
+        try
+        {
+            GameSession.Boot("startup-gate-error");
+            UIPopSystemInfo box = MessageBox();
+            RunUntilShown(box, "无法连接服务器，请确认网络连接,点击重新发送");
+            Assert.True(GameSession.InState<s_ServerDataError>());
+            Assert.False(net.isConnect());
+
+            net.UnRegister((int)sc_login.messageID.value, disable);
+            lock (server.Game)
+                account.Disabled = false;
+            box.OnClick();
+            GameSession.RunUntilState<s_InputPlayerInfo>();
+        }
+        finally
+        {
+            net.UnRegister((int)sc_login.messageID.value, disable);
+            lock (server.Game)
+                account.Disabled = false;
+        }
     }
 }

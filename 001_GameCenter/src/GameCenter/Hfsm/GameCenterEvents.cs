@@ -241,14 +241,21 @@ namespace GameCenter.Hfsm
     }
 
     /// <summary>
-    /// Reached only through t_DataError. Hides any open progress dialog and stays until
-    /// e_ServerDataErrorProcessDone returns to s_InGame.
+    /// Reached only through t_DataError. Hides any open progress dialog and shows the network
+    /// error box; acting on it pushes e_ServerDataErrorProcessDone, which returns to s_InGame.
     /// </summary>
     public class s_ServerDataError : State<GameCenterAI>
     {
+        private void ui_OnDataError()
+        {
+            GameCenterAI.Instance.PushEvent(eHFSMEvents.e_ServerDataErrorProcessDone);
+        }
+
         public override void OnEnter(GameCenterAI main)
         {
             GameCenterAI.Instance.stop_indicator();
+            PopSystemInfoArgs tmp = new PopSystemInfoArgs(eSystemInformation.NetError, ui_OnDataError);
+            Singleton<UIEventMgr>.Instance.EventPool.Fire<PopSystemInfoArgs>((int)UIEventType.Event_PopMessageBox, tmp);
         }
 
         public override void OnExecute(GameCenterAI main)
