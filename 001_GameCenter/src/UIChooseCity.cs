@@ -41,8 +41,6 @@ public class UIChooseCity : MonoBehaviour
         List<subClass> subClassList = LoginManager.Instance.get_sub_class_list(0,args.get_city_id());
         int listLength = subClassList.Count;
         UIGrid m_local_grid_object = this.m_grid_object.transform.GetComponent<UIGrid>();
-        // This list is read before AddItem or deleteItem; indexing it below assumes it then
-        // matches the new page count.
         List<GameObject> current_grid_items = m_local_grid_object.get_child_object_list();
         int current_grid_items_count = current_grid_items.Count;
         int colomIndex = 0;
@@ -71,6 +69,8 @@ public class UIChooseCity : MonoBehaviour
         }
         else
         { }
+        // Reread after AddItem or deleteItem so the pages match the new page count.
+        current_grid_items = m_local_grid_object.get_child_object_list();
 
         for (int i = 0; i < colomIndex; ++i)
         {

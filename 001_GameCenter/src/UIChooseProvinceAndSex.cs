@@ -148,8 +148,6 @@ public class UIChooseProvinceAndSex : MonoBehaviour
 
 
         int current_grid_items_count = m_grid.get_current_ui_grid_child_count();
-        // This list is fetched before items are added or deleted; the loop below assumes the list
-        // reflects those changes.
         List<GameObject> current_grid_items = m_grid.get_child_object_list();
 
         // Grows or shrinks the grid so that it has exactly one page object per page.
@@ -169,6 +167,8 @@ public class UIChooseProvinceAndSex : MonoBehaviour
         }
         else
         { }
+        // Reread after AddItem or deleteItem so the pages match the new page count.
+        current_grid_items = m_grid.get_child_object_list();
 
         for (int i = 0; i < colomIndex; ++i)
         {
