@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using Common;
 using GameCenter.Hfsm;
 using UnityEngine;
@@ -11,27 +10,6 @@ public class BattleTests
 {
     //////////////////////////////////////////////////////////////////////////
     // the screens a round fires its events at
-
-    static readonly MethodInfo s_fill = typeof(GameWorld).GetMethod("Fill", BindingFlags.NonPublic | BindingFlags.Static);
-
-    /// <summary>GameWorld.BuildScreen for a screen whose prefab sets more than widgets (nested
-    /// widget groups, animation steps, components beside it that its Awake reads): the setup runs
-    /// after the widgets are filled in and before the screen wakes.</summary>
-    static T Build<T>(Action<T> setup, params (string field, int count)[] counts) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        T screen = go.AddComponent<T>();
-        s_fill.Invoke(null, new object[] { screen, go, counts, 1 });
-        setup(screen);
-        go.SetActive(true);
-        return screen;
-    }
-
-    static void Fill(object target, GameObject owner)
-    {
-        s_fill.Invoke(null, new object[] { target, owner, Array.Empty<(string, int)>(), 1 });
-    }
 
     static QAAnimator Steps(GameObject go, int count)
     {
@@ -52,12 +30,12 @@ public class BattleTests
     /// <summary>The question screen with its four option panels (choice serves both choice types).</summary>
     static UIQA2 BuildQA()
     {
-        UIQA_ChoiceQuestion2 choice = Build<UIQA_ChoiceQuestion2>(p => Steps(p.gameObject, 4),
+        UIQA_ChoiceQuestion2 choice = GameWorld.BuildScreen<UIQA_ChoiceQuestion2>(p => Steps(p.gameObject, 4),
             ("choiceBTs", 4), ("checkMarks", 4), ("labels", 4), ("rightMarks", 4));
-        UIQA_SortingQuestion2 sorting = Build<UIQA_SortingQuestion2>(p => Steps(p.gameObject, 4),
+        UIQA_SortingQuestion2 sorting = GameWorld.BuildScreen<UIQA_SortingQuestion2>(p => Steps(p.gameObject, 4),
             ("choiceBTs", 4), ("checkMarks", 4), ("labels", 4), ("numbers", 4), ("rightMarks", 4));
         UIQA_TrueFalseQuestion2 truefalse = GameWorld.BuildScreen<UIQA_TrueFalseQuestion2>();
-        UIQA_FillBlankQuestion2 blanks = Build<UIQA_FillBlankQuestion2>(p =>
+        UIQA_FillBlankQuestion2 blanks = GameWorld.BuildScreen<UIQA_FillBlankQuestion2>(p =>
         {
             for (int i = 0; i < 4; i++)
                 Child(Child(p.blankBoxGrid.gameObject, "Box" + i).AddComponent<UISprite>().gameObject, "Label").AddComponent<UILabel>();
@@ -70,10 +48,10 @@ public class BattleTests
             }
         });
 
-        return Build<UIQA2>(qa =>
+        return GameWorld.BuildScreen<UIQA2>(qa =>
         {
             qa.playerInfo = new UIQA2.PlayerInfo();
-            Fill(qa.playerInfo, qa.gameObject);
+            GameWorld.FillWidgets(qa.playerInfo, qa.gameObject);
             qa.uiOptionPanel = new UIQA_OptionPanel2[] { choice, choice, blanks, sorting, truefalse };
             qa.optionPanelType = new QuestionType[] { QuestionType.Single_Choice, QuestionType.Multiple_Choice,
                 QuestionType.Fill_In_The_Blanks, QuestionType.Seqencing, QuestionType.True_False };
@@ -87,7 +65,7 @@ public class BattleTests
     /// <summary>What a round shows besides the questions.</summary>
     static void BuildRoundScreens()
     {
-        Build<UILoading>(l =>
+        GameWorld.BuildScreen<UILoading>(l =>
         {
             l.gameObject.AddComponent<UIPanel>();
             l.m_loading_bar_anim = Child(l.gameObject, "m_loading_bar_anim").AddComponent<TweenPosition>();
@@ -265,7 +243,7 @@ public class BattleTests
         UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
         UIExamItem item = GameWorld.BuildScreen<UIExamItem>();
         Engine.MakePrefab(item.gameObject);
-        UIChooseExam exams = Build<UIChooseExam>(e =>
+        UIChooseExam exams = GameWorld.BuildScreen<UIChooseExam>(e =>
         {
             e.prefab = item;
             // a page point for each level

@@ -51,12 +51,27 @@ public static class GameWorld
     /// their field name (1 otherwise); then the screen wakes as a scene would wake it.</summary>
     public static T BuildScreen<T>(params (string field, int count)[] counts) where T : Component
     {
+        return BuildScreen<T>(null, counts);
+    }
+
+    /// <summary>As above; <paramref name="setup"/> runs on the filled screen before it wakes, for
+    /// what the inspector would set beyond its widgets.</summary>
+    public static T BuildScreen<T>(Action<T> setup, params (string field, int count)[] counts) where T : Component
+    {
         GameObject go = new GameObject(typeof(T).Name);
         go.SetActive(false);
         T screen = go.AddComponent<T>();
         Fill(screen, go, counts, 1);
+        if (setup != null)
+            setup(screen);
         go.SetActive(true);
         return screen;
+    }
+
+    /// <summary>Fills the widget fields of an object a screen holds, as BuildScreen fills the screen's.</summary>
+    public static void FillWidgets(object target, GameObject owner)
+    {
+        Fill(target, owner, Array.Empty<(string, int)>(), 1);
     }
 
     static void Fill(object target, GameObject owner, (string field, int count)[] counts, int depth)
