@@ -211,8 +211,6 @@ public class UIPlayerRank : UIBase
         // 使得滚动条返回刷新
         list.ResetPosition();
         list.verticalScrollBar.value = 0;
-        // A challenge begun from this board comes back to it.
-        GameCenterUI.Instance.SetState(eGamecenterState.PlayerRank);
     }
 
     public void HidePlayerRankHandler(System.Object sender, System.EventArgs args)
