@@ -28,7 +28,7 @@ public class BattleTests
     }
 
     /// <summary>The question screen with its four option panels (choice serves both choice types).</summary>
-    static UIQA2 BuildQA()
+    internal static UIQA2 BuildQA()
     {
         UIQA_ChoiceQuestion2 choice = GameWorld.BuildScreen<UIQA_ChoiceQuestion2>(p => Steps(p.gameObject, 4),
             ("choiceBTs", 4), ("checkMarks", 4), ("labels", 4), ("rightMarks", 4));
@@ -63,7 +63,7 @@ public class BattleTests
     }
 
     /// <summary>What a round shows besides the questions.</summary>
-    static void BuildRoundScreens()
+    internal static void BuildRoundScreens()
     {
         GameWorld.BuildScreen<UILoading>(l =>
         {
@@ -179,7 +179,7 @@ public class BattleTests
     }
 
     /// <summary>A round from its start back to the lobby, answered as asked.</summary>
-    static List<(QuestionBase q, int points)> Round(UIQA2 qa, Action start, Func<int, bool> right)
+    internal static List<(QuestionBase q, int points)> Round(UIQA2 qa, Action start, Func<int, bool> right)
     {
         List<(QuestionBase q, int points)> answered = null;
         Fast(() =>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using Common;
 using GameCenter.Hfsm;
@@ -12,33 +11,18 @@ using Xunit;
 /// <summary>A round played through the battle tests' screens and answers.</summary>
 static class Round
 {
-    static object Call(string name, params object[] args)
-    {
-        MethodInfo m = typeof(BattleTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static);
-        try
-        {
-            return m.Invoke(null, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-            throw;
-        }
-    }
-
     /// <summary>The question screen and what a round shows besides it.</summary>
     public static UIQA2 Screens()
     {
-        UIQA2 qa = (UIQA2)Call("BuildQA");
-        Call("BuildRoundScreens");
+        UIQA2 qa = BattleTests.BuildQA();
+        BattleTests.BuildRoundScreens();
         return qa;
     }
 
     /// <summary>From its start back to the lobby, every question answered right.</summary>
     public static void Play(UIQA2 qa, Action start)
     {
-        Func<int, bool> right = i => true;
-        Call("Round", qa, start, right);
+        BattleTests.Round(qa, start, i => true);
     }
 }
 
