@@ -30,6 +30,8 @@ public class UILoading : MonoBehaviour
 	public void open_ui_loading(object sender,System.EventArgs args) 
 	{
         this.gameObject.SetActive(true);
+        // close_ui_loading hid the panel by its alpha; it shows again here.
+        this.gameObject.transform.GetComponent<UIPanel>().alpha = 1f;
         // The panel hides itself after one second and reports the countdown as finished.
         StartCoroutine(close()); 
 	}
