@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using UnityEngine;
 
@@ -8,25 +7,14 @@ using UnityEngine;
 /// </summary>
 public static class TrinityUrl
 {
-    /// <summary>
-    /// Name of the setting (environment variable) that holds the path of the logger program.
-    /// </summary>
-    public const string LOGGER_SETTING_NAME = "GAMECENTER_LOGGER";
-
     // 表格数据目录，调用者直接在后面接文件名，所以末尾带"/"
     public static readonly string CSVTablesURL = LoginUrl.WEB_ROOT + "/tables/";
 
     /// <summary>
-    /// The logger program LoggerFactory.launch starts: the GAMECENTER_LOGGER setting, or "Logger"
-    /// in the application's data folder when it is not given.
+    /// The logger program LoggerFactory.launch starts: "Logger" in the application's data folder.
     /// </summary>
     public static string LoggerFile()
     {
-        string file = Environment.GetEnvironmentVariable(LOGGER_SETTING_NAME);
-        if (string.IsNullOrEmpty(file))
-        {
-            file = Path.Combine(Application.persistentDataPath, "Logger");
-        }
-        return file;
+        return Path.Combine(Application.persistentDataPath, "Logger");
     }
 }

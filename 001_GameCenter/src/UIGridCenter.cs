@@ -32,7 +32,7 @@ public class UIGridCenter : MonoBehaviour
             }
             children.Add(child);
         }
-        children.Sort(delegate(Transform a, Transform b) { return string.CompareOrdinal(a.name, b.name); });
+        children.Sort(UIGrid.SortByName);
 
         int count = children.Count;
         if (0 == count)

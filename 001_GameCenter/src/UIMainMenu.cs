@@ -118,6 +118,7 @@ public class UIMainMenu : UIBase
     {
         // The panels are re-enabled because HidePlayerInfo or OnClick may have left them off.
         gameObject.SetActive(true);
+        GameCenterUI.Instance.SetState(eGamecenterState.MainMenu);
         panel_top.SetActive(true);
         panel_middle.SetActive(true);
         panel_click.SetActive(true);

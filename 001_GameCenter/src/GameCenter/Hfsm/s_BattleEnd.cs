@@ -4,8 +4,8 @@ using UnityEngine;
 namespace GameCenter.Hfsm
 {
     /// <summary>
-    /// Frees the question resources, then shows a result screen for the normal, challenge and exam
-    /// modes.
+    /// Frees the question resources, then shows a result screen for the normal, accepted challenge
+    /// and exam modes; a challenge sent goes back to the lobby.
     /// </summary>
     public class s_BattleEnd : State<GameCenterAI>
     {
@@ -18,7 +18,7 @@ namespace GameCenter.Hfsm
 			// relies on what the summary handlers set.
 			switch ( GameCenterAI.Instance.ActionType )
 			{
-				case GameActionType.Normal: case GameActionType.Challenge: case GameActionType.AcceptChallenge:
+				case GameActionType.Normal: case GameActionType.AcceptChallenge:
 					{
 						// 胜利或失败界面
                         if (Common.Singleton<BattleSummary>.Instance.Win)
@@ -29,6 +29,13 @@ namespace GameCenter.Hfsm
                         {
                             Common.Singleton<UIEventMgr>.Instance.EventPool.Fire((int)(EventPoolEnum.Defeat));
                         }
+					}
+					break;
+
+				case GameActionType.Challenge:
+					{
+						// The challenger's outcome comes later, with the result notice.
+						GameCenterAI.Instance.PushEvent( eHFSMEvents.e_ReturnToGameCenter );
 					}
 					break;
 
