@@ -11,14 +11,14 @@ namespace StandIn
 {
     public class GameServer
     {
-        // Built once per process: the game's table manager is one per process, and the bundles
-        // only depend on the project's tables and the question file's media names.
+        // The table bundle is built once per project root and process: the game's table manager is
+        // one per process, and the build is slow. The lock also keeps two builds (tables or media)
+        // from using the engine at once.
         static readonly Dictionary<string, byte[]> s_table_bundles = new Dictionary<string, byte[]>();
-        static readonly Dictionary<string, byte[]> s_media = new Dictionary<string, byte[]>();
 
         readonly int m_web_port;
         readonly int m_tcp_port;
-        readonly HashSet<string> m_media_names = new HashSet<string>();
+        Dictionary<string, byte[]> m_media = new Dictionary<string, byte[]>();
         Game m_game;
         TcpServer m_tcp;
         WebServer m_web;
@@ -100,7 +100,7 @@ namespace StandIn
         {
             List<Session> sessions = m_tcp.SessionsOf(a);
             if (sessions.Count == 0)
-                Console.WriteLine("[server] " + msg.GetType().Name + " kept for character " + a.CharacterId + " (offline)");
+                Console.WriteLine("[server] " + msg.GetType().Name + " for character " + a.CharacterId + " not sent (offline)");
             foreach (Session s in sessions)
                 s.Send(msg);
         }
@@ -109,8 +109,7 @@ namespace StandIn
         public byte[] MediaBundle(string file)
         {
             byte[] bytes;
-            lock (s_table_bundles)
-                return s_media.TryGetValue(file, out bytes) && m_media_names.Contains(file) ? bytes : null;
+            return m_media.TryGetValue(file, out bytes) ? bytes : null;
         }
 
         /// <summary>The table bundle and the placeholder media of every question that names a file.</summary>
@@ -127,13 +126,15 @@ namespace StandIn
                 }
                 TableBundleBytes = tables;
 
+                Dictionary<string, byte[]> media = new Dictionary<string, byte[]>();
                 foreach (Question q in m_game.Questions)
                 {
-                    if (q.Picture.Length > 0 && m_media_names.Add(q.Picture + ".vis") && !s_media.ContainsKey(q.Picture + ".vis"))
-                        s_media[q.Picture + ".vis"] = TableBundle.BuildPicture(q.Picture);
-                    if (q.Sound.Length > 0 && m_media_names.Add(q.Sound + ".snd") && !s_media.ContainsKey(q.Sound + ".snd"))
-                        s_media[q.Sound + ".snd"] = TableBundle.BuildSound(q.Sound);
+                    if (q.Picture.Length > 0 && !media.ContainsKey(q.Picture + ".vis"))
+                        media[q.Picture + ".vis"] = TableBundle.BuildPicture(q.Picture);
+                    if (q.Sound.Length > 0 && !media.ContainsKey(q.Sound + ".snd"))
+                        media[q.Sound + ".snd"] = TableBundle.BuildSound(ProjectRoot, q.Sound);
                 }
+                m_media = media;
             }
         }
 

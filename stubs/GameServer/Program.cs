@@ -29,7 +29,6 @@ namespace StandIn
 
             ManualResetEvent quit = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => quit.Set();
 
             string line;
             while ((line = Console.ReadLine()) != null)

@@ -1,7 +1,7 @@
 // Stand-in for the game's servers: the bundles the web server hands out, built the way the game's
 // editor side built them: the CSV tables loaded by the game's own CSVTableManager into a CSVTables
-// object, and the question media (a blank picture in a TextureHolder, a silent sound), each written
-// with the engine stand-in's UnityEditor.BuildPipeline.BuildAssetBundle.
+// object, and the question media (a blank picture in a TextureHolder, the game's own silent placeholder
+// sound), each written with the engine stand-in's UnityEditor.BuildPipeline.BuildAssetBundle.
 // This is the only file of the servers that uses the game's assembly and the engine stand-in.
 using System;
 using System.Collections.Generic;
@@ -15,10 +15,6 @@ namespace StandIn
     {
         public const int PictureWidth = 256;
         public const int PictureHeight = 256;
-        public const int SoundSeconds = 1;
-        const int SoundRate = 8000;
-
-        static readonly string s_dir = Path.Combine(Path.GetTempPath(), "GameServer-" + Environment.ProcessId);
 
         /// <summary>
         /// Every table ClientIndexTable lists, loaded from 001_GameCenter/Assets/Resources/CSVTables
@@ -69,71 +65,49 @@ namespace StandIn
             return Build(holder, name + ".vis");
         }
 
-        /// <summary>A question's sound: a clip of silence, read by the engine from a silent WAV file.</summary>
-        public static byte[] BuildSound(string name)
+        /// <summary>A question's sound: a clip of silence, the game's own placeholder sound.</summary>
+        public static byte[] BuildSound(string projectRoot, string name)
         {
-            AudioClip clip = SilentClip();
+            AudioClip clip = SilentClip(projectRoot);
             return Build(clip, name + ".snd");
         }
 
+        /// <summary>The bundle is written to a temporary file, read back and deleted.</summary>
         static byte[] Build(UnityEngine.Object main, string file)
         {
-            string path = Path.Combine(s_dir, "bundles", file);
-            if (!BuildPipeline.BuildAssetBundle(main, null, path))
-                throw new IOException("the bundle " + file + " could not be built");
-            return File.ReadAllBytes(path);
+            string path = Path.GetTempFileName();
+            try
+            {
+                if (!BuildPipeline.BuildAssetBundle(main, null, path))
+                    throw new IOException("the bundle " + file + " could not be built");
+                return File.ReadAllBytes(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
-        static AudioClip s_silence;
-
         /// <summary>
-        /// Resources loads sounds only from a project's Assets/Resources, so the silent WAV is written
-        /// under a project folder of the servers' own and loaded from there.
+        /// Resources loads sounds from the project in Engine.ProjectPath, so it is the game's project
+        /// (001_GameCenter) meanwhile; its placeholder press sound is silent.
         /// </summary>
-        static AudioClip SilentClip()
+        static AudioClip SilentClip(string projectRoot)
         {
-            if (s_silence != null)
-                return s_silence;
-            string project = Path.Combine(s_dir, "project");
-            string resources = Path.Combine(project, "Assets", "Resources");
-            Directory.CreateDirectory(resources);
-            File.WriteAllBytes(Path.Combine(resources, "silence.wav"), SilentWav(SoundSeconds * SoundRate));
+            AudioClip clip;
             string previous = Engine.ProjectPath;
             try
             {
-                Engine.ProjectPath = project;
-                s_silence = (AudioClip)Resources.Load("silence");
+                Engine.ProjectPath = Path.Combine(projectRoot, "001_GameCenter");
+                clip = (AudioClip)Resources.Load("Sound/SE/System/press");
             }
             finally
             {
                 Engine.ProjectPath = previous;
             }
-            if (s_silence == null)
+            if (clip == null)
                 throw new IOException("the silent sound could not be loaded");
-            return s_silence;
-        }
-
-        /// <summary>8-bit mono PCM of the given number of samples, all at the zero level (128).</summary>
-        static byte[] SilentWav(int samples)
-        {
-            MemoryStream ms = new MemoryStream();
-            BinaryWriter w = new BinaryWriter(ms);
-            w.Write(new char[] { 'R', 'I', 'F', 'F' });
-            w.Write(36 + samples);
-            w.Write(new char[] { 'W', 'A', 'V', 'E', 'f', 'm', 't', ' ' });
-            w.Write(16);
-            w.Write((short)1);          // PCM
-            w.Write((short)1);          // mono
-            w.Write(SoundRate);
-            w.Write(SoundRate);         // bytes per second
-            w.Write((short)1);          // block align
-            w.Write((short)8);          // bits per sample
-            w.Write(new char[] { 'd', 'a', 't', 'a' });
-            w.Write(samples);
-            for (int i = 0; i < samples; i++)
-                w.Write((byte)128);
-            w.Flush();
-            return ms.ToArray();
+            return clip;
         }
     }
 }

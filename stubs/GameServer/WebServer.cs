@@ -16,7 +16,6 @@ namespace StandIn
         readonly GameServer m_server;
         readonly Game m_game;
         readonly HttpListener m_listener = new HttpListener();
-        readonly int m_port;
         Thread m_thread;
         volatile bool m_running;
 
@@ -24,7 +23,6 @@ namespace StandIn
         {
             m_server = server;
             m_game = game;
-            m_port = port;
             m_listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
@@ -187,44 +185,24 @@ namespace StandIn
         /// <summary>
         /// What UserLogin.GetResult reads: error 0, and the versions it checks against its own
         /// (client version, the data version the table download stored) with maintenance. The
-        /// account is the device's, made on its first login; with a username it is that user's
-        /// (2: no such user, 3: wrong password). A disabled account is refused (1).
+        /// account is the device's, made on its first login (2: no device id). A disabled account
+        /// is refused (1).
         /// </summary>
         Dictionary<string, object> Login(Dictionary<string, string> form)
         {
             Dictionary<string, object> reply = new Dictionary<string, object>();
             string imei = Field(form, "imei");
-            string username = Field(form, "username");
-            Account a;
-            if (username.Length > 0)
-            {
-                a = m_game.FindByUsername(username);
-                if (a == null)
-                {
-                    reply["error"] = 2;
-                    return reply;
-                }
-                if (a.Password != Field(form, "password"))
-                {
-                    reply["error"] = 3;
-                    return reply;
-                }
-            }
-            else if (imei.Length > 0)
-            {
-                a = m_game.FindOrCreate(imei);
-            }
-            else
+            if (imei.Length == 0)
             {
                 reply["error"] = 2;
                 return reply;
             }
+            Account a = m_game.FindOrCreate(imei);
             if (a.Disabled)
             {
                 reply["error"] = 1;
                 return reply;
             }
-            a.AccessKey = m_game.NewKey();
 
             Dictionary<string, object> version = new Dictionary<string, object>();
             version["maintain"] = m_server.Maintain;
@@ -233,7 +211,7 @@ namespace StandIn
             version["dataurl"] = m_server.DataUrl;
             reply["error"] = 0;
             reply["version_info"] = version;
-            reply["accesskey"] = a.AccessKey;
+            reply["accesskey"] = m_game.NewKey();
             return reply;
         }
 
