@@ -7,12 +7,8 @@ namespace Boomlagoon.JSON
 	public class JSONArray : IEnumerable<JSONValue>
 	{
 		List<JSONValue> mValues = new List<JSONValue>();
-		string mText;
 
-		internal JSONArray(string text)
-		{
-			mText = text;
-		}
+		internal JSONArray() { }
 
 		internal void Add(JSONValue value)
 		{
@@ -27,14 +23,6 @@ namespace Boomlagoon.JSON
 		IEnumerator IEnumerable.GetEnumerator()
 		{
 			return GetEnumerator();
-		}
-
-		/// <summary>
-		/// The array's JSON text as it was parsed.
-		/// </summary>
-		public override string ToString()
-		{
-			return mText;
 		}
 	}
 }

@@ -8,7 +8,6 @@ namespace Boomlagoon.JSON
 	public class JSONObject
 	{
 		Dictionary<string, JSONValue> mValues = new Dictionary<string, JSONValue>();
-		string mText;
 
 		/// <summary>
 		/// The member's value, or null when the object has no such member.
@@ -53,7 +52,6 @@ namespace Boomlagoon.JSON
 		static JSONObject FromElement(JsonElement element)
 		{
 			JSONObject obj = new JSONObject();
-			obj.mText = element.GetRawText();
 			foreach (JsonProperty property in element.EnumerateObject())
 				obj.mValues[property.Name] = ValueFromElement(property.Value);
 			return obj;
@@ -74,21 +72,13 @@ namespace Boomlagoon.JSON
 				case JsonValueKind.Object:
 					return new JSONValue(FromElement(element));
 				case JsonValueKind.Array:
-					JSONArray array = new JSONArray(element.GetRawText());
+					JSONArray array = new JSONArray();
 					foreach (JsonElement item in element.EnumerateArray())
 						array.Add(ValueFromElement(item));
 					return new JSONValue(array);
 				default:
 					return new JSONValue();
 			}
-		}
-
-		/// <summary>
-		/// The object's JSON text as it was parsed.
-		/// </summary>
-		public override string ToString()
-		{
-			return mText;
 		}
 	}
 }

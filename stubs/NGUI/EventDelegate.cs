@@ -3,19 +3,11 @@
 // that share its file name in the tree (001_GameCenter/src/AnimationOrTween/EventDelegate.cs) are used as they are.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using UnityEngine;
 
 [Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
-
-	/// <summary>
-	/// The behaviour and method name an inspector entry names; used when no callback was given.
-	/// </summary>
-	public MonoBehaviour target;
-	public string methodName;
 
 	/// <summary>
 	/// A one-shot delegate is removed from its list after it has run once.
@@ -31,34 +23,14 @@ public class EventDelegate
 		mCallback = call;
 	}
 
-	public EventDelegate(MonoBehaviour target, string methodName)
-	{
-		this.target = target;
-		this.methodName = methodName;
-	}
-
-	Callback GetCallback()
-	{
-		if (mCallback == null && target != null && !string.IsNullOrEmpty(methodName))
-		{
-			// Found by name, private methods too, as the inspector finds them.
-			MethodInfo method = target.GetType().GetMethod(methodName,
-				BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (method != null)
-				mCallback = (Callback)Delegate.CreateDelegate(typeof(Callback), target, method);
-		}
-		return mCallback;
-	}
-
 	/// <summary>
 	/// Runs the callback; false when there is nothing to run.
 	/// </summary>
 	public bool Execute()
 	{
-		Callback call = GetCallback();
-		if (call == null)
+		if (mCallback == null)
 			return false;
-		call();
+		mCallback();
 		return true;
 	}
 
@@ -94,7 +66,7 @@ public class EventDelegate
 
 		foreach (EventDelegate del in list)
 		{
-			if (del != null && del.GetCallback() == callback)
+			if (del != null && del.mCallback == callback)
 				return del;
 		}
 

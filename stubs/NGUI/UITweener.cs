@@ -1,6 +1,6 @@
 // Stand-in for NGUI 3's UITweener, the base of the Tween* components, with the members the game
 // added to it (isdone). Plain: an enabled Once tween reaches its end state on its next Update and
-// then runs its onFinished delegates; Loop and PingPong tweens run until something disables them.
+// then runs its onFinished delegates; other tweens ping-pong until something disables them.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -59,24 +59,16 @@ public abstract class UITweener : MonoBehaviour
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		mFactor += mForward ? step : -step;
 
-		if (style == Style.Loop)
+		// PingPong turns round at either end.
+		if (mFactor > 1f)
 		{
-			if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-			else if (mFactor < 0f) mFactor += Mathf.Ceil(-mFactor);
+			mFactor = Mathf.Clamp01(2f - mFactor);
+			mForward = false;
 		}
-		else
+		else if (mFactor < 0f)
 		{
-			// PingPong turns round at either end.
-			if (mFactor > 1f)
-			{
-				mFactor = Mathf.Clamp01(2f - mFactor);
-				mForward = false;
-			}
-			else if (mFactor < 0f)
-			{
-				mFactor = Mathf.Clamp01(-mFactor);
-				mForward = true;
-			}
+			mFactor = Mathf.Clamp01(-mFactor);
+			mForward = true;
 		}
 		Sample(mFactor, false);
 	}

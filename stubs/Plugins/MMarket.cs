@@ -9,7 +9,6 @@ public static class MMarket
 	{
 		public bool paid;
 		public string payCode;
-		public int quantity;
 		public string orderID;
 		public string tradeID;
 		public string orderType;
@@ -36,7 +35,6 @@ public static class MMarket
 	{
 		Order order = new Order();
 		order.payCode = payCode;
-		order.quantity = quantity;
 		order.paid = initialized && payOrders;
 		if (order.paid)
 		{

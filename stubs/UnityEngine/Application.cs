@@ -40,15 +40,6 @@ namespace UnityEngine
         /// <summary>At the end of the frame the scripts get OnApplicationQuit, every object is
         /// destroyed and Engine.HasQuit turns true.</summary>
         public static void Quit() { Engine.RequestQuit(); }
-
-        /// <summary>Writes a blank PNG of the screen's size (nothing is drawn); a relative name is
-        /// taken from persistentDataPath, as on a phone.</summary>
-        public static void CaptureScreenshot(string filename)
-        {
-            Texture2D shot = new Texture2D(Screen.width, Screen.height);
-            shot.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
-            File.WriteAllBytes(Path.Combine(persistentDataPath, filename), shot.EncodeToPNG());
-        }
     }
 
     public static class Time
@@ -105,7 +96,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
         Escape = 27,
     }
 

@@ -16,18 +16,13 @@ namespace UnityEngine
         /// <summary>Length in seconds.</summary>
         public float length { get { return m_Length; } }
 
-        /// <summary>A clip with the length, rate and channels read from a .wav, .ogg (Vorbis) or
-        /// .mp3 file's headers.</summary>
+        /// <summary>A clip with the length, rate and channels read from a .wav file's headers.</summary>
         internal static AudioClip FromFile(string name, byte[] data)
         {
             AudioClip clip = new AudioClip();
             clip.name = name;
             if (Tag(data, 0, "RIFF"))
                 clip.ReadWav(data);
-            else if (Tag(data, 0, "OggS"))
-                clip.ReadOgg(data);
-            else
-                clip.ReadMp3(data);
             return clip;
         }
 
@@ -54,51 +49,6 @@ namespace UnityEngine
                     return;
                 }
                 at += 8 + size + (size & 1);
-            }
-        }
-
-        void ReadOgg(byte[] d)
-        {
-            // Identification header: "\x01vorbis", version, channels, sample rate.
-            for (int at = 0; at + 16 <= d.Length && at < 512; at++)
-                if (d[at] == 1 && Tag(d, at + 1, "vorbis"))
-                {
-                    m_Channels = d[at + 11];
-                    m_Frequency = BitConverter.ToInt32(d, at + 12);
-                    break;
-                }
-            // The last page's granule position is the stream's sample count.
-            for (int at = d.Length - 14; at >= 0; at--)
-                if (Tag(d, at, "OggS"))
-                {
-                    long granule = BitConverter.ToInt64(d, at + 6);
-                    if (m_Frequency > 0 && granule > 0)
-                        m_Length = (float)granule / m_Frequency;
-                    return;
-                }
-        }
-
-        static readonly int[] s_mpeg1Rates = { 0, 32, 40, 48, 56, 64, 80, 96, 112, 128, 160, 192, 224, 256, 320 };
-        static readonly int[] s_mpeg2Rates = { 0, 8, 16, 24, 32, 40, 48, 56, 64, 80, 96, 112, 128, 144, 160 };
-
-        void ReadMp3(byte[] d)
-        {
-            int at = 0;
-            if (Tag(d, 0, "ID3") && d.Length > 10)
-                at = 10 + ((d[6] & 0x7f) << 21 | (d[7] & 0x7f) << 14 | (d[8] & 0x7f) << 7 | (d[9] & 0x7f));
-            for (; at + 4 <= d.Length; at++)
-            {
-                if (d[at] != 0xff || (d[at + 1] & 0xe0) != 0xe0)
-                    continue;
-                bool mpeg1 = (d[at + 1] & 0x18) == 0x18;
-                int rateIndex = d[at + 2] >> 4, freqIndex = (d[at + 2] >> 2) & 3;
-                if (rateIndex == 0 || rateIndex == 15 || freqIndex == 3)
-                    continue;
-                int kbps = (mpeg1 ? s_mpeg1Rates : s_mpeg2Rates)[rateIndex];
-                m_Frequency = new[] { 44100, 48000, 32000 }[freqIndex] / (mpeg1 ? 1 : 2);
-                m_Channels = (d[at + 3] >> 6) == 3 ? 1 : 2;
-                m_Length = (d.Length - at) * 8f / (kbps * 1000f);
-                return;
             }
         }
     }

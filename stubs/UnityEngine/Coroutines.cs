@@ -1,5 +1,5 @@
 // Part of the Unity engine stand-in (stubs/UnityEngine): coroutines and what they can yield
-// (null or any value, WaitForSeconds, WaitForEndOfFrame, WWW, AsyncOperation, Coroutine, IEnumerator).
+// (null or any value, WaitForSeconds, WWW, AsyncOperation, Coroutine, IEnumerator).
 using System.Collections;
 using System.Collections.Generic;
 
@@ -14,9 +14,6 @@ namespace UnityEngine
         internal float m_Seconds;
         public WaitForSeconds(float seconds) { m_Seconds = seconds; }
     }
-
-    /// <summary>Resumes the coroutine at the end of the current frame.</summary>
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     /// <summary>A level load started by Application.LoadLevelAsync; done when the level is loaded.</summary>
     public class AsyncOperation : YieldInstruction
@@ -36,7 +33,6 @@ namespace UnityEngine
 
         MonoBehaviour m_owner;
         IEnumerator m_routine;
-        string m_method;
         object m_wait;
         int m_waitFrame;
         double m_resumeAt;
@@ -45,7 +41,7 @@ namespace UnityEngine
 
         Coroutine() { }
 
-        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine, string method)
+        internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null)
                 return null;
@@ -54,17 +50,17 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine { m_owner = owner, m_routine = routine, m_method = method };
+            Coroutine co = new Coroutine { m_owner = owner, m_routine = routine };
             s_running.Add(co);
             co.Step();
             return co;
         }
 
-        /// <summary>Stops the owner's coroutines (those of that method name, or all).</summary>
-        internal static void Stop(MonoBehaviour owner, string method)
+        /// <summary>Stops all the owner's coroutines.</summary>
+        internal static void Stop(MonoBehaviour owner)
         {
             foreach (Coroutine co in s_running.ToArray())
-                if (co.m_owner == (object)owner && (method == null || co.m_method == method))
+                if (co.m_owner == (object)owner)
                     co.End(false);
         }
 
@@ -75,20 +71,17 @@ namespace UnityEngine
             s_running.Clear();
         }
 
-        /// <summary>Steps every coroutine whose wait is over: the ordinary pass after Update, or the
-        /// end-of-frame pass for WaitForEndOfFrame.</summary>
-        internal static void StepAll(bool endOfFrame)
+        /// <summary>Steps every coroutine whose wait is over (the pass after Update).</summary>
+        internal static void StepAll()
         {
             foreach (Coroutine co in s_running.ToArray())
-                if (!co.m_done && co.Ready(endOfFrame))
+                if (!co.m_done && co.Ready())
                     co.Step();
         }
 
-        bool Ready(bool endOfFrame)
+        bool Ready()
         {
-            if (m_wait is WaitForEndOfFrame)
-                return endOfFrame;
-            if (endOfFrame || Time.frameCount <= m_waitFrame)
+            if (Time.frameCount <= m_waitFrame)
                 return false;
             if (m_wait is WaitForSeconds)
                 return Time.time >= m_resumeAt;
@@ -122,7 +115,7 @@ namespace UnityEngine
                 }
                 object y = m_routine.Current;
                 if (y is IEnumerator nested)
-                    y = Start(m_owner, nested, null);
+                    y = Start(m_owner, nested);
                 m_wait = y;
                 m_waitFrame = Time.frameCount;
                 if (y is WaitForSeconds wait)

@@ -8,17 +8,13 @@ namespace UnityEditor
     [System.Flags]
     public enum BuildAssetBundleOptions
     {
-        None = 0,
         CollectDependencies = 1 << 20,
         CompleteAssets = 1 << 21,
     }
 
     public enum BuildTarget
     {
-        StandaloneWindows = 5,
-        iPhone = 9,
         Android = 13,
-        StandaloneLinux = 17,
     }
 
     public static class BuildPipeline
@@ -33,11 +29,6 @@ namespace UnityEditor
             using (FileStream file = File.Create(pathName))
                 BundleFormat.Write(file, mainAsset, assets, (assetBundleOptions & BuildAssetBundleOptions.CollectDependencies) != 0);
             return true;
-        }
-
-        public static bool BuildAssetBundle(Object mainAsset, Object[] assets, string pathName, BuildAssetBundleOptions assetBundleOptions)
-        {
-            return BuildAssetBundle(mainAsset, assets, pathName, assetBundleOptions, BuildTarget.Android);
         }
 
         /// <summary>With Unity's default options: CollectDependencies and CompleteAssets.</summary>

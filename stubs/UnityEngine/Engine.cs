@@ -92,7 +92,7 @@ namespace UnityEngine
         }
 
         /// <summary>One frame: Start (first time), Update, due Invokes, coroutines, LateUpdate, OnGUI,
-        /// end-of-frame coroutines, then queued Destroys, level loads and quit.</summary>
+        /// then queued Destroys, level loads and quit.</summary>
         public static void RunFrame()
         {
             Time.Advance();
@@ -107,14 +107,13 @@ namespace UnityEngine
                 if (Running(mb))
                     SendToObject(mb, "Update");
             RunInvokes();
-            Coroutine.StepAll(false);
+            Coroutine.StepAll();
             foreach (MonoBehaviour mb in scripts)
                 if (Running(mb))
                     SendToObject(mb, "LateUpdate");
             foreach (MonoBehaviour mb in scripts)
                 if (Running(mb))
                     SendToObject(mb, "OnGUI");
-            Coroutine.StepAll(true);
             RunDestroys();
             RunLoads();
             if (s_quitRequested && !HasQuit)
@@ -220,7 +219,7 @@ namespace UnityEngine
                     else
                     {
                         Disable(mb);
-                        Coroutine.Stop(mb, null);
+                        Coroutine.Stop(mb);
                     }
                 }
             foreach (Transform child in go.transform.m_children.ToArray())
@@ -270,7 +269,7 @@ namespace UnityEngine
             {
                 object result = m.Invoke(target, m.GetParameters().Length == 0 ? null : args);
                 if (result is IEnumerator routine && target is MonoBehaviour mb)
-                    Coroutine.Start(mb, routine, null);
+                    Coroutine.Start(mb, routine);
             }
             catch (TargetInvocationException e)
             {
@@ -352,7 +351,7 @@ namespace UnityEngine
             if (c is MonoBehaviour mb)
             {
                 Disable(mb);
-                Coroutine.Stop(mb, null);
+                Coroutine.Stop(mb);
                 CancelInvoke(mb, null);
                 if (mb.m_awoken)
                     SendToObject(mb, "OnDestroy");

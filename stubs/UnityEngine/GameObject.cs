@@ -186,14 +186,10 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
 
-        public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return m_gameObject.GetComponent<T>(); }
-        public T[] GetComponents<T>() where T : Component { return m_gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : Component { return m_gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return m_gameObject.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
     }
 
     public class Behaviour : Component
@@ -230,7 +226,7 @@ namespace UnityEngine
         /// yields ask.</summary>
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            return Coroutine.Start(this, routine, null);
+            return Coroutine.Start(this, routine);
         }
 
         /// <summary>Starts the named method (returning IEnumerator) of this script as a coroutine.</summary>
@@ -242,13 +238,10 @@ namespace UnityEngine
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            return Coroutine.Start(this, (IEnumerator)m.Invoke(this, null), methodName);
+            return Coroutine.Start(this, (IEnumerator)m.Invoke(this, null));
         }
 
-        /// <summary>Stops the coroutines of this script started by that method name.</summary>
-        public void StopCoroutine(string methodName) { Coroutine.Stop(this, methodName); }
-
-        public void StopAllCoroutines() { Coroutine.Stop(this, null); }
+        public void StopAllCoroutines() { Coroutine.Stop(this); }
 
         /// <summary>Calls the named method of this script after time seconds.</summary>
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }

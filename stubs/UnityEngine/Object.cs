@@ -159,8 +159,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute
     {
-        public AddComponentMenu(string menuName) { componentMenu = menuName; }
-        public string componentMenu { get; private set; }
+        public AddComponentMenu(string menuName) { }
     }
 
     /// <summary>AddComponent adds the required components first when the GameObject lacks them.</summary>
@@ -174,7 +173,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
     public sealed class ContextMenu : Attribute
     {
-        public ContextMenu(string name) { menuItem = name; }
-        public string menuItem { get; private set; }
+        public ContextMenu(string name) { }
     }
 }

@@ -1,10 +1,6 @@
-// Part of the Unity engine stand-in (stubs/UnityEngine): textures (with a PNG encoder), materials,
-// renderers, cameras (projection math), colliders and raycasts, animation and immediate-mode GUI.
-// Nothing is drawn: the screen reads back as blank (opaque black) pixels.
+// Part of the Unity engine stand-in (stubs/UnityEngine): textures, materials, renderers, cameras
+// (projection math), colliders and raycasts, animation and immediate-mode GUI. Nothing is drawn.
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 
 namespace UnityEngine
 {
@@ -18,9 +14,6 @@ namespace UnityEngine
     {
         [SerializeField] internal int m_Width;
         [SerializeField] internal int m_Height;
-        // RGBA, bottom row first; null until written (reads as transparent black).
-        [SerializeField] internal byte[] m_pixels;
-        byte[] m_applied;
 
         public Texture2D(int width, int height)
         {
@@ -56,109 +49,14 @@ namespace UnityEngine
             return tex;
         }
 
-        /// <summary>Copies the screen's rectangle (blank: opaque black) into the texture at destX, destY.</summary>
-        public void ReadPixels(Rect source, int destX, int destY)
-        {
-            if (m_pixels == null)
-                m_pixels = new byte[m_Width * m_Height * 4];
-            int x0 = Math.Max(0, (int)source.x), y0 = Math.Max(0, (int)source.y);
-            int x1 = Math.Min(Screen.width, (int)source.xMax), y1 = Math.Min(Screen.height, (int)source.yMax);
-            for (int y = y0; y < y1; y++)
-                for (int x = x0; x < x1; x++)
-                {
-                    int tx = destX + x - x0, ty = destY + y - y0;
-                    if (tx < 0 || ty < 0 || tx >= m_Width || ty >= m_Height)
-                        continue;
-                    int i = (ty * m_Width + tx) * 4;
-                    m_pixels[i] = m_pixels[i + 1] = m_pixels[i + 2] = 0;
-                    m_pixels[i + 3] = 255;
-                }
-        }
+        /// <summary>Copies the screen's rectangle into the texture: nothing is drawn, so nothing changes.</summary>
+        public void ReadPixels(Rect source, int destX, int destY) { }
 
-        /// <summary>Hands the pixels written so far to the renderer (a snapshot here).</summary>
-        public void Apply()
-        {
-            m_applied = m_pixels == null ? null : (byte[])m_pixels.Clone();
-        }
-
-        /// <summary>The pixels as a PNG file (8-bit RGBA).</summary>
-        public byte[] EncodeToPNG()
-        {
-            MemoryStream raw = new MemoryStream();
-            using (ZLibStream z = new ZLibStream(raw, CompressionLevel.Fastest, true))
-                for (int y = m_Height - 1; y >= 0; y--)
-                {
-                    z.WriteByte(0);
-                    if (m_pixels != null)
-                        z.Write(m_pixels, y * m_Width * 4, m_Width * 4);
-                    else
-                        z.Write(new byte[m_Width * 4], 0, m_Width * 4);
-                }
-            MemoryStream png = new MemoryStream();
-            png.Write(new byte[] { 0x89, 0x50, 0x4e, 0x47, 0x0d, 0x0a, 0x1a, 0x0a }, 0, 8);
-            byte[] header = new byte[13];
-            BigEndian(header, 0, m_Width);
-            BigEndian(header, 4, m_Height);
-            header[8] = 8;
-            header[9] = 6;
-            Chunk(png, "IHDR", header);
-            Chunk(png, "IDAT", raw.ToArray());
-            Chunk(png, "IEND", new byte[0]);
-            return png.ToArray();
-        }
-
-        static void BigEndian(byte[] b, int at, int v)
-        {
-            b[at] = (byte)(v >> 24);
-            b[at + 1] = (byte)(v >> 16);
-            b[at + 2] = (byte)(v >> 8);
-            b[at + 3] = (byte)v;
-        }
-
-        static uint[] s_crcTable;
-
-        static void Chunk(Stream s, string type, byte[] data)
-        {
-            if (s_crcTable == null)
-            {
-                uint[] table = new uint[256];
-                for (uint n = 0; n < 256; n++)
-                {
-                    uint c = n;
-                    for (int k = 0; k < 8; k++)
-                        c = (c & 1) != 0 ? 0xedb88320u ^ (c >> 1) : c >> 1;
-                    table[n] = c;
-                }
-                s_crcTable = table;
-            }
-            byte[] b = new byte[4 + data.Length];
-            for (int i = 0; i < 4; i++)
-                b[i] = (byte)type[i];
-            Buffer.BlockCopy(data, 0, b, 4, data.Length);
-            uint crc = 0xffffffffu;
-            foreach (byte x in b)
-                crc = s_crcTable[(crc ^ x) & 0xff] ^ (crc >> 8);
-            byte[] len = new byte[4], sum = new byte[4];
-            BigEndian(len, 0, data.Length);
-            BigEndian(sum, 0, (int)(crc ^ 0xffffffffu));
-            s.Write(len, 0, 4);
-            s.Write(b, 0, b.Length);
-            s.Write(sum, 0, 4);
-        }
+        /// <summary>Hands the pixels to the renderer, which draws nothing.</summary>
+        public void Apply() { }
     }
 
-    public sealed class Shader : Object
-    {
-        static readonly Dictionary<string, Shader> s_shaders = new Dictionary<string, Shader>();
-
-        /// <summary>The shader of that name (one object per name).</summary>
-        public static Shader Find(string name)
-        {
-            if (!s_shaders.TryGetValue(name, out Shader shader))
-                s_shaders[name] = shader = new Shader { name = name };
-            return shader;
-        }
-    }
+    public sealed class Shader : Object { }
 
     public class Material : Object
     {
@@ -300,10 +198,8 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
+        // The box's size, centred on the object.
         [SerializeField] Vector3 m_Size = Vector3.one;
-
-        /// <summary>The box's size, centred on the object.</summary>
-        public Vector3 size { get { return m_Size; } set { m_Size = value; } }
 
         /// <summary>Where the ray enters the box (in the object's own space, so rotation and scale count).</summary>
         internal override bool Hit(Ray ray, out float distance)
@@ -388,7 +284,6 @@ namespace UnityEngine
 
     public enum PlayMode
     {
-        StopSameLayer = 0,
         StopAll = 4,
     }
 
@@ -400,23 +295,15 @@ namespace UnityEngine
         public float length { get { return m_Length; } }
     }
 
-    /// <summary>Plays its clip for the clip's length of game time; nothing moves.</summary>
+    /// <summary>Plays its clip; nothing moves.</summary>
     public sealed class Animation : Behaviour
     {
         [SerializeField] AnimationClip m_Animation;
-        float m_playStart = -1f;
 
         public AnimationClip clip { get { return m_Animation; } set { m_Animation = value; } }
 
-        public bool isPlaying { get { return m_playStart >= 0f && m_Animation != null && enabled && Time.time - m_playStart < m_Animation.length; } }
-
-        public bool Play(PlayMode mode)
-        {
-            if (m_Animation == null)
-                return false;
-            m_playStart = Time.time;
-            return true;
-        }
+        /// <summary>False when there is no clip to play.</summary>
+        public bool Play(PlayMode mode) { return m_Animation != null; }
     }
 
     /// <summary>Immediate-mode buttons: one is clicked when the left mouse button went down inside it

@@ -35,7 +35,7 @@ namespace UnityEngine
     /// <summary>
     /// A file under &lt;Engine.ProjectPath&gt;/Assets/Resources is the asset at its path without the
     /// extension (matched ignoring case): text (.txt .csv .bytes .xml .json, or no extension) as
-    /// TextAsset, sounds (.wav .ogg .mp3) as AudioClip, images (.png .jpg) as Texture2D. A loaded
+    /// TextAsset, sounds (.wav) as AudioClip, images (.png .jpg) as Texture2D. A loaded
     /// asset stays the same object while anything holds it.
     /// </summary>
     public static class Resources
@@ -69,7 +69,7 @@ namespace UnityEngine
             {
                 case "": case ".txt": case ".csv": case ".bytes": case ".xml": case ".json":
                     return typeof(TextAsset);
-                case ".wav": case ".ogg": case ".mp3":
+                case ".wav":
                     return typeof(AudioClip);
                 case ".png": case ".jpg": case ".jpeg":
                     return typeof(Texture2D);

@@ -15,7 +15,7 @@ namespace UnityEngine
 {
     internal static class Cloner
     {
-        const int MaxDepth = 7;
+        internal const int MaxDepth = 7;
         static readonly Dictionary<Type, FieldInfo[]> s_fields = new Dictionary<Type, FieldInfo[]>();
         static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
 
@@ -74,7 +74,7 @@ namespace UnityEngine
             return (t.Attributes & TypeAttributes.Serializable) != 0;
         }
 
-        static Type ElementType(Type t)
+        internal static Type ElementType(Type t)
         {
             if (t.IsArray)
                 return t.GetArrayRank() == 1 ? t.GetElementType() : null;
@@ -206,16 +206,13 @@ namespace UnityEngine
 
     /// <summary>
     /// The stand-in's asset bundle file: "UnityStandInBundle", version, object count, main object
-    /// index; then per object its type's full name and its name; then per object its data (length
-    /// prefixed): a TextAsset's bytes, a Texture2D's size and pixels, an AudioClip's length,
-    /// frequency and channels, or else its serialized fields by name. References to objects of the
-    /// bundle are object indexes.
+    /// index; then per object its type's full name and its name; then per object its serialized
+    /// fields by name (length prefixed). References to objects of the bundle are object indexes.
     /// </summary>
     internal static class BundleFormat
     {
         const string Magic = "UnityStandInBundle";
         const int Version = 1;
-        const int MaxDepth = 7;
 
         internal static void Write(Stream stream, Object mainAsset, Object[] assets, bool collectDependencies)
         {
@@ -239,7 +236,7 @@ namespace UnityEngine
                 w.Write(o.name ?? string.Empty);
             }
             foreach (Object o in objects)
-                WriteBlob(w, bw => WriteObject(bw, o, index));
+                WriteBlob(w, bw => WriteFields(bw, o, o.GetType(), index, 0));
             w.Flush();
         }
 
@@ -267,11 +264,11 @@ namespace UnityEngine
                 Collect(o, objects, index, true);
             else if (v is IList list)
             {
-                Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+                Type element = Cloner.ElementType(type);
                 foreach (object item in list)
                     CollectValue(item, element, objects, index, depth);
             }
-            else if (depth < MaxDepth)
+            else if (depth < Cloner.MaxDepth)
                 CollectFields(v, type, objects, index, depth + 1);
         }
 
@@ -283,31 +280,6 @@ namespace UnityEngine
             bw.Flush();
             w.Write((int)ms.Length);
             w.Write(ms.GetBuffer(), 0, (int)ms.Length);
-        }
-
-        static void WriteObject(BinaryWriter w, Object o, Dictionary<Object, int> index)
-        {
-            if (o is TextAsset text)
-            {
-                w.Write(text.bytes.Length);
-                w.Write(text.bytes);
-            }
-            else if (o is Texture2D tex)
-            {
-                w.Write(tex.width);
-                w.Write(tex.height);
-                byte[] pixels = tex.m_pixels ?? new byte[0];
-                w.Write(pixels.Length);
-                w.Write(pixels);
-            }
-            else if (o is AudioClip clip)
-            {
-                w.Write(clip.length);
-                w.Write(clip.m_Frequency);
-                w.Write(clip.m_Channels);
-            }
-            else
-                WriteFields(w, o, o.GetType(), index, 0);
         }
 
         static void WriteFields(BinaryWriter w, object obj, Type type, Dictionary<Object, int> index, int depth)
@@ -334,14 +306,14 @@ namespace UnityEngine
                 w.Write(v is Object o && index.TryGetValue(o, out int i) ? i : -1);
             else if (type.IsArray || typeof(IList).IsAssignableFrom(type))
             {
-                Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+                Type element = Cloner.ElementType(type);
                 IList list = (IList)v;
                 w.Write(list == null ? 0 : list.Count);
                 if (list != null)
                     foreach (object item in list)
                         WriteValue(w, item, element, index, depth);
             }
-            else if (depth < MaxDepth)
+            else if (depth < Cloner.MaxDepth)
                 WriteFields(w, v ?? Cloner.Construct(type), type, index, depth + 1);
         }
 
@@ -421,34 +393,13 @@ namespace UnityEngine
             {
                 byte[] blob = r.ReadBytes(r.ReadInt32());
                 if ((object)objects[i] != null)
-                    ReadObject(new BinaryReader(new MemoryStream(blob), Encoding.UTF8), objects[i], objects);
+                    ReadFields(new BinaryReader(new MemoryStream(blob), Encoding.UTF8), objects[i], objects[i].GetType(), objects, 0);
             }
             foreach (Object o in objects)
                 if (o is ScriptableObject)
                     Engine.SendToObject(o, "OnEnable");
             mainAsset = main >= 0 ? objects[main] : null;
             return true;
-        }
-
-        static void ReadObject(BinaryReader r, Object o, Object[] objects)
-        {
-            if (o is TextAsset text)
-                text.m_Bytes = r.ReadBytes(r.ReadInt32());
-            else if (o is Texture2D tex)
-            {
-                tex.m_Width = r.ReadInt32();
-                tex.m_Height = r.ReadInt32();
-                byte[] pixels = r.ReadBytes(r.ReadInt32());
-                tex.m_pixels = pixels.Length > 0 ? pixels : null;
-            }
-            else if (o is AudioClip clip)
-            {
-                clip.m_Length = r.ReadSingle();
-                clip.m_Frequency = r.ReadInt32();
-                clip.m_Channels = r.ReadInt32();
-            }
-            else
-                ReadFields(r, o, o.GetType(), objects, 0);
         }
 
         static void ReadFields(BinaryReader r, object obj, Type type, Object[] objects, int depth)
@@ -481,7 +432,7 @@ namespace UnityEngine
             }
             if (type.IsArray || typeof(IList).IsAssignableFrom(type))
             {
-                Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+                Type element = Cloner.ElementType(type);
                 int n = r.ReadInt32();
                 IList list = type.IsArray ? Array.CreateInstance(element, n) : (IList)Activator.CreateInstance(type);
                 for (int i = 0; i < n; i++)
@@ -494,7 +445,7 @@ namespace UnityEngine
                 }
                 return list;
             }
-            if (depth >= MaxDepth)
+            if (depth >= Cloner.MaxDepth)
                 return null;
             object value = Cloner.Construct(type);
             ReadFields(r, value, type, objects, depth + 1);

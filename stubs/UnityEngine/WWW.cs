@@ -1,5 +1,5 @@
-// Part of the Unity engine stand-in (stubs/UnityEngine): WWW and WWWForm over real HTTP (HttpClient;
-// file:// addresses read the file), and AssetBundle, read from the stand-in's bundle format.
+// Part of the Unity engine stand-in (stubs/UnityEngine): WWW and WWWForm over real HTTP (HttpClient),
+// and AssetBundle, read from the stand-in's bundle format.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,11 +53,6 @@ namespace UnityEngine
         {
             try
             {
-                if (request.RequestUri.IsFile)
-                {
-                    m_bytes = await File.ReadAllBytesAsync(request.RequestUri.LocalPath, m_cancel.Token);
-                    return;
-                }
                 using (HttpResponseMessage response = await s_http.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
                 {
                     long total = response.Content.Headers.ContentLength ?? -1;
