@@ -212,20 +212,6 @@ public class ChallengeResultNotice : ChallengeNotice
         // Any positive can_get_bonous counts as true; zero or negative is false.
         m_has_get_reward = (msg.can_get_bonous > 0) ? true : false;
     }
-
-    /// <summary>
-    /// The push that tells the challenger the challenge is settled; its reward is still to be
-    /// taken.
-    /// </summary>
-    public void read_from_server(sc_challenge_result_notice msg)
-    {
-        notice_id = msg.notice.notice_id;
-        m_state = (BattleNoticeState)msg.notice.notice_state;
-        m_title = msg.notice.title;
-        m_text = msg.notice.context;
-        m_date = Utility.to_client_date(msg.notice.time);
-        m_has_get_reward = true;
-    }
 }
 
 public class BattleAnnouncement : Singleton<BattleAnnouncement>
@@ -258,17 +244,10 @@ public class BattleAnnouncement : Singleton<BattleAnnouncement>
         read_one_challenge_note_from_server(msg);
     }
 
-    private void ChallengeResultNoticeHandler(object obj)
-    {
-        ChallengeResultNotice result_notice = new ChallengeResultNotice();
-        result_notice.read_from_server((sc_challenge_result_notice)obj);
-        notice_list.Add(result_notice);
-    }
-
     // 初始化
     public bool init()
     {
-        // The handlers are registered once: a later init (a new GameCenterNet) would add each
+        // The handler is registered once: a later init (a new GameCenterNet) would add each
         // pushed notice twice.
         if (m_registered)
         {
@@ -276,29 +255,9 @@ public class BattleAnnouncement : Singleton<BattleAnnouncement>
         }
         Singleton<NetManager>.Instance.Register(
             (ushort)ePROTOCAL.PROTOBUF_SC_CHALLENGE_NOTICE, ChallengeNoticeHandler);
-        Singleton<NetManager>.Instance.Register(
-            (ushort)ePROTOCAL.PROTOBUF_SC_CHALLENGE_RESULT_NOTICE, ChallengeResultNoticeHandler);
         m_registered = true;
 
         return true;
-    }
-
-    /// <summary>
-    /// Takes the reward of a settled challenge the player sent: the medals reach LocalPlayer.
-    /// </summary>
-    public void get_challenge_reward(ChallengeResultNotice notice)
-    {
-        cs_challenge_reward_request request = new cs_challenge_reward_request();
-        request.notice_id = notice.NoticeId;
-        SendModule.Instance.start((int)MSG_ID.ID_cs_challenge_reward_request, request,
-            delegate(bool bSuccess, object msg_obj, NetError error)
-            {
-                if (bSuccess)
-                {
-                    LocalPlayer.Instance.GoldCoin = ((sc_challenge_reward_response)msg_obj).coin;
-                    notice.HasGetReward = false;
-                }
-            });
     }
 
     // 从服务端读取挑战战报

@@ -14,7 +14,6 @@ public enum MSG_ID
     ID_cs_challenge_request = (int)NetMessage.sc_challenge_response.messageID.value,
     ID_cs_accept_challenge_request = (int)NetMessage.sc_accept_challenge_response.messageID.value,
     ID_cs_abandon_challenge_request = (int)NetMessage.sc_abandon_challenge_response.messageID.value,
-    ID_cs_challenge_reward_request = (int)NetMessage.sc_challenge_reward_response.messageID.value,
     ID_sc_error = (int)NetMessage.sc_game_error.messageID.value,
     /// <summary>
     /// The server echoes the heartbeat request itself, and HeartBeatHandler reads it as one.

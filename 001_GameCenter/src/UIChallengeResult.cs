@@ -36,17 +36,9 @@ public class UIChallengeResult : UIBase
         Common.Singleton<UIEventMgr>.Instance.EventPool.Unsubscribe<System.EventArgs>((uint)UIEventType.Type_HideChallengeResult, HideChallengeResultHandler);
     }
 
-    /// <summary>
-    /// A settled challenge whose reward is not taken yet gets it now.
-    /// </summary>
     public void ShowChallengeResultHandler(object obj, ChallengeNoticeArgs args)
     {
         this.gameObject.SetActive(true);
-        ChallengeResultNotice notice = args.m_notice as ChallengeResultNotice;
-        if (notice != null && notice.HasGetReward)
-        {
-            Common.Singleton<BattleAnnouncement>.Instance.get_challenge_reward(notice);
-        }
     }
     public void HideChallengeResultHandler(object obj, System.EventArgs args)
     {

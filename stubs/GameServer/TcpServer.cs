@@ -90,14 +90,20 @@ namespace StandIn
             Id = Interlocked.Increment(ref s_next_id);
         }
 
-        public void Send(object msg)
+        /// <summary>The messages in one write, so the client reads them in the same frame.</summary>
+        public void Send(params object[] msgs)
         {
-            byte[] frame = Wire.Frame(msg, Account == null ? 0 : Account.CharacterId);
-            Console.WriteLine("[tcp #" + Id + "] -> " + msg.GetType().Name + " (" + (frame.Length - 10) + " bytes)");
+            MemoryStream frames = new MemoryStream();
+            foreach (object msg in msgs)
+            {
+                byte[] frame = Wire.Frame(msg, Account == null ? 0 : Account.CharacterId);
+                Console.WriteLine("[tcp #" + Id + "] -> " + msg.GetType().Name + " (" + (frame.Length - 10) + " bytes)");
+                frames.Write(frame, 0, frame.Length);
+            }
             try
             {
                 lock (m_write_lock)
-                    m_stream.Write(frame, 0, frame.Length);
+                    m_stream.Write(frames.GetBuffer(), 0, (int)frames.Length);
             }
             catch (Exception e)
             {

@@ -250,22 +250,26 @@ public class RankTests
     }
 
     [Fact]
-    public void ReceivedChallengesAreAbandonedAndAccepted()
+    public void ChallengesWaitingAtLoginAreAbandonedAndAccepted()
     {
         GameSession.StartServer();
         StandIn.Account me = Player("rank-recv-me", "寅", 0);
         Player("rank-recv-peer", "卯", 0);
-        Lobby("rank-recv-me");
-        UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>(("m_items", 3));
-        UIQA2 qa = Round.Screens();
-        GameWorld.Frames(1);
 
         using (Peer peer = new Peer("rank-recv-peer"))
         {
             peer.Challenge(me.CharacterId, 1);
             peer.Challenge(me.CharacterId, 2);
+            // Both come with the character info, at every login.
+            for (int i = 0; i < 3; i++)
+            {
+                Lobby("rank-recv-me");
+                Assert.Equal(2, Singleton<BattleAnnouncement>.Instance.NoticeList.Count);
+            }
             List<NoticeBase> list = Singleton<BattleAnnouncement>.Instance.NoticeList;
-            GameWorld.RunUntil(() => list.Count == 2, "the two challenges pushed");
+            UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>(("m_items", 3));
+            UIQA2 qa = Round.Screens();
+            GameWorld.Frames(1);
             notices.Refresh();
             Assert.Equal("卯", notices.m_items[0].text_name.text);
             Assert.Equal("历史", notices.m_items[0].text_class.text);
@@ -276,7 +280,7 @@ public class RankTests
             notices.m_items[1].Abandon();
             GameWorld.RunUntil(() => ((ChallengeNotice)list[1]).State == BattleNoticeState.Abandon, "the challenge abandoned");
             GameSession.RunUntilState<s_InGameCenter>();
-            Assert.Contains("放弃", peer.Wait<sc_challenge_result_notice>().notice.context);
+            Assert.Contains("放弃", peer.Wait<sc_challenge_notice>().notice.context);
             notices.Refresh();
             Assert.False(notices.m_items[1].button_accept.isEnabled);
             Assert.True(notices.m_items[0].button_accept.isEnabled);
@@ -288,7 +292,7 @@ public class RankTests
             Assert.True(BattleSummary.Instance.Win);
             Assert.True(BattleSummary.Instance.Score > 0);
             Assert.Equal(medals + Singleton<GlobalTable>.Instance.variables().medal_reward, LocalPlayer.Instance.GoldCoin);
-            Assert.Contains("你输了", peer.Wait<sc_challenge_result_notice>().notice.context);
+            Assert.Contains("你输了", peer.Wait<sc_challenge_notice>().notice.context);
             notices.Refresh();
             Assert.False(notices.m_items[0].button_accept.isEnabled);
         }
@@ -307,7 +311,6 @@ public class RankTests
         UIChallengeNotice notices = GameWorld.BuildScreen<UIChallengeNotice>();
         UIChallengeResult result = GameWorld.BuildScreen<UIChallengeResult>();
         UIPlayerRank board = OpenBoard(RankType.Class, 1);
-        int medals = LocalPlayer.Instance.GoldCoin;
 
         using (Peer peer = new Peer("rank-send-target"))
         {
@@ -326,16 +329,16 @@ public class RankTests
             Assert.False(peer.Ask<sc_challenge_respondent_summary>(answers).result);
         }
 
-        // The outcome reaches the challenger, who takes the medals of the win.
+        // The outcome is pushed to the challenger: the row names the opponent and the class.
         List<NoticeBase> list = Singleton<BattleAnnouncement>.Instance.NoticeList;
         GameWorld.RunUntil(() => list.Count == 1, "the challenge's result");
         notices.Refresh();
         Assert.Contains("你赢了", notices.m_items[0].text_content.text);
+        Assert.Equal("辰", notices.m_items[0].text_name.text);
+        Assert.Equal("历史", notices.m_items[0].text_class.text);
         Assert.True(notices.m_items[0].button_result.gameObject.activeSelf);
         notices.m_items[0].ShowResult();
         Assert.True(result.gameObject.activeSelf);
-        GameWorld.RunUntil(() => !((ChallengeResultNotice)list[0]).HasGetReward, "the reward");
-        Assert.Equal(medals + Singleton<GlobalTable>.Instance.variables().medal_reward, LocalPlayer.Instance.GoldCoin);
 
         // The challenge board counts the win.
         board.Return();
