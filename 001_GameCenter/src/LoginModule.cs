@@ -851,6 +851,8 @@ public class LoginModule : MonoBehaviour
     {
         m_username = username;
         m_password = password;
+        GameCenterNet.Instance.Username = username;
+        GameCenterNet.Instance.Password = password;
 
         m_callback = callback;
 

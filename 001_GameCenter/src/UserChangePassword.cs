@@ -43,9 +43,12 @@ public class UserChangePassword : MonoBehaviour
 
     public void GetResult( WWWConnection connection )
     {
-        JSONObject jsonObject = JSONObject.Parse(connection.content);
-        this.errorCode = int.Parse(jsonObject["error"].ToString());
-        UnityEngine.Debug.LogError("change password error code : " + this.errorCode);
+        if (!connection.error())
+        {
+            JSONObject jsonObject = JSONObject.Parse(connection.content);
+            this.errorCode = int.Parse(jsonObject["error"].ToString());
+            UnityEngine.Debug.LogError("change password error code : " + this.errorCode);
+        }
 
         if (doneChangePasswordEvent != null)
         {

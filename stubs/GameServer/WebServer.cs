@@ -185,8 +185,9 @@ namespace StandIn
         /// <summary>
         /// What UserLogin.GetResult reads: error 0, and the versions it checks against its own
         /// (client version, the data version the table download stored) with maintenance. The
-        /// account is the device's, made on its first login (2: no device id). A disabled account
-        /// is refused (1).
+        /// account is the registered one of the username and password when they are posted (2: no
+        /// such user, 3: wrong password), else the device's, made on its first login (2: no device
+        /// id). A disabled account is refused (1).
         /// </summary>
         Dictionary<string, object> Login(Dictionary<string, string> form)
         {
@@ -197,7 +198,13 @@ namespace StandIn
                 reply["error"] = 2;
                 return reply;
             }
-            Account a = m_game.FindOrCreate(imei);
+            string username = Field(form, "username");
+            Account a = username.Length == 0 ? m_game.FindOrCreate(imei) : m_game.FindByUsername(username);
+            if (a == null || (username.Length > 0 && a.Password != Field(form, "password")))
+            {
+                reply["error"] = a == null ? 2 : 3;
+                return reply;
+            }
             if (a.Disabled)
             {
                 reply["error"] = 1;

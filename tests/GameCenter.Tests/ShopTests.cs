@@ -145,7 +145,7 @@ public class ShopTests
     }
 
     [Fact]
-    public void ARegisteredUserChangesThePasswordOnlyWithTheRightOldOne()
+    public void ARegisteredUserChangesThePasswordAndLogsInByNameFromAnotherDevice()
     {
         GameSession.StartServer();
         GameSession.Boot("shop-register");
@@ -164,7 +164,32 @@ public class ShopTests
         UserChangePassword.Instance.StartCoroutine(UserChangePassword.Instance.ChangePassword("xiaoer", "pw1", "pw2"));
         GameWorld.RunUntil(() => changed == 2, "right old password answered");
         Assert.Equal(0, UserChangePassword.Instance.errorCode);
+        uint account_id;
         lock (GameSession.Server.Game)
-            Assert.Equal("pw2", GameSession.Server.Game.FindByUsername("xiaoer").Password);
+            account_id = GameSession.Server.Game.FindByUsername("xiaoer").AccountId;
+
+        // Another device logs in by the name and new password and reaches the registered account;
+        // a wrong password is refused by the web login.
+        GameSession.Boot("shop-register-other");
+        GameSession.RunUntilState<s_InputPlayerInfo>();
+        Assert.NotEqual(account_id, LocalPlayer.Instance.AccountId);
+        bool? logged_in = null;
+        LoginModuleCallback done = delegate(bool success, NetError error) { logged_in = success; };
+        LoginModule.Instance.start("xiaoer", "pw2", done);
+        GameWorld.RunUntil(() => logged_in != null, "the named login");
+        Assert.True(logged_in);
+        Assert.Equal(account_id, LocalPlayer.Instance.AccountId);
+        logged_in = null;
+        LoginModule.Instance.start("xiaoer", "pw1", done);
+        GameWorld.RunUntil(() => logged_in != null, "the wrong password refused");
+        Assert.False(logged_in);
+        Assert.Equal((int)NetError.web_login_error_password, UserLogin.Instance.errorCode);
+
+        // With the web server down the change still ends.
+        GameSession.StopServer();
+        UserChangePassword.Instance.doneChangePasswordEvent += delegate { changed++; };
+        UserChangePassword.Instance.StartCoroutine(UserChangePassword.Instance.ChangePassword("xiaoer", "pw2", "pw3"));
+        GameWorld.RunUntil(() => changed == 3, "the change ended without the web server");
+        Assert.True(UserChangePassword.Instance.connection.error());
     }
 }
