@@ -45,20 +45,6 @@ public class GameCenterUI : Singleton<GameCenterUI>
                 UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ReturnSecondClass);
                 break;
 
-            case eGamecenterState.ChooseRank:
-                UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ShowMainMenuTool);
-                UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ShowChooseRank);
-                break;
-
-            case eGamecenterState.PlayerRank:
-                UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ReturnPlayerRank);
-                break;
-
-            case eGamecenterState.BattleAnnoucement:
-                UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ShowMainMenuTool);
-                UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ShowBattleNotice);
-                break;
-
             case eGamecenterState.ChooseExam:
                 // The exam screen and the tool bar both come back on ReturnChooseExam.
                 UIEventMgr.Instance.EventPool.Fire((int)UIEvents.ReturnChooseExam);

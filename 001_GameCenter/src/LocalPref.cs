@@ -110,7 +110,7 @@ public static class LocalPref
     /// </summary>
     public static void remove_receipt(int unique_id)
     {
-        if (0 < m_store.receipts.RemoveAll(r => r.unique_id == unique_id))
+        if (0 < m_store.receipts.RemoveAll(delegate(AppStoreReceipt r) { return r.unique_id == unique_id; }))
         {
             save();
         }

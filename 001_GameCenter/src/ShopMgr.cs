@@ -261,7 +261,7 @@ public class ShopMgr : Singleton<ShopMgr>
     /// </summary>
     private void add_buff(buf_info info)
     {
-        m_buff_list.RemoveAll(b => b.BufId == info.buf_id);
+        m_buff_list.RemoveAll(delegate(Buff b) { return b.BufId == info.buf_id; });
         m_buff_list.Add(new Buff(info));
     }
 
@@ -270,7 +270,7 @@ public class ShopMgr : Singleton<ShopMgr>
     /// </summary>
     public void update()
     {
-        m_buff_list.RemoveAll(b => b.is_expired());
+        m_buff_list.RemoveAll(delegate(Buff b) { return b.is_expired(); });
     }
 
     public List<Buff> get_buff_list()

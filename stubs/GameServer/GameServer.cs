@@ -51,7 +51,7 @@ namespace StandIn
         public bool Maintain { get; set; }
 
         /// <summary>The table data version, after the '$' of the dataurl.</summary>
-        public int DataVersion { get; set; }
+        public int DataVersion { get; }
 
         public string DataUrl { get { return WebRoot + "/tables/new_tables$" + DataVersion + ".assetbundle"; } }
 

@@ -28,7 +28,6 @@ namespace UnityEngine
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
 
-        public static int loadedLevel { get; internal set; } = -1;
         public static string loadedLevelName { get; internal set; } = string.Empty;
 
         /// <summary>Level loads happen at the end of the frame: a non-additive one destroys what

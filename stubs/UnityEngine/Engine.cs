@@ -147,7 +147,6 @@ namespace UnityEngine
             s_levelNames.Clear();
             s_quitRequested = false;
             HasQuit = false;
-            Application.loadedLevel = -1;
             Application.loadedLevelName = string.Empty;
             Time.timeScale = 1f;
             Input.EndFrame();
@@ -408,7 +407,6 @@ namespace UnityEngine
                     foreach (GameObject go in s_objects.ToArray())
                         if (!go.m_destroyed && (object)go.transform.m_parent == null && !Kept(go))
                             DestroyNow(go);
-                    Application.loadedLevel = load.index;
                     Application.loadedLevelName = load.name;
                 }
                 try

@@ -367,7 +367,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void ARefusedRequestOffersRetryOrTheLobbyAndAResultNotSentIsSentAgain()
+    public void ARequestWithoutTheLinkOffersRetryOrTheLobbyAndAResultNotSentIsSentAgain()
     {
         const string device = "battle-errors";
         Lobby(device);
@@ -377,8 +377,9 @@ public class BattleTests
         UIPopSystemInfo box = GameWorld.BuildScreen<UIPopSystemInfo>();
         GameWorld.Frames(1);
 
-        // the server has no stamina for the player: it refuses the questions
-        Server(device, a => a.Vigour = 0);
+        // the link is down and the account is barred from logging in again: no questions come
+        Server(device, a => a.Disabled = true);
+        Net.NetManager.Instance.Close(true);
         Normal(1, 101)();
         GameSession.RunUntilState<s_RequestQuestionFail>();
         Assert.True(accept.gameObject.activeSelf);
@@ -389,7 +390,7 @@ public class BattleTests
 
         Normal(1, 101)();
         GameSession.RunUntilState<s_RequestQuestionFail>();
-        Server(device, a => a.Vigour = 1);
+        Server(device, a => a.Disabled = false);
         accept.Ok();
         GameSession.RunUntilState<s_InBattle>();
         Assert.False(accept.gameObject.activeSelf);

@@ -29,6 +29,14 @@ namespace GameCenter.Tests
             return (T)new ProtobufMessageDefine().Deserialize(new MemoryStream(bytes), null, typeof(T));
         }
 
+        // The same bytes as the attribute model, and read back into a message that writes them again.
+        static void MatchesAndReadsBack<T>(T message)
+        {
+            byte[] bytes = Precompiled(message);
+            Assert.Equal(Attributed(message), bytes);
+            Assert.Equal(bytes, Precompiled(Decode<T>(bytes)));
+        }
+
         static question_info Question(int id, string answer)
         {
             question_info q = new question_info();
@@ -46,7 +54,7 @@ namespace GameCenter.Tests
         }
 
         [Fact]
-        public void CharacterInfoWithNestedListsMatchesAttributeModelAndReadsBack()
+        public void MessagesMatchAttributeModelAndReadBack()
         {
             sc_character_info info = new sc_character_info();
             info.res = true;
@@ -95,27 +103,6 @@ namespace GameCenter.Tests
             receipt.MMarket_receipt.order_id = "order-1";
             info.receipts.Add(receipt);
 
-            byte[] bytes = Precompiled(info);
-            Assert.Equal(Attributed(info), bytes);
-
-            sc_character_info back = Decode<sc_character_info>(bytes);
-            Assert.True(back.res);
-            Assert.Equal(3000000000u, back.account_id);
-            Assert.Equal("玩家一", back.character_name);
-            Assert.Equal(-1, back.credit);
-            Assert.Equal(new[] { 4, 9 }, back.verifyed_receipt);
-            Assert.Equal(31, back.favourate_subclasses[0].subclass);
-            Assert.Equal(250, back.main_classes[0].exp);
-            Assert.Equal(2, back.exams[0].exam_id);
-            Assert.Equal(30, back.bufs[0].duration);
-            Assert.Equal(Receipt.type.MMarket, back.receipts[0].receipt_type);
-            Assert.Equal("30000801", back.receipts[0].MMarket_receipt.pay_code);
-            Assert.Equal(bytes, Precompiled(back));
-        }
-
-        [Fact]
-        public void LoginRequestMatchesAttributeModelAndReadsBack()
-        {
             cs_login login = new cs_login();
             login.client_version = "1.0.3";
             login.account = Encoding.UTF8.GetBytes("player");
@@ -123,25 +110,9 @@ namespace GameCenter.Tests
             login.IMEI = Encoding.UTF8.GetBytes("device-1");
             login.device_model = "phone";
             login.account_id = 0;
-
-            byte[] bytes = Precompiled(login);
-            Assert.Equal(Attributed(login), bytes);
-
-            cs_login back = Decode<cs_login>(bytes);
-            Assert.Equal("1.0.3", back.client_version);
-            Assert.Equal("player", Encoding.UTF8.GetString(back.account));
-            Assert.Equal("secret", Encoding.UTF8.GetString(back.password));
-            Assert.Equal("device-1", Encoding.UTF8.GetString(back.IMEI));
-            Assert.Equal("phone", back.device_model);
-            Assert.Null(back.login_key);
-        }
-
-        [Fact]
-        public void RepliesWithEnumsAndQuestionsMatchAttributeModel()
-        {
-            sc_login login = new sc_login();
-            login.gate_ip = Encoding.UTF8.GetBytes("127.0.0.1");
-            login.error_info = sc_login.error_no.has_not_nickname;
+            sc_login reply = new sc_login();
+            reply.gate_ip = Encoding.UTF8.GetBytes("127.0.0.1");
+            reply.error_info = sc_login.error_no.has_not_nickname;
             sc_buy_item_response bought = new sc_buy_item_response();
             bought.id = 3;
             bought.error = sc_buy_item_response.error_code.gold_not_engouth_error;
@@ -153,15 +124,13 @@ namespace GameCenter.Tests
             notice.another_questions.Add(Question(2, "b"));
             notice.another_nickname = "rival";
 
-            Assert.Equal(Attributed(login), Precompiled(login));
-            Assert.Equal(Attributed(bought), Precompiled(bought));
-            Assert.Equal(Attributed(notice), Precompiled(notice));
-            Assert.Equal(sc_login.error_no.has_not_nickname, Decode<sc_login>(Precompiled(login)).error_info);
-            Assert.Equal(sc_buy_item_response.error_code.gold_not_engouth_error, Decode<sc_buy_item_response>(Precompiled(bought)).error);
-            sc_challenge_notice back = Decode<sc_challenge_notice>(Precompiled(notice));
-            Assert.Equal(1400000000000UL, back.notice.time);
-            Assert.Equal(new[] { "a", "b" }, back.own_questions[0].selections);
-            Assert.Equal("b", back.another_questions[0].answers[0]);
+            MatchesAndReadsBack(info);
+            MatchesAndReadsBack(login);
+            MatchesAndReadsBack(reply);
+            MatchesAndReadsBack(bought);
+            MatchesAndReadsBack(notice);
+            Assert.Equal("玩家一", Decode<sc_character_info>(Precompiled(info)).character_name);
+            Assert.Equal(sc_login.error_no.has_not_nickname, Decode<sc_login>(Precompiled(reply)).error_info);
         }
     }
 }

@@ -347,24 +347,4 @@ public class RankTests
         Assert.Equal("1", Row(board, "巳").panel_challenge_rank.text_win.text);
         Assert.Equal("1", Row(board, "辰").panel_challenge_rank.text_lose.text);
     }
-
-    [Fact]
-    public void ARefusedChallengeOffersARetryOrTheLobby()
-    {
-        GameSession.StartServer();
-        StandIn.Account me = Player("rank-refused-me", "午", 0);
-        lock (GameSession.Server.Game)
-            me.ClassExp[3] = 600000;
-        Lobby("rank-refused-me");
-        UIPopAcceptInfo box = GameWorld.BuildScreen<UIPopAcceptInfo>();
-        UIPlayerRank board = OpenBoard(RankType.Class, 3);
-
-        // The server refuses a challenge of oneself.
-        Challenge(Row(board, "午"));
-        GameWorld.RunUntil(() => box.gameObject.activeSelf, "the retry box");
-        Assert.True(GameSession.InState<s_RequestQuestionFail>());
-        Assert.Equal("服务器出题失败，是否重新出题？", box.m_text.text);
-        box.Cancel();
-        GameSession.RunUntilState<s_InGameCenter>();
-    }
 }

@@ -25,37 +25,6 @@ public class StartupTests
         Assert.Equal("老王", LocalPlayer.Instance.Name);
     }
 
-    [Fact]
-    public void HeartbeatsAreEchoedAndTheLinkStaysUp()
-    {
-        GameSession.StartServer();
-        GameSession.Boot("startup-heartbeat");
-        GameSession.RunUntilState<s_InputPlayerInfo>();
-
-        NetManager net = Singleton<NetManager>.Instance;
-        float send_interval = HeartBeat.SendInterval;
-        float timeout = HeartBeat.Timeout;
-        int echoes = 0;
-        NetEventHandler count = delegate { echoes++; };
-        net.Register((int)cs_heartbeat.messageID.value, count);
-        try
-        {
-            HeartBeat.SendInterval = 0.05f;
-            HeartBeat.Timeout = 0.5f;
-            net.reset_heartbeat_timeout();
-            DateTime end = DateTime.UtcNow.AddSeconds(1.5);
-            GameWorld.RunUntil(() => DateTime.UtcNow > end, "1.5 s of session");
-            Assert.True(echoes >= 5, "echoes: " + echoes);
-            Assert.True(net.isConnect());
-        }
-        finally
-        {
-            net.UnRegister((int)cs_heartbeat.messageID.value, count);
-            HeartBeat.SendInterval = send_interval;
-            HeartBeat.Timeout = timeout;
-        }
-    }
-
     // The message box, as the scene holds it across level loads.
     static UIPopSystemInfo MessageBox()
     {

@@ -12,8 +12,7 @@ namespace GameCenter.Hfsm
         private void OnRequestQuestionCallback(  bool bSuccess, object msg_obj, NetError error )
         {
             Debug.Log("----------- s_RequestQuestions - OnRequestQuestionCallback: result = " + bSuccess + ", error = " + error);
-            // A reply with a result other than 0 is the server refusing the round.
-            if ( bSuccess && ((NetMessage.sc_start_answer_response)msg_obj).result == 0 )
+            if ( bSuccess )
             {
                 // The cast assumes SendModule hands back the response type paired with
                 // ID_cs_start_answer_request; any other message type would throw here.
@@ -44,7 +43,7 @@ namespace GameCenter.Hfsm
         private void OnExamCallback(  bool bSuccess, object msg_obj, NetError error )
         {
             Debug.Log("----------- s_RequestQuestions - OnExamCallback: result = " + bSuccess + ", error = " + error);
-            if ( bSuccess && ((NetMessage.sc_exam_response)msg_obj).result )
+            if ( bSuccess )
             {
                 NetMessage.sc_exam_response response = (NetMessage.sc_exam_response)msg_obj;
 
@@ -60,15 +59,12 @@ namespace GameCenter.Hfsm
             }
         }
 
-        /// <summary>
-        /// A result of 0 brings the challenge's questions; any other result refuses the challenge.
-        /// </summary>
         private void OnChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnChallengeCallback: result = " + bSuccess + ", error = " + error);
-            NetMessage.sc_challenge_response response = (NetMessage.sc_challenge_response)msg_obj;
-            if ( bSuccess && response.result == 0 )
+            if ( bSuccess )
             {
+                NetMessage.sc_challenge_response response = (NetMessage.sc_challenge_response)msg_obj;
 				Common.Singleton<Questions>.Instance.init_from_server( response.questions );
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_RequestQuestionSuccess );
             }
@@ -81,9 +77,9 @@ namespace GameCenter.Hfsm
         private void OnAcceptChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnAcceptChallengeCallback: result = " + bSuccess + ", error = " + error);
-            NetMessage.sc_accept_challenge_response response = (NetMessage.sc_accept_challenge_response)msg_obj;
-            if ( bSuccess && response.result )
+            if ( bSuccess )
             {
+                NetMessage.sc_accept_challenge_response response = (NetMessage.sc_accept_challenge_response)msg_obj;
 				Common.Singleton<Questions>.Instance.init_from_server( response.questions );
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_RequestQuestionSuccess );
             }
@@ -99,8 +95,7 @@ namespace GameCenter.Hfsm
         private void OnAbandonChallengeCallback( bool bSuccess, object msg_obj, NetError error ) 
         {
             Debug.Log("----------- s_RequestQuestions - OnAbandonChallengeCallback: result = " + bSuccess + ", error = " + error);
-            NetMessage.sc_abandon_challenge_response response = (NetMessage.sc_abandon_challenge_response)msg_obj;
-            if ( bSuccess && response.result )
+            if ( bSuccess )
             {
                 GameCenterAI.Instance.ChallengeNotice.State = BattleNoticeState.Abandon;
                 GameCenterAI.Instance.PushEvent( eHFSMEvents.e_ReturnToGameCenter );
