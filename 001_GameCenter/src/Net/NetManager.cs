@@ -309,13 +309,6 @@ namespace Net
                 SocketAsyncEventArgs m_SocketAsyncEvent = new SocketAsyncEventArgs();
                 m_EndPoint = new IPEndPoint(IPAddress.Parse(ipAddr), port);
 
-                //Connect to the remote endpoint.  
-                Debug.Log("Beginning Asynchronous call");
-                // The socket is passed as state, so the callback ends the connect on this exact
-                // socket.
-                IAsyncResult asyncConnect = m_socket.BeginConnect(m_EndPoint, new AsyncCallback(connectCallback), m_socket);
-                Debug.Log("Connection in progress----");
-
                 if (timer_connection != null)
                 {
                     timer_connection.Dispose();
@@ -328,6 +321,13 @@ namespace Net
                 // 开始计时
 
                 timer_connection.Start();
+
+                //Connect to the remote endpoint.  
+                Debug.Log("Beginning Asynchronous call");
+                // The socket is passed as state, so the callback ends the connect on this exact
+                // socket.
+                IAsyncResult asyncConnect = m_socket.BeginConnect(m_EndPoint, new AsyncCallback(connectCallback), m_socket);
+                Debug.Log("Connection in progress----");
             }
             catch (SocketException e)
             {
