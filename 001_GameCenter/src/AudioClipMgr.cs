@@ -77,8 +77,8 @@ public class AudioClipMgr : Singleton<AudioClipMgr>
         return BGNames[Random.Range(0, BGNames.Count)];
     }
     /// <summary>
-    /// Picks only from the first Count-3 names and retries until it differs from curBgName, so it
-    /// needs at least four names and must not be left with only curBgName to choose.
+    /// Picks only from the first Count-3 names and retries until it differs from curBgName; when
+    /// those names leave no other choice, the one picked is returned.
     /// </summary>
     public string GetBgName(string curBgName)
     {
@@ -86,7 +86,7 @@ public class AudioClipMgr : Singleton<AudioClipMgr>
         do
         {
             tempName = BGNames[Random.Range(0, BGNames.Count-3)];
-        } while (tempName == curBgName);
+        } while (tempName == curBgName && BGNames.Count - 3 > 1);
         return tempName;
     }
 

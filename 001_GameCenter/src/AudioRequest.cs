@@ -28,8 +28,8 @@ public class AudioRequest : MonoBehaviour
 
     void Update()
     {
-        // A delayed clip is not playing before it starts, so the check can pass before the delay
-        // has run out.
+        // A delayed clip counts as playing from PlayDelayed on, so the object waits out the delay
+        // and the clip.
         if (!audio.isPlaying)
         {
             if (null != CallBack)

@@ -118,7 +118,7 @@ public class CSVFileLoader
                     strContainer.Add(string.Empty);
             }
 
-            for (int j = 0; j < strContainer.Count; j++)
+            for (int j = 0; j < m_sheetFieldTypes.Count; j++)
             {
                 Field field = new Field();
 
@@ -140,7 +140,7 @@ public class CSVFileLoader
                             field.fValue = 0f;
                         else
                         {
-                            field.fValue = (float)float.Parse(strContainer[j]);
+                            field.fValue = (float)float.Parse(strContainer[j], System.Globalization.CultureInfo.InvariantCulture);
                         }
                         field.type = FIELD_TYPE.TYPE_FLOAT;
                         m_sheetField.Add(field);
@@ -344,20 +344,64 @@ public class CSVLoader : Singleton<CSVLoader>
 
                     total_count++;
 
-                    Utility.printf("www finished: tableAsset(%d/%d): %s(%d bytes)", total_count, TableManager.Instance.m_IndexTableData.Count, filename, tableAsset.bytes.Length);
+                    Utility.printf("www finished: tableAsset({0}/{1}): {2}({3} bytes)", total_count, TableManager.Instance.m_IndexTableData.Count, filename, tableAsset.bytes.Length);
 
                     MemoryStream ms = new MemoryStream(tableAsset.bytes);
                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    // The file is downloaded, so only the types a table holds may be created from it.
+                    formatter.Binder = new TableTypeBinder();
                     TableBase table = (TableBase)formatter.Deserialize(ms);
                     TableManager.Instance.AddTable(table.Name, table);
+                    www.assetBundle.Unload(false);
                 }
                 else
                 {
-                    Utility.error_printf("CSVLoader::Load: load file(%s) failed!", filename);
+                    Utility.error_printf("CSVLoader::Load: load file({0}) failed!", filename);
                 }
                 www.Dispose();
                 www = null;
             }
         }
+    }
+}
+
+
+/// <summary>
+/// Binds only the types a table file holds: the game's own types, primitives and strings, and the
+/// lists, dictionaries and arrays of them. Any other type named in the file is refused.
+/// </summary>
+public class TableTypeBinder : System.Runtime.Serialization.SerializationBinder
+{
+    public override Type BindToType(string assemblyName, string typeName)
+    {
+        Type type = Type.GetType(typeName + ", " + assemblyName);
+        if (!IsTableType(type))
+        {
+            throw new System.Runtime.Serialization.SerializationException("type not allowed in a table: " + typeName);
+        }
+        return type;
+    }
+
+    static bool IsTableType(Type type)
+    {
+        if (type == null)
+            return false;
+        if (type.IsArray)
+            return IsTableType(type.GetElementType());
+        if (type.IsGenericType)
+        {
+            Type definition = type.GetGenericTypeDefinition();
+            if (definition != typeof(List<>) && definition != typeof(Dictionary<,>) && definition != typeof(KeyValuePair<,>)
+                && definition != EqualityComparer<object>.Default.GetType().GetGenericTypeDefinition()
+                && definition.Assembly != typeof(TableBase).Assembly)
+                return false;
+            foreach (Type argument in type.GetGenericArguments())
+            {
+                if (!IsTableType(argument))
+                    return false;
+            }
+            return true;
+        }
+        return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(object) || type.Assembly == typeof(TableBase).Assembly;
     }
 }

@@ -75,7 +75,7 @@ public class CSVTableManager : Singleton<CSVTableManager>
         formatter.Serialize(ms, m_IndexTableData);        
 
         //二进制文件存储
-        FileStream fs = System.IO.File.OpenWrite("Assets/Resources/CSVTables/ClientIndexTableBinary.bytes");
+        FileStream fs = System.IO.File.Create("Assets/Resources/CSVTables/ClientIndexTableBinary.bytes");
 
         ms.WriteTo(fs);
 

@@ -87,6 +87,14 @@ public class ConfigLoadMgr : MonoBehaviour
 			// enqueue order even if they finish first.
 			WWWInfo wwwInfo = tempWWWs.Peek();
 			WWW www = wwwInfo.www;
+			if (www.isDone && www.error != null)
+			{
+				// A failed download is dropped and the load stays unfinished, so Load can ask again.
+				Debug.LogError("ConfigLoadMgr: " + www.url + ": " + www.error);
+				tempWWWs.Dequeue();
+				www.Dispose();
+				return;
+			}
 			if (www.isDone)
 			{
 				System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();

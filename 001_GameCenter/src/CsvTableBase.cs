@@ -127,9 +127,17 @@ public class CSVTable<T> : CSVTableBase where T : CSVTableData
         return m_tabledata;
     }
 
+    /// <summary>
+    /// Built from the keyed rows, because OnEnable moves the rows out of m_line_data_list.
+    /// </summary>
     public List<T> get_all_data_list()
     {
-        return m_line_data_list;
+        List<T> list = new List<T>();
+        foreach (CSVTableData data in m_tabledata.Values)
+        {
+            list.Add((T)data);
+        }
+        return list;
     }
 }
 

@@ -184,6 +184,7 @@ public class GameCenterNet : MonoBehaviour
 
     void OnNetConnectHander(object obj)
     {
+        Singleton<Net.NetManager>.Instance.UnRegister((Int16)SYS_EVENT.EVENT_NETWORK_CONNECTED, OnNetConnectHander);
         NetMessage.NetConnect notify = (NetMessage.NetConnect)obj;
         String ip = CodeConverter.UTF8BytesToString(notify.ServerIPAddress);
         // Logs in only when the connection is to the configured login server's IP and port.
@@ -369,9 +370,12 @@ public class GameCenterNet : MonoBehaviour
 
         Debug.Log("device name = " + SystemInfo.deviceName);
 		
-        // Connect only opens the connection; the login request is sent from the connect handler.
+        // Connect only opens the connection; the login request is sent from the connect handler,
+        // which is registered for this one connection.
+        Singleton<Net.NetManager>.Instance.Register((Int16)SYS_EVENT.EVENT_NETWORK_CONNECTED, OnNetConnectHander);
         if (!Singleton<Net.NetManager>.Instance.Connect(login_ip, login_port))
         {
+            Singleton<Net.NetManager>.Instance.UnRegister((Int16)SYS_EVENT.EVENT_NETWORK_CONNECTED, OnNetConnectHander);
             return;
         }
     }

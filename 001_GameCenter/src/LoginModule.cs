@@ -514,6 +514,9 @@ public class LoginModule : MonoBehaviour
     
     class s_LoginToGateServerSuccess : State<LoginModule>
     {
+		private bool m_character_read;
+		private bool m_notice_read;
+
 		private void Send_Local_Stored_Receipts()
 		{
             Debug.Log("----------send receipts, LocalPlayer.Instance.AccountId = " + LocalPlayer.Instance.AccountId);
@@ -556,7 +559,9 @@ public class LoginModule : MonoBehaviour
 			
 			// Receipts are sent only after read_character_info, because the account id they are
 			// matched against is the one already set from sc_login.
-			LoginModule.Instance.PushEvent(eHFSMEvents.e_LoginSuccess);
+			m_character_read = true;
+			if (m_notice_read)
+				LoginModule.Instance.PushEvent(eHFSMEvents.e_LoginSuccess);
 		}
 		
 		private void NoticeInfoHandler(object obj){
@@ -565,10 +570,11 @@ public class LoginModule : MonoBehaviour
 
             Singleton<BattleAnnouncement>.Instance.read_init_data_from_server(msg);
 			
-			// Either this handler or CharacterInfoHandler can push e_LoginSuccess. Whichever
-			// message arrives first moves the machine on, and OnExit then unregisters both
-			// handlers, so the second message is no longer handled by this state.
-			LoginModule.Instance.PushEvent(eHFSMEvents.e_LoginSuccess);
+			// The login moves on once both this and sc_character_info have been read, in either
+			// order; OnExit then unregisters both handlers.
+			m_notice_read = true;
+			if (m_character_read)
+				LoginModule.Instance.PushEvent(eHFSMEvents.e_LoginSuccess);
 		}
 		
         public override void OnEnter(LoginModule module)
@@ -582,6 +588,7 @@ public class LoginModule : MonoBehaviour
 			}
 			else
 			{
+				m_character_read = m_notice_read = false;
 	            Singleton<Net.NetManager>.Instance.Register ((int)NetMessage.Packet.propMsgIDEnum.sc_character_info, CharacterInfoHandler);
 	            Singleton<Net.NetManager>.Instance.Register ((int)NetMessage.Packet.propMsgIDEnum.sc_notice_init, NoticeInfoHandler);
 				
@@ -880,21 +887,23 @@ public class LoginModule : MonoBehaviour
     {
         if(m_callback != null)
         {
-            m_callback(true, error);
+            LoginModuleCallback callback = m_callback;
             m_callback = null;
+            callback(true, error);
         }
     }
 
     /// <summary>
-    /// The callback is cleared after it fires, so each start() reports at most once, whichever of
-    /// success or failure comes first.
+    /// The callback is cleared before it fires, so each start() reports at most once, whichever of
+    /// success or failure comes first, and a start() made from the callback keeps its own.
     /// </summary>
     private void OnFail(NetError error)
     {
         if(m_callback != null)
         {
-            m_callback(false, error);
+            LoginModuleCallback callback = m_callback;
             m_callback = null;
+            callback(false, error);
         }
     }
 }

@@ -23,7 +23,7 @@ public class MemoryManager : Singleton<MemoryManager>
 
 		string objDesc = "------------------------    Memory Objects Dump  -----------------------------------\n";
 		objDesc += string.Format("Native memory allocated: {0}, C# memory allocated: {1}, Native memory allocated: {2}, C# memory allocated: {3} \n",
-			curHeapSize, curManagedHeapSize, curHeapSize - lastHeapSize, curManagedHeapSize - lastGCSize);
+			curHeapSize, curManagedHeapSize, (long)curHeapSize - lastHeapSize, curManagedHeapSize - lastGCSize);
 		lastHeapSize = curHeapSize;
 		lastGCSize = curManagedHeapSize;
 

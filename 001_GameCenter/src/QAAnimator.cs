@@ -108,6 +108,8 @@ public class QAAnimator : MonoBehaviour
 			}
 		}
 
+		// A wait still pending from an earlier run must not advance this one.
+		CancelInvoke( "onFinishedDelegate" );
 		// Reverse play starts at the last step and moves toward index 0.
 		current_idx = forward ? 0 : (actions.Count - 1);
 		this.forward = forward;
@@ -298,7 +300,7 @@ public class QAAnimator : MonoBehaviour
 			return ;
 		
 		if( set_end )
-			tweener.Sample( forward ? 0 : 1, false );
+			tweener.Sample( forward ? 1 : 0, false );
 		tweener.enabled = false;
 	}
 

@@ -194,6 +194,9 @@ public abstract class QuestionBase
     public abstract bool init_from_server(question_info info);
     public abstract bool check_answer(List<string> answer_list, float time_left, bool is_last_question);
 
+    // One source for every shuffle: sources made in quick succession would share a time-based seed.
+    static System.Random rng = new System.Random();
+
     /// <summary>
     /// 洗牌
     /// </summary>
@@ -201,7 +204,6 @@ public abstract class QuestionBase
     /// <param name="list"></param>
     protected void Shuffle<T>(IList<T> list)
     {
-        System.Random rng = new System.Random();
         int n = list.Count;
         while (n > 1)
         {

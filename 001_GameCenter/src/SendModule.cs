@@ -249,6 +249,18 @@ public class SendModule: MonoBehaviour
 			SendModule.Instance.PushEvent(eHFSMEvents.e_SendFail);
 		}
 
+		/// <summary>
+		/// A reply under the id counts only when the check callback takes it as the answer.
+		/// </summary>
+		private void OnMessageHander(object obj)
+		{
+			if(this.Owner.m_is_correct_message_callback == null || this.Owner.m_is_correct_message_callback(obj))
+			{
+				SendModule.Instance.PushEvent(eHFSMEvents.e_SendDone);
+				this.Owner.OnSuccess(obj, NetError.success);
+			}
+		}
+
 		//----------------------------------------
 		// 初期化
 		//----------------------------------------
@@ -256,6 +268,7 @@ public class SendModule: MonoBehaviour
 		{
 			// 1.HandlerのSignalEvents定義
 			NetManager.Instance.Register(32767, OnNetDisconnectHander);
+			NetManager.Instance.Register(this.Owner.m_msg_id, OnMessageHander);
 			
 			// 送信開始時間を記録
 			m_start_time = Time.realtimeSinceStartup;
@@ -281,6 +294,7 @@ public class SendModule: MonoBehaviour
 		override public void OnExit(SendModule module)
 		{
 			NetManager.Instance.UnRegister(32767, OnNetDisconnectHander);
+			NetManager.Instance.UnRegister(this.Owner.m_msg_id, OnMessageHander);
 		}
 		// HFSM Events 
 		//----------------------------------------
@@ -481,12 +495,13 @@ public class SendModule: MonoBehaviour
 	{
         GameCenterAI.Instance.stop_indicator();
         m_running = false;
-        // The callback is cleared after use, so each start reports at most once, whichever of
-        // success or failure comes first.
+        // The callback is cleared before use, so each start reports at most once, whichever of
+        // success or failure comes first, and a start made from the callback keeps its own.
         if (m_callback != null)
         {
-            m_callback(true, obj, error);
+            SendModuleCallback callback = m_callback;
             m_callback = null;
+            callback(true, obj, error);
         }
     }
 
@@ -496,8 +511,9 @@ public class SendModule: MonoBehaviour
         m_running = false;
         if (m_callback != null)
         {
-            m_callback(false, null, error);
+            SendModuleCallback callback = m_callback;
             m_callback = null;
+            callback(false, null, error);
         }
     }
     

@@ -65,13 +65,17 @@ public class SoundManager : MonoBehaviour
 
     private void Awake()
     {
-        // A second instance is neither destroyed nor assigned, so its BgSource stays null.
+        // A second instance destroys itself, so only the first one plays.
         if (m_instance == null)
         {
             m_instance = this;
             BgSource = GetComponent<AudioSource>();
             BgSource.loop = true;
             DontDestroyOnLoad(gameObject);
+        }
+        else
+        {
+            DestroyImmediate(gameObject);
         }
     }
 	// Use this for initialization
@@ -312,6 +316,7 @@ public class SoundManager : MonoBehaviour
                 // A pan level of 0 plays the sound as 2D, unaffected by position.
                 go.audio.panLevel = 0;
                 go.audio.loop = false;
+                go.audio.volume = m_SE_Vol;
                 go.audio.playOnAwake = false;
                 go.audio.Play();
                 Register(place.GetInstanceID(), go.audio);
@@ -415,6 +420,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public void Register(int id,AudioSource source)
     {
+        source.mute = mute;
         SESources.Add(id, source);
     }
 

@@ -186,9 +186,8 @@ public class TableManager : Singleton<TableManager>
 		formatter.Serialize(ms, m_IndexTableData);
 
 		// Writes into the project's Resources folder, so this only works from the editor on a
-		// desktop file system. OpenWrite does not truncate, so a shorter file leaves old trailing
-		// bytes.
-		FileStream fs = File.OpenWrite("Assets/Resources/CSVTables/" + szIndexTableBinaryResourceName + ".bytes");
+		// desktop file system. Create truncates an older, longer file.
+		FileStream fs = File.Create("Assets/Resources/CSVTables/" + szIndexTableBinaryResourceName + ".bytes");
 		ms.WriteTo(fs);
 		fs.Flush();
 		fs.Close();
@@ -259,9 +258,9 @@ public class TableManager : Singleton<TableManager>
 					{
 						if (key == null)
 						{
-							// A missing key is only logged; Add is then called with a null key,
-							// which Dictionary rejects.
+							// A row without its key is logged and left out.
 							Debug.LogError("table has no key(" + tableData.m_Key + ")!");
+							continue;
 						}
 					}
 					else

@@ -136,8 +136,9 @@ public class UIChooseSecondClass : UIBase {
 			containers[i].gameObject.transform.parent  = m_grid.gameObject.transform;
 			
 			containers[i].gameObject.SetActive(true);
-			// The second argument is the only difference from the page fill in Init.
-			containers[i].Init(vec, true); 			
+			// The favourite flag and the first index in the favourites differ from the page fill in
+			// Init.
+			containers[i].Init(vec, true, i * 9); 			
 		}
 	}
 	
@@ -282,9 +283,9 @@ public class UiSecondClassContainer : MonoBehaviour
 
     /// <summary>
     /// Every slot is hidden first, so slots beyond data.Count stay hidden; data longer than Items
-    /// throws.
+    /// throws. first_index is the index of data[0] in the favourites.
     /// </summary>
-    public void Init(List<QuestionSecondClass> data , bool favorite = false)
+    public void Init(List<QuestionSecondClass> data , bool favorite = false, int first_index = 0)
     {
         foreach(var item in Items)
         {
@@ -293,7 +294,7 @@ public class UiSecondClassContainer : MonoBehaviour
         for(int i = 0;i < data.Count;i++)
         {
             Items[i].gameObject.gameObject.SetActive(true);
-            Items[i].Init(data[i] , favorite , i);
+            Items[i].Init(data[i] , favorite , first_index + i);
         }
     }
 }

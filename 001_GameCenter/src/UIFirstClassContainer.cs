@@ -56,6 +56,7 @@ public class UIFirstClassContainer : MonoBehaviour
             firstClass.Init(first_class_list[i]);
             firstClassItems.Add(firstClass);
         }         
+        this.gameObject.GetComponent<UIGridCenter>().Reposition();
     }
 
      /// <summary>

@@ -120,6 +120,8 @@ public class UIPlayerInfo : UIBase
             Init();
             Refresh();
             text_name.text = m_player_info.nick_name;
+            // The detail message carries no title, so the local player's title is not kept here.
+            text_title1.text = string.Empty;
             share.gameObject.SetActive(false);
             AddFriend.gameObject.SetActive(true);
             AddFriend.isEnabled = false;
@@ -154,8 +156,7 @@ public class UIPlayerInfo : UIBase
         {
             Init();
             Refresh();
-            // Only the local view sets the title; for other players text_title1 keeps whatever it
-            // showed before.
+            // Only the local view shows a title; the other players' view clears it.
             text_title1.text = LocalPlayer.Instance.TitleName;
             share.gameObject.SetActive(true);
             AddFriend.gameObject.SetActive(false);

@@ -469,9 +469,8 @@ public class UIPlayerMainMenu : MonoBehaviour {
             return PlayerInformationWrongEnum.NickNameOverRange;
         }
 
-        // This matches the whole nickname exactly; a banned word inside a longer name is not
-        // caught.
-        if (m_keyword_list.Contains(player_nickname))
+        // A banned word anywhere in the nickname refuses it.
+        if (m_keyword_list.Exists(delegate(string keyword) { return player_nickname.Contains(keyword); }))
         {            
             return PlayerInformationWrongEnum.NickNameContainsKeyWord;
         }

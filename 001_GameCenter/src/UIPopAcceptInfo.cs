@@ -58,8 +58,9 @@ public class UIPopAcceptInfo : UIBase
     {
         if (m_ok_del != null)
         {
-            m_ok_del();
+            Click del = m_ok_del;
             m_ok_del = null;
+            del();
         }
     }
 
@@ -67,8 +68,9 @@ public class UIPopAcceptInfo : UIBase
     {
         if (m_cancel_del != null)
         {
-            m_cancel_del();
+            Click del = m_cancel_del;
             m_cancel_del = null;
+            del();
         }
     }
 }

@@ -808,6 +808,8 @@ public class UIQA2 : UIBase
         {
             CancelInvoke();
         }
+        // A question with audio closed before it was scored leaves the background lowered.
+        SoundManager.Instance.SetBgSoundVol(1f);
         uiroot.SetActive(false);
     }
 }

@@ -423,9 +423,11 @@ public class UpdateModule : MonoBehaviour
         //---
         if (m_callback != null)
         {
-            m_callback(true, error);
-            // Cleared after the call, so each start reports once.
+            // Cleared before the call, so each start reports once and a start made from the
+            // callback keeps its own.
+            UpdateModuleCallback callback = m_callback;
             m_callback = null;
+            callback(true, error);
         }
     }
 
@@ -433,8 +435,9 @@ public class UpdateModule : MonoBehaviour
     {
         if (m_callback != null)
         {
-            m_callback(false, error);
+            UpdateModuleCallback callback = m_callback;
             m_callback = null;
+            callback(false, error);
         }
     }
 

@@ -93,8 +93,8 @@ namespace HFSM
 			if (nextState != null)
 			{
 				ArrayList parentList = this.FindParents(nextState);
-				parentList.RemoveAt(0);
 				State<TOwner> commonParent = FindCommonParent(this, nextState);
+				parentList.RemoveRange(0, parentList.IndexOf(commonParent) + 1);
 
 				commonParent.CurrentState.Exit(Root.Owner);
 
@@ -116,8 +116,11 @@ namespace HFSM
 
 		public State<TOwner> FindCommonParent(State<TOwner> state1, State<TOwner> state2)
 		{
+			// The nearest machine above state2 that also holds state1, searched from state1 upward.
 			ArrayList state1Parent = FindParents(state1);
 			ArrayList state2Parent = FindParents(state2);
+			state1Parent.Reverse();
+			state2Parent.Remove(state2);
 
 			foreach (State<TOwner> state in state1Parent)
 			{
@@ -402,6 +405,7 @@ namespace HFSM
 			where T : StateMachine<TOwner>, new()
 		{				
 			StateMachine<TOwner> instance = new T();
+			instance.Owner = m_Owner;
 
 			instance.Construct(m_Owner, Root, Root.EventType, this);
 			instance.Init(m_Owner);
@@ -601,7 +605,7 @@ namespace HFSM
 
 		public void Unsubscribe(int eventId, HfsmEventHandler eventHandler)
 		{
-			if (eventToDelegate.ContainsKey(eventId))
+			if (eventToDelegate.ContainsKey(eventId) && eventToDelegate[eventId] != null)
 			{
 				MulticastDelegate tempDel = eventToDelegate[eventId];
 				Delegate[] dels  = tempDel.GetInvocationList();

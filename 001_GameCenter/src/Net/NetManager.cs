@@ -368,6 +368,12 @@ namespace Net
         private void connectCallback(IAsyncResult asyncConnect)
         {
             Socket socket = (System.Net.Sockets.Socket)asyncConnect.AsyncState;
+            // A connect that a later Connect replaced ends here: the socket, the queue and the
+            // timer belong to the new connect.
+            if (socket != m_socket)
+            {
+                return;
+            }
             try
             {
                 Debug.Log("Beginning connectCallback");
@@ -775,7 +781,7 @@ namespace Net
                                         object protobufMessage = m_ProtobufMsg.Deserialize(m_ReceiveStream, null, messageClassType);
                                         Debug.Log("after recieve");
 
-                                        m_RecvMessageQueue.Enqueue(protobufMessage);
+                                        lock (m_RecvMessageQueue) { m_RecvMessageQueue.Enqueue(protobufMessage); }
                                         // Counts the 10-byte header plus 20 more bytes per message
                                         // on top of the body.
                                         m_ReceiveBytes += m_MessageSize + 10 + 20;
@@ -842,7 +848,9 @@ namespace Net
         {
             while (m_RecvMessageQueue.Count != 0)
             {
-                object msg = m_RecvMessageQueue.Dequeue();
+                object msg;
+                // The connect callback and the timeout queue their events from other threads.
+                lock (m_RecvMessageQueue) { msg = m_RecvMessageQueue.Dequeue(); }
 
                 // Dispatch is keyed by the type's wire id. NetConnect and NetDisconnect events
                 // need to be registered types as well, or this throws.
@@ -892,7 +900,7 @@ namespace Net
         /// <param name="msg"></param>
         public void PushEvent(object msg)
         {
-            m_RecvMessageQueue.Enqueue(msg);
+            lock (m_RecvMessageQueue) { m_RecvMessageQueue.Enqueue(msg); }
         }
 
         private void PushConnectEvent()
@@ -901,7 +909,7 @@ namespace Net
             // Reads m_EndPoint, which is only set while Connect is in progress or the link is up.
             evt.ServerIPAddress = CodeConverter.UTF8StringToBytes(m_EndPoint.Address.ToString());
             evt.ServerPort = m_EndPoint.Port;
-            m_RecvMessageQueue.Enqueue(evt);
+            lock (m_RecvMessageQueue) { m_RecvMessageQueue.Enqueue(evt); }
 
         }
 
@@ -910,7 +918,7 @@ namespace Net
             NetDisconnect evt = new NetDisconnect();
             evt.errorCode = errorCode;
             evt.errorMessage = CodeConverter.UTF8StringToBytes(errorMessage);
-            m_RecvMessageQueue.Enqueue(evt);
+            lock (m_RecvMessageQueue) { m_RecvMessageQueue.Enqueue(evt); }
         }
 
         public bool isConnect()

@@ -142,7 +142,7 @@ namespace SylaRel
                     MulticastDelegate<T> handler = d as MulticastDelegate<T>;
                     if (handler == null)
                     {
-                        Utility.printf("The callback for eventId({0}) is null!", handler);
+                        Utility.printf("The callback for eventId({0}) is null!", eventId);
                     }
                     else
                     {
