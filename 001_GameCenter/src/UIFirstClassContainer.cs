@@ -56,7 +56,6 @@ public class UIFirstClassContainer : MonoBehaviour
             firstClass.Init(first_class_list[i]);
             firstClassItems.Add(firstClass);
         }         
-        this.gameObject.GetComponent<UIGridCenter>().Reposition();
     }
 
      /// <summary>

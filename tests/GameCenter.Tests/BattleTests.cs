@@ -296,20 +296,50 @@ public class BattleTests
     }
 
     [Fact]
+    public void AFavouriteOnTheSecondPageStartsItsOwnClass()
+    {
+        Lobby("battle-favourites");
+        LocalPlayer.Instance.FavoriteList.Clear();
+        foreach (QuestionFirstClass first in QuestionBank.Instance.QuestionDirectory)
+            foreach (QuestionSecondClass second in first.get_subclass_list())
+                LocalPlayer.Instance.FavoriteList.Add(new Favorite(first.class_id(), second.class_id()));
+        UIChooseSecondClass chooser = GameWorld.BuildScreen<UIChooseSecondClass>(s =>
+        {
+            s.points.toggles.Add(Child(s.points.gameObject, "Toggle1").AddComponent<UIToggle>());
+            foreach (UiSecondClassContainer page in s.containers)
+            {
+                page.Items.Clear();
+                for (int i = 0; i < 9; i++)
+                    page.Items.Add(GameWorld.BuildScreen<UISecondClassItem>());
+            }
+        }, ("containers", 2));
+
+        chooser.InitFavoriteClass();
+        chooser.containers[1].Items[0].OnClick();
+        Favorite tenth = LocalPlayer.Instance.FavoriteList[9];
+        Assert.NotEqual(LocalPlayer.Instance.FavoriteList[0].first_class_id, tenth.first_class_id);
+        Assert.Equal(tenth.first_class_id, Questions.Instance.FirstClassId);
+        Assert.Equal(tenth.second_class_id, Questions.Instance.SecondClassId);
+    }
+
+    [Fact]
     public void LosingTheLivesEndsTheRoundInDefeat()
     {
         Lobby("battle-lives");
         UIQA2 qa = BuildQA();
+        qa.lifeStarFlash_Color.to = new Color(1f, 0f, 0f, 1f);
         BuildRoundScreens();
         GameWorld.Frames(1);
         int lives = GlobalTable.Instance.variables().error_num;
 
-        // wrong from the start: the round ends when the lives are gone, before its last question
+        // wrong from the start: the round ends when the lives are gone, before its last question;
+        // the last life's warning flash stops at its end
         var answered = Round(qa, Normal(1, 101), i => false);
         Assert.Equal(lives, answered.Count);
         Assert.True(Questions.Instance.size() > lives);
         Assert.All(answered, x => Assert.Equal(0, x.points));
         Assert.False(BattleSummary.Instance.Win);
+        Assert.Equal(qa.lifeStarFlash_Color.to, qa.lifeStarFlash_Color.value);
 
         // some right, then the last lives lost on the last question: still a defeat, for the server too
         answered = Round(qa, Normal(1, 101), i => i < Questions.Instance.size() - lives);

@@ -130,6 +130,11 @@ public class ProfileTests
         s.profile.start_game_delegate();
         Assert.Equal("昵称包含敏感字符", s.popup.label_text.text);
         Assert.True(s.profile.m_wrong_sprite_list[1].gameObject.activeSelf);
+        // So is a nickname that holds such a word among other characters.
+        s.popup.label_text.text = "";
+        s.profile.m_nickname_lable.text = "我是badword";
+        s.profile.start_game_delegate();
+        Assert.Equal("昵称包含敏感字符", s.popup.label_text.text);
 
         // A nickname another account holds comes back refused, and the player stays on the screen;
         // the server, answering in order, has stored nothing (it would have taken "badword").

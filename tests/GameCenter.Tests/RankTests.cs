@@ -247,6 +247,13 @@ public class RankTests
         Assert.True(info.gameObject.activeSelf);
         Assert.Equal("丑", info.text_name.text);
         Assert.Equal(LocalPlayer.Instance.TitleName, info.text_title1.text);
+
+        // Another player's details after that keep no title of the local player's.
+        Assert.NotEqual("", info.text_title1.text);
+        info.Hide();
+        Row(board, "子").OnClick();
+        GameWorld.RunUntil(() => info.gameObject.activeSelf, "the player's details again");
+        Assert.Equal("", info.text_title1.text);
     }
 
     [Fact]

@@ -103,6 +103,11 @@ public class ShareSoundNoticeTests
 
         music.SetSound();
         Assert.Equal(1f, AudioListener.volume);
+
+        // A second sound manager, as a scene holding one would make it again: only the first stays.
+        Program.CreateSoundManager();
+        GameWorld.Frames(1);
+        Assert.Single(UnityEngine.Object.FindObjectsOfType(typeof(SoundManager)));
     }
 
     [Fact]

@@ -51,6 +51,14 @@ public class StartupTests
             RunUntilShown(box, "无法下载更新，请点击重试");
             Assert.True(GameSession.InState<s_DownloadBegin>());
 
+            // An update started again from the result callback reports its own result.
+            bool reported = false;
+            UpdateModule.Instance.start(delegate(bool success, NetError error)
+            {
+                UpdateModule.Instance.start(delegate(bool again, NetError error_again) { reported = true; }, null, null);
+            }, null, null);
+            GameWorld.RunUntil(() => reported, "the second update's result");
+
             GameSession.StartServer();
             box.OnClick();
             GameSession.RunUntilState<s_InputPlayerInfo>();
@@ -151,6 +159,64 @@ public class StartupTests
             net.UnRegister((int)sc_login.messageID.value, disable);
             lock (server.Game)
                 account.Disabled = false;
+        }
+    }
+
+    [Fact]
+    public void ATableRowWithATrailingCommaIsRead()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gamecenter-tests", Guid.NewGuid().ToString("N"));
+        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "Assets/Resources/CSVTables"));
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Assets/Resources/CSVTables/Rows.csv"), "int,str\nid,name\nid,name\n7,press,\n");
+        string cwd = System.IO.Directory.GetCurrentDirectory();
+        System.IO.Directory.SetCurrentDirectory(dir);
+        try
+        {
+            CSVFileLoader csv = new CSVFileLoader();
+            Assert.True(csv.OpenCSVFile("Rows"));
+            Assert.Equal(1, csv.m_totalRecordNum);
+            Assert.Equal(7, csv.m_sheetField[0].iValue);
+            Assert.Equal("press", csv.m_sheetField[1].sValue);
+        }
+        finally
+        {
+            System.IO.Directory.SetCurrentDirectory(cwd);
+        }
+    }
+
+    [Fact]
+    public void AConnectStartedAgainWhileOneIsPendingConnectsWithoutADisconnect()
+    {
+        StandIn.GameServer server = GameSession.StartServer();
+        GameSession.Boot("startup-connect-again");
+        GameWorld.Frames(1);
+        // A listener whose queue is full leaves the first connect pending.
+        System.Net.Sockets.Socket full = new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+        full.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0));
+        full.Listen(0);
+        System.Net.IPEndPoint busy = (System.Net.IPEndPoint)full.LocalEndPoint;
+        for (int i = 0; i < 4; i++)
+            new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp).ConnectAsync(busy);
+        System.Threading.Thread.Sleep(200);
+        NetManager net = NetManager.Instance;
+        int disconnects = 0;
+        NetEventHandler count = delegate(object msg) { disconnects++; };
+        net.Register((int)NetDisconnect.messageID.value, count);
+        try
+        {
+            Assert.True(net.Connect("127.0.0.1", busy.Port));
+            System.Threading.Thread.Sleep(300);
+            Assert.True(net.Connect("127.0.0.1", server.TcpPort));
+            GameWorld.RunUntil(net.isConnect, "the second connect", 10);
+            System.Threading.Thread.Sleep(300);
+            GameWorld.Frames(3);
+            Assert.True(net.isConnect());
+            Assert.Equal(0, disconnects);
+        }
+        finally
+        {
+            net.UnRegister((int)NetDisconnect.messageID.value, count);
+            full.Close();
         }
     }
 }
