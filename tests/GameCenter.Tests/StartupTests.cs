@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Common;
 using GameCenter.Hfsm;
 using Net;
@@ -165,11 +168,11 @@ public class StartupTests
     [Fact]
     public void ATableRowWithATrailingCommaIsRead()
     {
-        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gamecenter-tests", Guid.NewGuid().ToString("N"));
-        System.IO.Directory.CreateDirectory(System.IO.Path.Combine(dir, "Assets/Resources/CSVTables"));
-        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Assets/Resources/CSVTables/Rows.csv"), "int,str\nid,name\nid,name\n7,press,\n");
-        string cwd = System.IO.Directory.GetCurrentDirectory();
-        System.IO.Directory.SetCurrentDirectory(dir);
+        string dir = Path.Combine(Path.GetTempPath(), "gamecenter-tests", Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(dir, "Assets/Resources/CSVTables"));
+        File.WriteAllText(Path.Combine(dir, "Assets/Resources/CSVTables/Rows.csv"), "int,str\nid,name\nid,name\n7,press,\n");
+        string cwd = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(dir);
         try
         {
             CSVFileLoader csv = new CSVFileLoader();
@@ -180,7 +183,7 @@ public class StartupTests
         }
         finally
         {
-            System.IO.Directory.SetCurrentDirectory(cwd);
+            Directory.SetCurrentDirectory(cwd);
         }
     }
 
@@ -191,12 +194,12 @@ public class StartupTests
         GameSession.Boot("startup-connect-again");
         GameWorld.Frames(1);
         // A listener whose queue is full leaves the first connect pending.
-        System.Net.Sockets.Socket full = new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
-        full.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 0));
+        Socket full = new Socket(SocketType.Stream, ProtocolType.Tcp);
+        full.Bind(new IPEndPoint(IPAddress.Loopback, 0));
         full.Listen(0);
-        System.Net.IPEndPoint busy = (System.Net.IPEndPoint)full.LocalEndPoint;
+        IPEndPoint busy = (IPEndPoint)full.LocalEndPoint;
         for (int i = 0; i < 4; i++)
-            new System.Net.Sockets.Socket(System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp).ConnectAsync(busy);
+            new Socket(SocketType.Stream, ProtocolType.Tcp).ConnectAsync(busy);
         System.Threading.Thread.Sleep(200);
         NetManager net = NetManager.Instance;
         int disconnects = 0;
